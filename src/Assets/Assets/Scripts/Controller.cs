@@ -1,0 +1,644 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public partial class Controller : MonoBehaviour
+{
+    public void Upgrade(int id)
+    {
+        if (Model.model.gold >= getUpgradeCost(id) && Model.model.mo_speed_level[id, current_farm] < AAAAAAAAAAAAAAAAAr)
+        {
+            Model.model.gold -= getUpgradeCost(id);
+            Model.model.mo_speed_upgrade_accumulated_funds[id, current_farm] += getUpgradeCost(id);
+            Model.model.mo_speed_level[id, current_farm]++;
+            fillSPUI_tabList();
+            fillUpgradeCosts();
+        }
+    }
+    private double getUpgradeCost(int id)
+    {
+        return Model.model.mo_data_cost_per_level[Model.model.mo_objects_level[id, current_farm]] * Mathf.Pow(AAAAAAAAAAAAAAAAAAs, Model.model.mo_speed_level[id, current_farm]) * Model.model.managers_skill_gold_modifiers[id, current_farm];
+    }
+    public void fillSPUI_tabList()
+    {
+        for (int i = 0; i < Model.model.Tiles_All_Count; i++)
+        {
+            if (Model.model.mo_spawn_positions[i, current_farm])
+            {
+                Model.model.spui_tabs_go[i].SetActive(true);
+                Model.model.spui_tabs_description_text[i].text = Model.model.tr_data[260];
+                Model.model.spui_tabs_percent_text[i].text = "" + Model.model.mo_speed_level[i, current_farm];
+                Model.model.spui_tabs_progressbar_images[i].fillAmount = getProgressBarFill(Model.model.mo_speed_level[i, current_farm]);
+
+                if(Model.model.mo_speed_level[i, current_farm] < AAAAAAAAAAAAAAAAAr)
+                {
+                    Model.model.spui_tabs_cost_text[i].text = shortCurrencyFormat(getUpgradeCost(i));
+                }
+                else
+                {
+                    Model.model.spui_tabs_cost_text[i].text = Model.model.tr_data[253];
+                }
+
+                if (Model.model.gold < getUpgradeCost(i))
+                {
+                    Model.model.spui_tabs_images[i].color = Color.gray;
+                }
+                else
+                {
+                    Model.model.spui_tabs_images[i].color = Color.white;
+                }
+                if(Model.model.managers_skill_gold_modifiers[i, current_farm] != 1)
+                {
+                    Model.model.spui_tabs_cost_text[i].color = Color.green;
+                }
+                else
+                {
+                    Model.model.spui_tabs_cost_text[i].color = Color.white;
+                }
+
+            }
+            else
+            {
+                Model.model.spui_tabs_go[i].SetActive(false);
+            }
+        }
+    }
+    public void fillSPUI_tabListPosition()
+    {
+        for (int i = 0; i < Model.model.Tiles_All_Count; i++)
+        {
+            Model.model.spui_tabs_go[i].transform.position = cam.WorldToScreenPoint(Model.model.tiles_positions_images[i]);
+        }
+    }
+    public void resetObjectsToCamera()
+    {
+        for (int i = 0; i < Model.model.Tiles_All_Count; i++)
+        {
+            if (Model.model.mo_spawn_positions[i, current_farm])
+            {
+                Model.model.spui_tabs_view[i].resetObjectPosition();
+            }
+        }
+    }
+    public float getProgressBarFill(int level)
+    {
+        if (level < 10)
+        {
+            return (((float)level) / 10);
+        }
+        else if (level >= 10 && level < 25)
+        {
+            return (((float)level - 10) / 15);
+        }
+        else if (level >= 25 && level < 50)
+        {
+            return (((float)level - 25) / 25);
+        }
+        else if (level >= 50 && level < AAAAAAAAAAAAAAAp)
+        {
+            return (((float)level - 50) / 50);
+        }
+        else if (level >= AAAAAAAAAAAAAAAp && level < 200)
+        {
+            return (((float)level - AAAAAAAAAAAAAAAp) / 100);
+        }
+        else if (level >= 200 && level < 300)
+        {
+            return (((float)level - 200) / 100);
+        }
+        else if (level >= 300 && level < 400)
+        {
+            return (((float)level - 300) / 100);
+        }
+        else if (level >= 400 && level < 500)
+        {
+            return (((float)level - 400) / 100);
+        }
+        else if (level >= 500 && level < AAAAAAAAAAAAAAAAAr)
+        {
+            return (((float)level - 500) / 100);
+        }
+        else
+        {
+            return (((float)level - AAAAAAAAAAAAAAAAAr) / 100);
+        }
+    }
+    public string shortCurrencyFormat(double amount)
+    {
+        string amountString = String.Format("{0:0}", amount);
+
+        int c = amountString.Length;
+
+        if (c < 6)
+        {
+            if (c < 4)
+            {
+                return amountString;
+            }
+            else if (c == 4)
+            {
+                amountString = amountString.Insert(1, ".");
+                return amountString;
+            }
+            else
+            {
+                amountString = amountString.Insert(2, ".");
+                return amountString;
+            }
+        }
+        else
+        {
+            if (amountString.Length < AAAAAAAAAAAAAAAAAAt.Length)
+            {
+                if (amountString.Length % 3 == 0)
+                {
+                    amountString = amountString.Remove(3);
+                    amountString += AAAAAAAAAAAAAAAAAAt[c];
+                    return amountString;
+                }
+                else if (amountString.Length % 3 == 1)
+                {
+                    amountString = amountString.Remove(4);
+                    amountString = amountString.Insert(1, ".");
+                    amountString += AAAAAAAAAAAAAAAAAAt[c];
+                    return amountString;
+                }
+                else
+                {
+                    amountString = amountString.Remove(5);
+                    amountString = amountString.Insert(2, ".");
+                    amountString += AAAAAAAAAAAAAAAAAAt[c];
+                    return amountString;
+                }
+            }
+            else
+            {
+                this.AAAAAAAAAAAAAAAAAAAAl = amount;
+                return AAAAAAAAAAAAAAAAAAAAl.ToString("E04");
+            }
+        }
+    }
+    public string normalizeTime(int n)
+    {
+        AAAAAAAAAAAAAAAl = TimeSpan.FromSeconds(n);
+        AAAAAAAAAAAAAAAAAn = AAAAAAAAAAAAAAAl.Seconds;
+        AAAAAAAAAAAAAAAAAAAAAAl = AAAAAAAAAAAAAAAl.Minutes;
+        AAAAAAAAAAAAAAAAAAq = AAAAAAAAAAAAAAAl.Hours;
+        AAAAAAAAAAAAAAAAAo = AAAAAAAAAAAAAAAl.Days;
+        if (n < 86400)
+        {
+            if (n < 3600)
+            {
+                return string.Format("{0:00}:{1:00}", AAAAAAAAAAAAAAAAAAAAAAl, AAAAAAAAAAAAAAAAAn);
+            }
+            else
+            {
+                return String.Format("{0:0}:{1:00}:{2:00}", AAAAAAAAAAAAAAAAAAq, AAAAAAAAAAAAAAAAAAAAAAl, AAAAAAAAAAAAAAAAAn);
+            }
+        }
+        else
+        {
+            return String.Format("{0:0}:{1:00}:{2:00}:{3:0}", AAAAAAAAAAAAAAAAAo, AAAAAAAAAAAAAAAAAAq, AAAAAAAAAAAAAAAAAAAAAAl, AAAAAAAAAAAAAAAAAn);
+        }
+    }
+    public string normalizeTimeJewels(int n)
+    {
+        AAAAAAAAAAAAAAAl = TimeSpan.FromSeconds(n);
+        AAAAAAAAAAAAAAAAAn = AAAAAAAAAAAAAAAl.Seconds;
+        AAAAAAAAAAAAAAAAAAAAAAl = AAAAAAAAAAAAAAAl.Minutes;
+        AAAAAAAAAAAAAAAAAAq = AAAAAAAAAAAAAAAl.Hours;
+        if (n < 3600)
+        {
+            return string.Format("{0:0}:{1:00}", AAAAAAAAAAAAAAAAAAAAAAl, AAAAAAAAAAAAAAAAAn);
+        }
+        else
+        {
+            return ">1h";
+        }
+    }
+    public string normalizeTimeNotation(int n)
+    {
+        AAAAAAAAAAAAAAAAAAp = TimeSpan.FromSeconds(n);
+        AAAAAAAAAAAAAAAAAn = AAAAAAAAAAAAAAAAAAp.Seconds;
+        AAAAAAAAAAAAAAAAAAAAAAl = AAAAAAAAAAAAAAAAAAp.Minutes;
+        AAAAAAAAAAAAAAAAAAq = AAAAAAAAAAAAAAAAAAp.Hours;
+        AAAAAAAAAAAAAAAAAo = AAAAAAAAAAAAAAAAAAp.Days;
+
+        string normalized = string.Empty;
+        if (AAAAAAAAAAAAAAAAAo != 0)
+        {
+            normalized += (AAAAAAAAAAAAAAAAAo + Model.model.tr_data[9] + " ");
+        }
+        if (AAAAAAAAAAAAAAAAAAq != 0)
+        {
+            normalized += (AAAAAAAAAAAAAAAAAAq + Model.model.tr_data[11] + " ");
+        }
+        if (AAAAAAAAAAAAAAAAAAAAAAl != 0)
+        {
+            normalized += (AAAAAAAAAAAAAAAAAAAAAAl + Model.model.tr_data[tiles_count] + " ");
+        }
+        if (AAAAAAAAAAAAAAAAAn != 0)
+        {
+            normalized += (AAAAAAAAAAAAAAAAAn + Model.model.tr_data[8]);
+        }
+
+        return normalized;
+    }
+
+    #region U P D A T E  V I S U A L
+    public void updateCurrencyInformaion()
+    {
+        Model.model.ui_currency_bar_gold_text.text = shortCurrencyFormat(Model.model.gold);
+        Model.model.ui_currency_bar_water_text.text = shortCurrencyFormat(Model.model.water);
+        Model.model.ui_currency_bar_jewels_text.text = shortCurrencyFormat(Model.model.jewels);
+    }
+    public void switchOnUIButtonInteractable(bool state)
+    {
+        Model.model.ui_button_chestmenu.SetActive(state);
+        Model.model.ui_button_upgmenu.SetActive(state);
+        Model.model.ui_button_settingsmenu.SetActive(state);
+        Model.model.ui_button_speed.SetActive(state);
+        Model.model.ui_button_managers.SetActive(state);
+        Model.model.ui_button_water.SetActive(state);
+        if(Model.model.mo_spawn_positions[2, 0] == true && state)
+        {
+            Model.model.ui_button_map.SetActive(state);
+            Model.model.ui_transmog_button.SetActive(state);
+        }
+        else
+        {
+            Model.model.ui_button_map.SetActive(false);
+            Model.model.ui_transmog_button.SetActive(false);
+        }
+        if(state == false)
+        {
+            Model.model.buffbar_go.SetActive(state);
+        }
+
+        if(state == true && AAAAAAAAAAAAAAAAl)
+        {
+            Model.model.ui_everyday_reward_button.SetActive(state);
+        }
+        else if(AAAAAAAAAAAAAAAAl)
+        {
+            Model.model.ui_everyday_reward_button.SetActive(state);
+        }
+
+        if(state == true && isIceAgeThemeAvailable())
+        {
+            Model.model.buff_sun_go.SetActive(state);
+            Model.model.buff_sunrays_go.SetActive(state);
+        }
+        else
+        {
+            Model.model.buff_sun_go.SetActive(state);
+            Model.model.buff_sunrays_go.SetActive(state);
+        }
+        
+        
+    }
+    public void switchOnGoldText(int id, bool state)
+    {
+        Model.model.moview_gold_text_go[id].SetActive(state);
+    }
+    public void fillReceivedGoldText(int id)
+    {
+        Model.model.moview_gold_text[id].text = "<sprite=0> " + shortCurrencyFormat(Model.model.mo_gold_collected[id, current_farm]);
+    }
+    public void switchOnWindowInteractable(bool state)
+    {
+        switchOnUIButtonInteractable(state);
+
+        Model.model.ui_currency_bar_gold_go.SetActive(state);
+        Model.model.ui_currency_bar_water_go.SetActive(state);
+        Model.model.ui_currency_bar_jewels_go.SetActive(state);
+        Model.model.ui_exp_bar_go.SetActive(state);
+    }
+
+    private void fillBuffBar()
+    {
+        AAAAAAAAAAAAAAAAAAAAAAm = 0;
+        AAAAAAAAAAAAAAAAAAAAo = 0;
+        AAAAAAAAAAAAAAAAAp = 0;
+        if (Model.model.buff_sun_isActive[current_farm])
+        {
+            AAAAAAAAAAAAAAAAAAAAAAm = 2;
+            AAAAAAAAAAAAAAAAAAAAo = Model.model.buff_sun_timer[current_farm];
+        }
+        else
+        {
+            AAAAAAAAAAAAAAAAAAAAAAm = 1;
+        }
+        for (AAAAAAAAAAAAAAAAAAAAAk = 0; AAAAAAAAAAAAAAAAAAAAAk < 5; AAAAAAAAAAAAAAAAAAAAAk++)
+        {
+            if (Model.model.boost_isActive[AAAAAAAAAAAAAAAAAAAAAk])
+            {
+                if (AAAAAAAAAAAAAAAAAAAAo == 0)
+                {
+                    AAAAAAAAAAAAAAAAAAAAo = Model.model.boost_timers[AAAAAAAAAAAAAAAAAAAAAk];
+                }
+
+                AAAAAAAAAAAAAAAAAp += Model.model.boost_modifiers[AAAAAAAAAAAAAAAAAAAAAk];
+
+                if (AAAAAAAAAAAAAAAAAAAAo > Model.model.boost_timers[AAAAAAAAAAAAAAAAAAAAAk])
+                {
+                    AAAAAAAAAAAAAAAAAAAAo = Model.model.boost_timers[AAAAAAAAAAAAAAAAAAAAAk];
+                }
+            }
+        }
+        if (AAAAAAAAAAAAAAAAAAAAAAm == 1 && AAAAAAAAAAAAAAAAAp == 0)
+        {
+            Model.model.buffbar_go.SetActive(false);
+        }
+        else
+        {
+            if (AAAAAAAAAAAAAAAAAp == 0)
+            {
+                AAAAAAAAAAAAAAAAAp = 1;
+            }
+            Model.model.buffbar_description_text.text = (Model.model.tr_data[139] + ": x") + (AAAAAAAAAAAAAAAAAAAAAAm * AAAAAAAAAAAAAAAAAp * AAAAAAAAAAAAAAAAAAm);
+            Model.model.buffbar_timer_text.text = normalizeTime(AAAAAAAAAAAAAAAAAAAAo);
+            Model.model.buffbar_go.SetActive(true);
+        }
+    }
+    #endregion
+
+    #region I N F O W I N D O W
+    public void switchOnInfoWindow(string line)
+    {
+        AAAAAAAAAAAAAAAAAAl = 2;
+        AAAAAAAAAAAAAAAAAAAAAAj = true;
+        Model.model.ui_info_window_text.text = line;
+        Model.model.ui_info_window_go.SetActive(true);
+    }
+
+    #endregion
+
+    #region S W I T C H W I N D O W
+    public void switchOnWindowState(string state)
+    {
+        switch (state)
+        {
+            case "upgrade":
+                Model.model.swt_tabs_images[0].color = Color.grey;
+                Model.model.swt_tabs_images[1].color = Color.grey;
+                break;
+            case "jewels":
+                Model.model.swt_tabs_images[0].color = Color.white;
+                Model.model.swt_tabs_images[1].color = Color.grey;
+                break;
+            case "donate":
+                Model.model.swt_tabs_images[0].color = Color.grey;
+                Model.model.swt_tabs_images[1].color = Color.white;
+                break;
+        }
+        
+        if (StateMachine.state_machine.donate_menu_state == false || StateMachine.state_machine.jewels_currency_state == false)
+        {
+            Model.model.swt_main_go.SetActive(true);
+        }
+        fillDonateWindow();
+    }
+    public void switchOffWindowState()
+    {
+
+    }
+    public void UpgradeStateClose()
+    {
+        Model.model.swt_main_go.SetActive(false);
+    }
+
+    #endregion
+
+    #region J E W E L S W I N D O W
+
+    public void fillJewelsTabs()
+    {
+        for (int i = 0; i < 9; i++)
+        {
+            if (Model.model.boosters_count[i] == 0)
+            {
+                if (i == 5)
+                {
+                    Model.model.upg_jewels_button_texts[6].text = "<sprite=2> " + Model.model.boosters_costs[i];
+                }
+                else if (i == 6)
+                {
+                    Model.model.upg_jewels_button_texts[7].text = "<sprite=2> " + Model.model.boosters_costs[i];
+                }
+                else if (i == 7)
+                {
+                    Model.model.upg_jewels_button_texts[5].text = "<sprite=2> " + Model.model.boosters_costs[i];
+                }
+                else
+                {
+                    Model.model.upg_jewels_button_texts[i].text = "<sprite=2> " + Model.model.boosters_costs[i];
+                }
+            }
+            else
+            {
+                if (i == 5)
+                {
+                    Model.model.upg_jewels_button_texts[6].text = Model.model.boosters_count[i] + Model.model.tr_data[10];
+                }
+                else if (i == 6)
+                {
+                    Model.model.upg_jewels_button_texts[7].text = Model.model.boosters_count[i] + Model.model.tr_data[10];
+                }
+                else if (i == 7)
+                {
+                    Model.model.upg_jewels_button_texts[5].text = Model.model.boosters_count[i] + Model.model.tr_data[10];
+                }
+                else
+                {
+                    Model.model.upg_jewels_button_texts[i].text = Model.model.boosters_count[i] + Model.model.tr_data[10];
+                }
+            }
+
+            if (i == 0 || i == 3 || i == 5 || i == 6 || i == 8)
+            {
+                Model.model.upg_jewels_duration_texts[i].text = Model.model.boosters_times_mormalize[i] + Model.model.tr_data[tiles_count];
+            }
+            else
+            {
+                Model.model.upg_jewels_duration_texts[i].text = Model.model.boosters_times_mormalize[i] + Model.model.tr_data[11];
+            }
+        }
+
+        Model.model.upg_jewels_gold_water_items_info_texts[0].text = Model.model.tr_data[13];
+        Model.model.upg_jewels_gold_water_items_info_texts[1].text = Model.model.tr_data[14];
+        Model.model.upg_jewels_gold_water_items_info_texts[2].text = Model.model.tr_data[15];
+        Model.model.upg_jewels_gold_water_items_info_texts[3].text = Model.model.tr_data[16];
+        Model.model.upg_jewels_gold_water_items_info_texts[4].text = Model.model.tr_data[13];
+        Model.model.upg_jewels_gold_water_items_info_texts[5].text = Model.model.tr_data[14];
+
+        for (int i = 0; i < 6; i++)
+        {
+            if (Model.model.boosters_count[i + 9] == 0)
+            {
+                Model.model.upg_jewels_gold_water_items_button_texts[i].text = "<sprite=2> " + Model.model.boosters_costs[i + 9];
+            }
+            else
+            {
+                Model.model.upg_jewels_gold_water_items_button_texts[i].text = Model.model.boosters_count[i + 9] + Model.model.tr_data[10];
+            }
+        }
+    }
+
+    public void BuyOrUseBoost(int id)
+    {
+        if (Model.model.boosters_count[id] == 0)
+        {
+            if (Model.model.jewels >= Model.model.boosters_costs[id])
+            {
+                upgradeWindow(id, true);
+            }
+            else
+            {
+                switchOnInfoWindow(Model.model.tr_data[113]);
+            }
+        }
+        else
+        {
+            upgradeWindow(id, false);
+        }
+    }
+
+    public void upgradeWindow(int n, bool buyOrUse)
+    {
+        if (StateMachine.state_machine.jewels_currency_state)
+        {
+            AAAAAAAAAAAAAAAAAAo = n;
+            #region I M A G E S
+            if (n < 9)
+            {
+                Model.model.upg_accept_object_image.sprite = Model.model.upg_jewels_boosters_sprites[n];
+            }
+            else if (n >= 9 && n < 13)
+            {
+                Model.model.upg_accept_object_image.sprite = Model.model.sprites[0];
+            }
+            else
+            {
+                Model.model.upg_accept_object_image.sprite = Model.model.sprites[1];
+            }
+            #endregion
+            #region T E X T S
+
+            if (buyOrUse)
+            {
+                Model.model.upg_accept_label_text.text = Model.model.tr_data[1];
+                Model.model.upg_accept_cost_text.text = "<sprite=2>" + Model.model.boosters_costs[n] + string.Empty;
+            }
+            else
+            {
+                Model.model.upg_accept_cost_text.text = string.Empty;
+                Model.model.upg_accept_label_text.text = Model.model.tr_data[2];
+            }
+            #region D E S C R I P T I O N
+            switch (n)
+            {
+                case 0:
+                    Model.model.upg_accept_description_text.text = "x" + Model.model.boost_modifiers[0] + Model.model.tr_data[50];
+                    break;
+                case 1:
+                    Model.model.upg_accept_description_text.text = "x" + Model.model.boost_modifiers[0] + Model.model.tr_data[51];
+                    break;
+                case 2:
+                    Model.model.upg_accept_description_text.text = "x" + Model.model.boost_modifiers[0] + Model.model.tr_data[52];
+                    break;
+                case 3:
+                    Model.model.upg_accept_description_text.text = "x" + Model.model.boost_modifiers[1] + Model.model.tr_data[53];
+                    break;
+                case 4:
+                    Model.model.upg_accept_description_text.text = "x" + Model.model.boost_modifiers[1] + Model.model.tr_data[50];
+                    break;
+                case 5:
+                    Model.model.upg_accept_description_text.text = "x" + Model.model.boost_modifiers[2] + Model.model.tr_data[54];
+                    break;
+                case 6:
+                    Model.model.upg_accept_description_text.text = "x" + Model.model.boost_modifiers[2] + Model.model.tr_data[56];
+                    break;
+                case 7:
+                    Model.model.upg_accept_description_text.text = "x" + Model.model.boost_modifiers[3] + Model.model.tr_data[54];
+                    break;
+                case 8:
+                    Model.model.upg_accept_description_text.text = "x" + Model.model.boost_modifiers[4] + Model.model.tr_data[55];
+                    break;
+                case 9:
+                    Model.model.upg_accept_description_text.text = "<sprite=0> " + shortCurrencyFormat(getGoldOrWaterAmountByID(n));
+                    break;
+                case 10:
+                    Model.model.upg_accept_description_text.text = "<sprite=0> " + shortCurrencyFormat(getGoldOrWaterAmountByID(n));
+                    break;
+                case 11:
+                    Model.model.upg_accept_description_text.text = "<sprite=0> " + shortCurrencyFormat(getGoldOrWaterAmountByID(n));
+                    break;
+                case 12:
+                    Model.model.upg_accept_description_text.text = "<sprite=0> " + shortCurrencyFormat(getGoldOrWaterAmountByID(n));
+                    break;
+                case 13:
+                    Model.model.upg_accept_description_text.text = "<sprite=1> " + shortCurrencyFormat(getGoldOrWaterAmountByID(n));
+                    break;
+                case 14:
+                    Model.model.upg_accept_description_text.text = "<sprite=1> " + shortCurrencyFormat(getGoldOrWaterAmountByID(n));
+                    break;
+            }
+            #endregion
+
+            #endregion
+
+            Model.model.dark_back.SetActive(true);
+            Model.model.upg_accept_window_go.SetActive(true);
+        }
+    }
+
+    public void JewelsDialogWindowAcceptButton()
+    {
+        if (StateMachine.state_machine.jewels_currency_state)
+        {
+            if (Model.model.boosters_count[AAAAAAAAAAAAAAAAAAo] == 0 && Model.model.jewels >= Model.model.boosters_costs[AAAAAAAAAAAAAAAAAAo])
+            {
+                Model.model.jewels -= Model.model.boosters_costs[AAAAAAAAAAAAAAAAAAo];
+                Model.model.boosters_count[AAAAAAAAAAAAAAAAAAo]++;
+            }
+            else if (Model.model.boosters_count[AAAAAAAAAAAAAAAAAAo] > 0)
+            {
+                JewelsItemUse(AAAAAAAAAAAAAAAAAAo);
+
+            }
+            fillJewelsTabs();
+            JewelsDialogWindowAcceptCloseButton();
+        }
+    }
+
+    public void JewelsDialogWindowAcceptCloseButton() 
+    {
+        Model.model.dark_back.SetActive(false);
+        Model.model.upg_accept_window_go.SetActive(false);
+    }
+    #endregion
+
+    public void fillDonateWindow()
+    {
+        for(int i = 0; i < Model.model.df_tabs_cost_texts.Length; i++)
+        {
+            if(Model.model.boostersinfo_prices_loaded && Model.model.boostersinfo_boosters_cost[i] != null)
+            {
+                Model.model.df_tabs_cost_texts[i].text = Model.model.boostersinfo_boosters_cost[i];
+            }
+            else
+            {
+                Model.model.df_tabs_cost_texts[i].text = string.Empty;
+            }
+        }
+        for(int i = 0; i < Model.model.df_packs_label_texts.Length; i++)
+        {
+            Model.model.df_packs_label_texts[i].text = Model.model.tr_data[200 + i];
+            Model.model.df_packs_moreinfo_texts[i].text = Model.model.tr_data[205];
+        }
+    }
+    
+}

@@ -1,0 +1,614 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using TMPro;
+using UnityEngine;
+
+public partial class Controller : MonoBehaviour
+{
+    public void OpenOrBuySelectedChest()
+    {
+        if (Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] == 0)
+        {
+            if (AAAAAAAAAAAAAAAAAAo == 0)
+            {
+                if (Model.model.gold >= AAAAAAAAAAAAAAAAAAAAAbd())
+                {
+                    Model.model.gold -= AAAAAAAAAAAAAAAAAAAAAbd();
+                    AAAAAAAAAAAAAAAAAAbb(AAAAAAAAAAAAAAAAAAo, 1);
+                    Model.model.first_chest_buyed += 1;
+                    AAAAAAAAAAAAAAAAAAAbr();
+                    AAAAAAAAAAAAAAAAAAbc();
+                }
+                else
+                {
+                    AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[115]);
+                }
+            }
+
+            if (AAAAAAAAAAAAAAAAAAo == 1)
+            {
+                if (Model.model.jewels >= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo])
+                {
+                    Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
+                    AAAAAAAAAAAAAAAAAAbb(AAAAAAAAAAAAAAAAAAo, 1);
+                    AAAAAAAAAAAAAAAAAAAbr();
+                    AAAAAAAAAAAAAAAAAAbc();
+                }
+                else
+                {
+                    AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[113]);
+                }
+            }
+
+            if (AAAAAAAAAAAAAAAAAAo == 2)
+            {
+                if (Model.model.jewels >= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo])
+                {
+                    Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
+                    AAAAAAAAAAAAAAAAAAbb(AAAAAAAAAAAAAAAAAAo, 1);
+                    AAAAAAAAAAAAAAAAAAAbr();
+                    AAAAAAAAAAAAAAAAAAbc();
+                }
+                else
+                {
+                    AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[113]);
+                }
+            }
+
+            if (AAAAAAAAAAAAAAAAAAo == 3)
+            {
+                if (Model.model.jewels >= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo])
+                {
+                    Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
+                    AAAAAAAAAAAAAAAAAAbb(AAAAAAAAAAAAAAAAAAo, 1);
+                    AAAAAAAAAAAAAAAAAAAbr();
+                    AAAAAAAAAAAAAAAAAAbc();
+                }
+                else
+                {
+                    AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[113]);
+                }
+            }
+
+            if (AAAAAAAAAAAAAAAAAAo == 4)
+            {
+                if (Model.model.jewels >= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo])
+                {
+                    int count = ClosedTransmogsCount();
+                    if (count > 0)
+                    {
+                        Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
+                        AAAAAAAAAAAAAAAAAAbb(AAAAAAAAAAAAAAAAAAo, 1);
+                        AAAAAAAAAAAAAAAAAAAbr();
+                        AAAAAAAAAAAAAAAAAAbc();
+                    }
+                    else
+                    {
+                        AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[172]);
+                    }
+                }
+                else
+                {
+                    AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[113]);
+                }
+            }
+
+        }
+        else
+        {
+            AAAAAAAAAAAAAAAbc();
+            AAAAAAAAAAAAAAAAAl = false;
+            switch (AAAAAAAAAAAAAAAAAAo)
+            {
+                case 0:
+                    Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] -= 1;
+                    StartCoroutine(OpenCommonChest());
+
+                    break;
+
+                case 1:
+                    Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] -= 1;
+                    StartCoroutine(OpenRareChest());
+
+                    break;
+
+                case 2:
+                    Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] -= 1;
+                    StartCoroutine(OpenEpicChest());
+
+                    break;
+
+                case 3:
+                    if (Model.model.managers_count < 48)
+                    {
+                        Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] -= 1;
+                        StartCoroutine(OpenManagerChest());
+                    }
+                    else
+                    {
+                        AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[173]);
+                    }
+
+                    break;
+
+                case 4:
+                    int count = ClosedTransmogsCount();
+                    if (count > 0)
+                    {
+                        Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] -= 1;
+                        StartCoroutine(OpenTransmogChest());
+                    }
+
+                    break;
+            }
+
+            AAAAAAAAAAAAAAAAAAAbr();
+        }
+    }
+
+    int ClosedTransmogsCount()
+    {
+        int count = 0;
+
+        for (int i = 0; i < 8; i++)
+        {
+            if (Model.model.transmog_mo_isOpen[tiles_count + i] == false)
+            {
+                count += 1;
+            }
+        }
+
+        return count;
+    }
+
+    IEnumerator OpenCommonChest()
+    {
+        rewarding = true;
+        for (int i = 0; i < 2; i++)
+        {
+
+            AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(0, AAAAAAAAAAAAAAAp);
+            if (AAAAAAAAAAAAAAAAAAAAAj < 45)
+            {
+                AAAAAAAAAAAAAAAAAm = AAAAAAAAAAAAAAbi(300);
+                Model.model.gold += AAAAAAAAAAAAAAAAAm;
+                Model.model.chests_rewards_images[i].sprite = Model.model.sprites[0];
+                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAm);
+            }
+            else if (AAAAAAAAAAAAAAAAAAAAAj >= 45 && AAAAAAAAAAAAAAAAAAAAAj < 75)
+            {
+                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(30, 300);
+                Model.model.water += AAAAAAAAAAAAAAAAAAAAAj;
+                Model.model.chests_rewards_images[i].sprite = Model.model.sprites[1];
+                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAAAj);
+            }
+            else if (AAAAAAAAAAAAAAAAAAAAAj >= 75 && AAAAAAAAAAAAAAAAAAAAAj < 85)
+            {
+                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(250, 500);
+                Model.model.expirience += AAAAAAAAAAAAAAAAAAAAAj;
+                Model.model.chests_rewards_images[i].sprite = Model.model.sprites[3];
+                Model.model.chests_rewards_count_text[i].text = "" + AAAAAAAAAAAAAAAAAAAAAj;
+            }
+            else if (AAAAAAAAAAAAAAAAAAAAAj >= 85 && AAAAAAAAAAAAAAAAAAAAAj < 95)
+            {
+                AAAAAAAAAAAAAAAAAAbb(1, 1);
+                Model.model.chests_rewards_images[i].sprite = Model.model.chests_sprites[1];
+                Model.model.chests_rewards_count_text[i].text = "1";
+            }
+            else
+            {
+                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(10, 50);
+                Model.model.jewels += AAAAAAAAAAAAAAAAAAAAAj;
+                Model.model.chests_rewards_images[i].sprite = Model.model.sprites[2];
+                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAAAj);
+            }
+
+            Model.model.chests_rewards_tab_go[i].SetActive(true);
+            Model.model.chests_rewards_view[i].AAAAAAAAAAAAAAAAAAAca();
+            AAAAAAAAAAAAAAAbi();
+
+            yield return new WaitForSeconds(0.2f);
+        }
+        rewarding = false;
+    }
+
+    IEnumerator OpenRareChest()
+    {
+        rewarding = true;
+        for (int i = 0; i < 3; i++)
+        {
+            AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(0, AAAAAAAAAAAAAAAp);
+            if (AAAAAAAAAAAAAAAAAAAAAj < 42)
+            {
+                AAAAAAAAAAAAAAAAAm = AAAAAAAAAAAAAAbi(300);
+                Model.model.gold += AAAAAAAAAAAAAAAAAm;
+                Model.model.chests_rewards_images[i].sprite = Model.model.sprites[0];
+                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAm);
+            }
+            else if (AAAAAAAAAAAAAAAAAAAAAj >= 42 && AAAAAAAAAAAAAAAAAAAAAj < 72)
+            {
+                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(30, 300);
+                Model.model.water += AAAAAAAAAAAAAAAAAAAAAj;
+                Model.model.chests_rewards_images[i].sprite = Model.model.sprites[1];
+                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAAAj);
+            }
+            else if (AAAAAAAAAAAAAAAAAAAAAj >= 72 && AAAAAAAAAAAAAAAAAAAAAj < 82)
+            {
+                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(250, 500);
+                Model.model.expirience += AAAAAAAAAAAAAAAAAAAAAj;
+                Model.model.chests_rewards_images[i].sprite = Model.model.sprites[3];
+                Model.model.chests_rewards_count_text[i].text = "" + AAAAAAAAAAAAAAAAAAAAAj;
+            }
+            else if (AAAAAAAAAAAAAAAAAAAAAj >= 82 && AAAAAAAAAAAAAAAAAAAAAj < 85)
+            {
+                AAAAAAAAAAAAAAAAAAbb(2, 1);
+                Model.model.chests_rewards_images[i].sprite = Model.model.chests_sprites[2];
+                Model.model.chests_rewards_count_text[i].text = "1";
+            }
+            else
+            {
+                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(10, 50);
+                Model.model.jewels += AAAAAAAAAAAAAAAAAAAAAj;
+                Model.model.chests_rewards_images[i].sprite = Model.model.sprites[2];
+                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAAAj);
+            }
+
+            Model.model.chests_rewards_tab_go[i].SetActive(true);
+            Model.model.chests_rewards_view[i].AAAAAAAAAAAAAAAAAAAca();
+            AAAAAAAAAAAAAAAbi();
+
+            yield return new WaitForSeconds(0.2f);
+        }
+        rewarding = false;
+    }
+
+    IEnumerator OpenEpicChest()
+    {
+        rewarding = true;
+        for (int i = 0; i < 4; i++)
+        {
+            AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(0, AAAAAAAAAAAAAAAp);
+            if (AAAAAAAAAAAAAAAAAAAAAj < 25)
+            {
+                AAAAAAAAAAAAAAAAAm = AAAAAAAAAAAAAAbi(300);
+                Model.model.gold += AAAAAAAAAAAAAAAAAm;
+                Model.model.chests_rewards_images[i].sprite = Model.model.sprites[0];
+                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAm);
+            }
+            else if (AAAAAAAAAAAAAAAAAAAAAj >= 25 && AAAAAAAAAAAAAAAAAAAAAj < 60)
+            {
+                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(30, 300);
+                Model.model.water += AAAAAAAAAAAAAAAAAAAAAj;
+                Model.model.chests_rewards_images[i].sprite = Model.model.sprites[1];
+                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAAAj);
+            }
+            else if (AAAAAAAAAAAAAAAAAAAAAj >= 60 && AAAAAAAAAAAAAAAAAAAAAj < 70)
+            {
+                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(250, 500);
+                Model.model.expirience += AAAAAAAAAAAAAAAAAAAAAj;
+                Model.model.chests_rewards_images[i].sprite = Model.model.sprites[3];
+                Model.model.chests_rewards_count_text[i].text = "" + AAAAAAAAAAAAAAAAAAAAAj;
+            }
+            else if (AAAAAAAAAAAAAAAAAAAAAj >= 70 && AAAAAAAAAAAAAAAAAAAAAj < 90)
+            {
+                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(10, 50);
+                Model.model.jewels += AAAAAAAAAAAAAAAAAAAAAj;
+                Model.model.chests_rewards_images[i].sprite = Model.model.sprites[2];
+                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAAAj);
+            }
+            else
+            {
+                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(0, 50);
+                if (AAAAAAAAAAAAAAAAAAAAAj < 20)
+                {
+                    Model.model.boosters_count[0] += 1;
+                    Model.model.chests_rewards_images[i].sprite = Model.model.upg_jewels_boosters_sprites[0];
+                    Model.model.chests_rewards_count_text[i].text = "1";
+                }
+                else if (AAAAAAAAAAAAAAAAAAAAAj >= 20 && AAAAAAAAAAAAAAAAAAAAAj < 30)
+                {
+                    Model.model.boosters_count[3] += 1;
+                    Model.model.chests_rewards_images[i].sprite = Model.model.upg_jewels_boosters_sprites[3];
+                    Model.model.chests_rewards_count_text[i].text = "1";
+                }
+                else if (AAAAAAAAAAAAAAAAAAAAAj >= 30 && AAAAAAAAAAAAAAAAAAAAAj < 40)
+                {
+                    Model.model.boosters_count[5] += 1;
+                    Model.model.chests_rewards_images[i].sprite = Model.model.upg_jewels_boosters_sprites[5];
+                    Model.model.chests_rewards_count_text[i].text = "1";
+                }
+                else if (AAAAAAAAAAAAAAAAAAAAAj >= 40 && AAAAAAAAAAAAAAAAAAAAAj < 45)
+                {
+                    Model.model.boosters_count[1] += 1;
+                    Model.model.chests_rewards_images[i].sprite = Model.model.upg_jewels_boosters_sprites[1];
+                    Model.model.chests_rewards_count_text[i].text = "1";
+                }
+                else
+                {
+                    Model.model.boosters_count[7] += 1;
+                    Model.model.chests_rewards_images[i].sprite = Model.model.upg_jewels_boosters_sprites[7];
+                    Model.model.chests_rewards_count_text[i].text = "1";
+                }
+            }
+
+            Model.model.chests_rewards_tab_go[i].SetActive(true);
+            Model.model.chests_rewards_view[i].AAAAAAAAAAAAAAAAAAAca();
+            AAAAAAAAAAAAAAAbi();
+
+            yield return new WaitForSeconds(0.2f);
+        }
+        rewarding = false;
+    }
+    IEnumerator OpenManagerChest()
+    {
+        rewarding = true;
+        for (int i = 0; i < 1; i++)
+        {
+            Model.model.chests_rewards_images[i].sprite = Model.model.sprites[4];
+            Model.model.chests_rewards_count_text[i].text = "1";
+            int random_skill_value = UnityEngine.Random.Range(0, 2);
+            int random_image_value = UnityEngine.Random.Range(0, 9);
+            ManagerModel mn = new ManagerModel(1, 3, random_skill_value, 999, 999, random_image_value);
+            Model.model.managers.Add(mn);
+
+            Model.model.chests_rewards_tab_go[i].SetActive(true);
+            Model.model.chests_rewards_view[i].AAAAAAAAAAAAAAAAAAAca();
+            AAAAAAAAAAAAAAAbi();
+
+            yield return new WaitForSeconds(0.2f);
+        }
+        rewarding = false;
+    }
+    IEnumerator OpenTransmogChest()
+    {
+        rewarding = true;
+        for (int i = 0; i < 1; i++)
+        {
+            Model.model.chests_rewards_images[i].sprite = Model.model.transmog_sprites[8 - ClosedTransmogsCount()];
+            Model.model.chests_rewards_count_text[i].text = "1";
+            Model.model.transmog_mo_isOpen[20 - ClosedTransmogsCount()] = true;
+
+            Model.model.chests_rewards_tab_go[i].SetActive(true);
+            Model.model.chests_rewards_view[i].AAAAAAAAAAAAAAAAAAAca();
+            AAAAAAAAAAAAAAAbi();
+
+            yield return new WaitForSeconds(0.2f);
+        }
+        rewarding = false;
+    }
+
+    public void SwitchCurrentFarm(int farm_id)
+    {
+        if (Model.model.wm_farm_isBuyed[farm_id])
+        {
+            current_farm = farm_id;
+            Model.model.AAAAAAAAAAAAAAAAbt();
+
+            for (int i = 0; i < Model.model.Tiles_All_Count; i++)
+            {
+                Destroy(Model.model.mo_main_go[i]);
+                AAAAAAAAAAAAAAAAAAk[i] = 0;
+            }
+
+            Model.model.wm_main_fon_spriterenderer.sprite = Model.model.wm_main_fon[farm_id];
+
+            AAAAAAAAAAAAAAAAAAAAAn();
+            AAAAAAAAAAAAAAAAAAAAu();
+            AAAAAAAAAAAAAAAAn();
+
+            WorldMapClose();
+            AAAAAAAAAAAAAAAAAAAAAbk();
+        }
+        else
+        {
+            BuyFarm(farm_id);
+        }
+    }
+
+    public void AAAAAAAAAAAAAAAAAAbe()
+    {
+        for (int i = 0; i < Model.model.Farms_Count; i++)
+        {
+            if (Model.model.wm_farm_isBuyed[i])
+            {
+                Model.model.wmview_farm_lock_image_go[i].SetActive(false);
+                Model.model.wmview_farm_button_text[i].text = Model.model.tr_data[290];
+                if (i == current_farm)
+                {
+                    double sum = 0;
+
+                    for (int j = 0; j < Model.model.Tiles_All_Count; j++)
+                    {
+                        if (Model.model.mo_spawn_positions[j, current_farm] == true)
+                        {
+                            sum += Model.model.mo_gold_collected[j, current_farm];
+                        }
+                    }
+
+                    Model.model.wmview_farm_costs[i].text = "<sprite=0> " + AAAAAAAAAAAAAAAAAbc(sum);
+                }
+                else
+                {
+                    Model.model.wmview_farm_costs[i].text = "<sprite=0> " + AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAbv(i));
+                }
+            }
+            else
+            {
+                Model.model.wmview_farm_lock_image_go[i].SetActive(true);
+                Model.model.wmview_farm_costs[i].text = AAAAAAAAAAAAAAAAAbc(Model.model.wm_farm_costs[i]);
+                Model.model.wmview_farm_button_text[i].text = Model.model.tr_data[291];
+            }
+        }
+    }
+
+    void BuyFarm(int farm_id)
+    {
+        if (Model.model.gold >= Model.model.wm_farm_costs[farm_id])
+        {
+            Model.model.gold -= Model.model.wm_farm_costs[farm_id];
+            Model.model.wm_farm_isBuyed[farm_id] = true;
+
+            AAAAAAAAAAAAAAAAAAbe();
+        }
+    }
+
+    public void WorldMapClose()
+    {
+        AAAAAAAAAAAAAAAAbe(true);
+        StateMachine.state_machine.StateSwitch("game");
+    }
+
+    public void AAAAAAAAAAAAAAAAbn()
+    {
+        Model.model.water += Model.model.well_water_collected[current_farm];
+        Model.model.well_water_collected[current_farm] = 0;
+
+        Model.model.wellgui_text_go.SetActive(false);
+        Model.model.wellgui_particle.Play();
+    }
+
+    public void AAAAAAAAAAAAAAAbd()
+    {
+        if(AAAAAAAAAAAAAAbj())
+        {
+            if (StateMachine.state_machine.game_state == true)
+            {
+                Model.model.buff_sun_go.SetActive(true);
+                Model.model.buff_sunrays_go.SetActive(true);
+            }
+
+            if(Model.model.mo_spawn_positions[2, 0] == true)
+            {
+                Model.model.buff_pump_go.SetActive(true);
+            }
+            else
+            {
+                Model.model.buff_pump_go.SetActive(false);
+            }
+        }
+        else
+        {
+            Model.model.buff_sunrays_go.SetActive(false);
+            Model.model.buff_sun_go.SetActive(false);
+            Model.model.buff_pump_go.SetActive(false);
+        }
+    }
+
+    public void AAAAAAAAAAAAAAAAbo(int buff_id)
+    {
+        if (buff_id == 0) //sun
+        {
+            Model.model.buffview_label_text.text = Model.model.tr_data[120];
+            Model.model.buffview_description_text.text = Model.model.tr_data[121];
+            Model.model.buffview_button_text.text = Model.model.tr_data[122];
+        }
+        else //pump
+        {
+            Model.model.buffview_label_text.text = Model.model.tr_data[119];
+            Model.model.buffview_description_text.text = Model.model.tr_data[118] + "\n<sprite=1> 1.800";
+            Model.model.buffview_button_text.text = Model.model.tr_data[122];
+        }
+
+        Model.model.buffview_image.sprite = Model.model.buffviewew_image_sprites[buff_id];
+    }
+
+    public void BuffActivate()
+    {
+        if(AAAAAAAAAAAAAAAAAAAk)
+        {
+            if (StateMachine.state_machine.sun_window_state == true)
+            {
+                AAAAAAAAAAAAAAAbf("Sun");
+            }
+            else if (StateMachine.state_machine.pump_window_state == true)
+            {
+                AAAAAAAAAAAAAAAbf("Pump");
+            }
+
+            AAAAAAAAAAAAAAAAAAAk = false;
+        }
+    }
+
+    public void AAAAAAAAAAAAAAAAAAAAAbh() //update bufflist
+    {
+        int text_iterator = 0;
+
+        for (int i = 0; i < Model.model.bufflist_timers_text.Length; i++)
+        {
+            Model.model.bufflist_buffs_text_go[i].SetActive(false);
+            Model.model.bufflist_timers_text_go[i].SetActive(false);
+        }
+
+        if (Model.model.buff_sun_isActive[current_farm])
+        {
+            Model.model.bufflist_buffs_text[text_iterator].text = "[x2] " + Model.model.tr_data[120];
+            Model.model.bufflist_timers_text[text_iterator].text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.buff_sun_timer[current_farm]);
+
+            Model.model.bufflist_timers_text_go[text_iterator].SetActive(true);
+            Model.model.bufflist_buffs_text_go[text_iterator].SetActive(true);
+
+            text_iterator += 1;
+        }
+
+        if (Model.model.boost_isActive[0])
+        {
+            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[0] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[0] + " "
+                + Model.model.tr_data[292];
+            Model.model.bufflist_timers_text[text_iterator].text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.boost_timers[0]);
+
+            Model.model.bufflist_timers_text_go[text_iterator].SetActive(true);
+            Model.model.bufflist_buffs_text_go[text_iterator].SetActive(true);
+
+            text_iterator += 1;
+        }
+
+        if (Model.model.boost_isActive[1])
+        {
+            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[1] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[1] + " "
+                + Model.model.tr_data[292];
+            Model.model.bufflist_timers_text[text_iterator].text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.boost_timers[1]);
+
+            Model.model.bufflist_timers_text_go[text_iterator].SetActive(true);
+            Model.model.bufflist_buffs_text_go[text_iterator].SetActive(true);
+
+            text_iterator += 1;
+        }
+
+        if (Model.model.boost_isActive[2])
+        {
+            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[2] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[2] + " "
+                + Model.model.tr_data[292];
+            Model.model.bufflist_timers_text[text_iterator].text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.boost_timers[2]);
+
+            Model.model.bufflist_timers_text_go[text_iterator].SetActive(true);
+            Model.model.bufflist_buffs_text_go[text_iterator].SetActive(true);
+
+            text_iterator += 1;
+        }
+
+        if (Model.model.boost_isActive[3])
+        {
+            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[3] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[3] + " "
+                + Model.model.tr_data[292];
+            Model.model.bufflist_timers_text[text_iterator].text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.boost_timers[3]);
+
+            Model.model.bufflist_timers_text_go[text_iterator].SetActive(true);
+            Model.model.bufflist_buffs_text_go[text_iterator].SetActive(true);
+
+            text_iterator += 1;
+        }
+
+        if (Model.model.boost_isActive[4])
+        {
+            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[4] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[4] + " "
+                + Model.model.tr_data[292];
+            Model.model.bufflist_timers_text[text_iterator].text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.boost_timers[4]);
+
+            Model.model.bufflist_timers_text_go[text_iterator].SetActive(true);
+            Model.model.bufflist_buffs_text_go[text_iterator].SetActive(true);
+
+            text_iterator += 1;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using TMPro;
+using UnityEngine;
+
+
+public class SBuffList : IState{
+
+	public SBuffList(){
+
+	}
+
+	public void AAAAAAAAAAAAAAAAAca(){
+		Model.model.bufflist_label_text.text = Model.model.tr_data[300];
+		Model.model.bufflist_buff_label_text.text = Model.model.tr_data[302];
+		Model.model.bufflist_timer_label_text.text = Model.model.tr_data[301];
+		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
+		Controller.controller.AAAAAAAAAAAAAAAAAAAAAbh();
+		Model.model.bufflist_go.SetActive(true);
+	}
+	
+	public void AAAAAAAAAAAAAAby(){
+		Model.model.bufflist_go.SetActive(false);
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+
+public class SChestMenu : IState{
+
+	public SChestMenu(){
+
+	}
+
+	public void AAAAAAAAAAAAAAAAAca(){
+		Model.model.ui_chest_indicator_go.SetActive(false);
+		Model.model.chests_menu_go.SetActive(true);
+		Controller.controller.AAAAAAAAAAAAAAAAAAAbr();
+		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
+		Controller.controller.AAAAAAAAAAAAAAAbc();
+		Controller.controller.AAAAAAAAAAAAAAAAAAAbs();
+	}
+	
+	public void AAAAAAAAAAAAAAby(){
+		Model.model.chests_menu_go.SetActive(false);
+	}
+
+}

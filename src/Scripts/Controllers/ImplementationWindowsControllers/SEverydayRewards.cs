@@ -1,0 +1,16 @@
+using UnityEngine;
+
+
+public class SEverydayRewards : IState{
+
+	public SEverydayRewards(){
+
+	}
+
+	public void AAAAAAAAAAAAAAAAAca(){
+	}
+	
+	public void AAAAAAAAAAAAAAby(){
+	}
+
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+
+public class STransmog : IState{
+
+	public STransmog(){
+
+	}
+
+	public void AAAAAAAAAAAAAAAAAca(){
+		Model.model.transmog_main_go.SetActive(true);
+		Model.model.upgrades_canvas.SetActive(true);
+	}
+	
+	public void AAAAAAAAAAAAAAby(){
+		Model.model.transmog_main_go.SetActive(false);
+		Model.model.upgrades_canvas.SetActive(false);
+	}
+
+}

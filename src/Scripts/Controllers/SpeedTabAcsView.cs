@@ -1,0 +1,116 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+
+public class SpeedTabAcsView : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler{
+
+	private bool moving_up;
+	private float bob_timer;
+	private int anim_step;
+
+	public bool anim_played;
+	public bool anim_open_played;
+
+	private float repeat_timer;
+	private float repeat_delay = 0.7f;
+	private bool pointer_inside;
+
+	public int id;
+
+	private void Update(){
+		if(bob_timer > 0){
+			if(moving_up){
+				gameObject.transform.Translate(Vector3.up * Time.deltaTime * 6);
+				bob_timer -= Time.deltaTime;
+			}else{
+				gameObject.transform.Translate(Vector3.down * Time.deltaTime * 6);
+				bob_timer -= Time.deltaTime;
+			}
+		}else{
+			if(moving_up){
+				moving_up = false;
+				bob_timer = 0.85f;
+			}else{
+				moving_up = true;
+				bob_timer = 0.85f;
+			}
+		}
+
+		if(pointer_inside){
+			if(repeat_timer > 0){
+				repeat_timer -= Time.deltaTime;
+			}
+			if(repeat_timer <= 0){
+				PlayPressAnim();
+				Controller.controller.AAAAAAAAAAAAAAAAAAAAAu(id);
+				repeat_timer = repeat_delay;
+				if(repeat_delay > 0.1f){
+					repeat_delay -= 0.1f;
+				}
+			}else{
+				repeat_timer -= Time.deltaTime;
+			}
+		}
+	}
+
+	public void OnPointerEnter(PointerEventData eventData){
+		pointer_inside = true;
+	}
+
+	public void OnPointerExit(PointerEventData eventData){
+		pointer_inside = false;
+		repeat_delay = 0.7f;
+	}
+
+	private void PlayPressAnim(){
+		if(anim_open_played == false){
+			if(anim_played == false){
+				StartCoroutine(AAAAAAAAAAAAAAAAAAbt());
+			}else{
+				StopAllCoroutines();
+				transform.localScale = new Vector3(1f,1f,1f);
+				StartCoroutine(AAAAAAAAAAAAAAAAAAbt());
+			}
+		}
+	}
+	public IEnumerator AAAAAAAAAAAAAAAAAAbt(){
+		anim_played = true;
+		anim_step = 0;
+		while(anim_step < 10){
+			if(anim_step < 5){
+				transform.localScale = new Vector3(transform.localScale.x - 0.04f, transform.localScale.y - 0.04f, 1f);
+			}else{
+				transform.localScale = new Vector3(transform.localScale.x + 0.04f, transform.localScale.y + 0.04f, 1f);
+			}
+			yield return new WaitForSeconds(0.02f);
+			anim_step = anim_step + 1;
+		}
+		anim_played = false;
+	}
+
+	public void AAAAAAAAAAAAAAAAAAAca(){
+		StartCoroutine(AAAAAAAAAAAAAAAAAAbs());
+	}
+
+	public IEnumerator AAAAAAAAAAAAAAAAAAbs(){
+		anim_open_played = true;
+		anim_step = 0;
+		while(anim_step < 10){
+			if(anim_step == 0){
+				transform.rotation = Quaternion.Euler(0f, 90f, 0f);
+				transform.localScale = new Vector3(1f,1f,1f);
+			}else if(anim_step < 6){
+				transform.rotation = Quaternion.Euler(0f, transform.rotation.eulerAngles.y - 15f, 0f);
+			}else if(anim_step < 8){
+				transform.localScale = new Vector3(transform.localScale.x + 0.1f,transform.localScale.y + 0.1f,1f);
+			}else{
+				transform.localScale = new Vector3(transform.localScale.x - 0.1f,transform.localScale.y - 0.1f,1f);
+			}
+			yield return new WaitForSeconds(0.03f);
+			anim_step = anim_step + 1;
+		}
+		anim_open_played = false;
+	}
+}
