@@ -48,7 +48,7 @@ public partial class Controller : MonoBehaviour
             }
 
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].ShowPanel();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -102,11 +102,11 @@ public partial class Controller : MonoBehaviour
                 Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=2>"
                     + " 1";
 
-                RewardProcess(2, 1);
+                AddChests(2, 1);
             }
 
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].ShowPanel();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -159,11 +159,11 @@ public partial class Controller : MonoBehaviour
                 Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=2>"
                     + " 1";
 
-                RewardProcess(2, 1);
+                AddChests(2, 1);
             }
 
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].ShowPanel();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -218,7 +218,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=2>"
                     + " 1";
 
-                RewardProcess(2, 1);
+                AddChests(2, 1);
             }
             if (AAAAAAAAAAAAAAAAi == 4)
             {
@@ -229,7 +229,7 @@ public partial class Controller : MonoBehaviour
             }
 
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].ShowPanel();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -284,7 +284,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=2>"
                     + " 1";
 
-                RewardProcess(2, 1);
+                AddChests(2, 1);
             }
             if (AAAAAAAAAAAAAAAAi == 4)
             {
@@ -295,7 +295,7 @@ public partial class Controller : MonoBehaviour
             }
 
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].ShowPanel();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }

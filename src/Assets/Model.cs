@@ -138,7 +138,7 @@ public float[] well_income_time = new float[4]; //Таймеры сбора во
 public int[] mailbox_boxes_count = new int[4]; //Кол-ва коробок на почте по полям
 public float[] mailbox_arrived_timer = new float[4]; //Таймеры прибытия коробок по полям
 public GameObject[] mailboxui_rewards_go = new GameObject[3]; //Ссылки на объекты наград почты
-public MailboxRewardView[] mailboxui_rewards_view = new MailboxRewardView[3]; //Ссылки на вью наград почты
+public ChestRewardView[] mailboxui_rewards_view = new ChestRewardView[3]; //Ссылки на вью наград почты
 public Image[] mailboxui_rewards_sprend = new Image[3]; //Ссылки на картинки наград почты
 public Sprite[] sprites = new Sprite[5]; //Спрайты наград
 
@@ -475,7 +475,7 @@ for(;i<=5;i++){
 post_rewards_tabs_image[g-1,i-1] = GameObject.Find(g+"PostRewardTabImage"+i).GetComponent<Image>();
 }
 }
-button_click_action += new UnityEngine.Events.UnityAction(Controller.controller.TileClickSoundPlayer);
+button_click_action += new UnityEngine.Events.UnityAction(Controller.controller.Button_Click);
 Button[] buttons = FindObjectsOfType<Button>();
 foreach(Button b in buttons)
 {
@@ -1258,7 +1258,7 @@ tr_data.Add(int.Parse(LoadedData.items[i].key), LoadedData.items[i].value);
 if (!isFirstTranslateLoad)
 {
 isFirstTranslateLoad = true;
-Controller.controller.UpdateTranslate();
+Controller.controller.m_GameInit();
 }
 }
 
@@ -1273,7 +1273,7 @@ tr_data.Add(int.Parse(LoadedData.items[i].key), LoadedData.items[i].value);
 if (!isFirstTranslateLoad)
 {
 isFirstTranslateLoad = true;
-Controller.controller.UpdateTranslate();
+Controller.controller.m_GameInit();
 }
 }
 

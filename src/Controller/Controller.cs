@@ -18,23 +18,23 @@ public partial class Controller : MonoBehaviour
 
             if( Model.model.transmog_mo_isActive[ id_pos, current_farm ] == false )
             {
-                AAAAAAAAAAAAAAAAAk = Instantiate( Model.model.mobjects_prefabs[ Model.model.mo_objects_level[ id_pos, current_farm ] ],  //prefab
+                gameobject = Instantiate( Model.model.mobjects_prefabs[ Model.model.mo_objects_level[ id_pos, current_farm ] ],  //prefab
                                                 Model.model.tiles_objects_positions[ id_pos ],                           //vector pos
                                                 new Quaternion( 0.0f, 0.0f, 0.0f, 0.0f ) );                              //rotation
                 Model.model.moview_particles_renders[id_pos].material = Model.model.moview_particles_materials[ Model.model.mo_objects_level[ id_pos, current_farm ] ];
             }
             else
             {
-                AAAAAAAAAAAAAAAAAk = Instantiate( Model.model.mobjects_prefabs[ Model.model.transmog_mo_id[ id_pos, current_farm ] ],  //prefab
+                gameobject = Instantiate( Model.model.mobjects_prefabs[ Model.model.transmog_mo_id[ id_pos, current_farm ] ],  //prefab
                                                 Model.model.tiles_objects_positions[ id_pos ],                           //vector pos
                                                 new Quaternion( 0.0f, 0.0f, 0.0f, 0.0f ) );                              //rotation
                 Model.model.moview_particles_renders[id_pos].material = Model.model.moview_particles_materials[ Model.model.transmog_mo_id[ id_pos, current_farm ] ];
             }
 
-            AAAAAAAAAAAAAAAAAk.GetComponent<SpriteRenderer>().sortingOrder = Model.model.tiles_order_levels[id_pos];
-            AAAAAAAAAAAAAAAAAk.GetComponent<MOView>().id = id_pos;
+            gameobject.GetComponent<SpriteRenderer>().sortingOrder = Model.model.tiles_order_levels[id_pos];
+            gameobject.GetComponent<MOView>().id = id_pos;
 
-            Model.model.mo_main_go[ id_pos ] = AAAAAAAAAAAAAAAAAk;
+            Model.model.mo_main_go[ id_pos ] = gameobject;
 
             Model.model.mo_spawn_positions[ id_pos, current_farm ] = true;
         }
@@ -78,8 +78,8 @@ public partial class Controller : MonoBehaviour
         Model.model.wellgui_text_go.transform.position = cam.WorldToScreenPoint( Model.model.wellgui_water_text_position );
         Model.model.wellgui_particle_go.transform.position = Model.model.wellgui_bar_position;
 
-        SkillTimerCalculation();
-        TileTimerCalculation();
+        SetManagerOneFarmSkills();
+        ManagersEnergyCalculation();
 
         for( int i = 0; i < Model.model.Farms_Count; i++ )
         {
@@ -108,7 +108,7 @@ public partial class Controller : MonoBehaviour
                     Model.model.moview_gold_text_go[ i ].SetActive( false );
                 }
 
-                Model.model.moview_gold_text[ i ].text = "<sprite=0> " + F_Currency( Model.model.mo_gold_collected[ i, current_farm ] );
+                Model.model.moview_gold_text[ i ].text = "<sprite=0> " + shortCurrencyFormat( Model.model.mo_gold_collected[ i, current_farm ] );
 
                 Model.model.tiles_coins_images_go[ i ].SetActive( false );
                 Model.model.tiles_text_cost_go[ i ].SetActive( false );
@@ -117,7 +117,7 @@ public partial class Controller : MonoBehaviour
             }
             else
             {
-                Model.model.tiles_text_cost[ i ].text = F_Currency( Model.model.mo_data_cost_per_level[ i ] );
+                Model.model.tiles_text_cost[ i ].text = shortCurrencyFormat( Model.model.mo_data_cost_per_level[ i ] );
 
                 Model.model.moview_progress_bar_back_go[ i ].SetActive( false );
                 Model.model.moview_progress_bar_go[ i ].SetActive( false );
@@ -164,11 +164,11 @@ public partial class Controller : MonoBehaviour
             }
         }
 
-        Model.model.wellgui_bar_image.fillAmount = Model.model.well_income_time[ current_farm ] / AAAAAAAAAAAAAAAAAAAAt;
+        Model.model.wellgui_bar_image.fillAmount = Model.model.well_income_time[ current_farm ] / well_income_period;
 
         if( Model.model.well_water_collected[current_farm] > 0 )
         {
-            Model.model.wellgui_text.text = "<sprite=1> " + F_Currency( Model.model.well_water_collected[ current_farm ] );
+            Model.model.wellgui_text.text = "<sprite=1> " + shortCurrencyFormat( Model.model.well_water_collected[ current_farm ] );
             Model.model.wellgui_text_go.SetActive( true );
         }
         else
@@ -261,8 +261,8 @@ public partial class Controller : MonoBehaviour
             {
                 if( Model.model.managers_in_objects[i, f] != null )
                 {
-                    Model.model.managers_income_modifiers[ i, f ] = ( F_Calc_Manager_Type_IncomeID( Model.model.managers_in_objects[i, f].type_id ) * Model.model.managers_in_objects[i, f].level * 10f + 100.0f ) / 100.0f;
-                    Model.model.managers_speed_modifiers[i, f] = F_Calc_Manager_Type_IncomeID( Model.model.managers_in_objects[i, f].type_id ) * Model.model.managers_in_objects[i, f].level * 10.0f;
+                    Model.model.managers_income_modifiers[ i, f ] = ( GetComplexityFloat( Model.model.managers_in_objects[i, f].type_id ) * Model.model.managers_in_objects[i, f].level * 10f + 100.0f ) / 100.0f;
+                    Model.model.managers_speed_modifiers[i, f] = GetComplexityFloat( Model.model.managers_in_objects[i, f].type_id ) * Model.model.managers_in_objects[i, f].level * 10.0f;
                 }
             }
         }
@@ -280,11 +280,11 @@ public partial class Controller : MonoBehaviour
     {
         if( Model.model.managers_skill_isActive[id, current_farm] == true && Model.model.managers_isActive[id, current_farm] == true )
         {
-            AAAAAAAAAAAAAAAk[ id ] =  ( 500.0f / ( 100.0f + Model.model.managers_speed_modifiers[id, current_farm] + F_Calc_Skill_Energy_Coef( Model.model.managers_in_objects[id, current_farm].type_id ) ) );
+            mo_spawn_seconds[ id ] =  ( 500.0f / ( 100.0f + Model.model.managers_speed_modifiers[id, current_farm] + GetSkillCDSeconds( Model.model.managers_in_objects[id, current_farm].type_id ) ) );
         }
         else
         {
-            AAAAAAAAAAAAAAAk[ id ] = ( 500.0f / ( 100.0f + Model.model.managers_speed_modifiers[ id, current_farm ] ) );
+            mo_spawn_seconds[ id ] = ( 500.0f / ( 100.0f + Model.model.managers_speed_modifiers[ id, current_farm ] ) );
         }
     }
 
@@ -450,17 +450,17 @@ public partial class Controller : MonoBehaviour
 
             Destroy( Model.model.mo_main_go[ id ] );
 
-            AAAAAAAAAAAAAAAAAk = Instantiate( Model.model.mobjects_prefabs[ id ],    //prefab
+            gameobject = Instantiate( Model.model.mobjects_prefabs[ id ],    //prefab
                                                          Model.model.tiles_objects_positions[ id ],      //vector pos
                                                          new Quaternion( 0.0f, 0.0f, 0.0f, 0.0f ) );              //rotation
 
-            AAAAAAAAAAAAAAAAAk.GetComponent<SpriteRenderer>().sortingOrder = Model.model.tiles_order_levels[ id ];
-            AAAAAAAAAAAAAAAAAk.GetComponent<MOView>().id = id;
+            gameobject.GetComponent<SpriteRenderer>().sortingOrder = Model.model.tiles_order_levels[ id ];
+            gameobject.GetComponent<MOView>().id = id;
 
             Model.model.mo_posID[ id, current_farm ] = id;
             Model.model.mo_objects_level[ id, current_farm ] = id;
 
-            Model.model.mo_main_go[id] = AAAAAAAAAAAAAAAAAk;
+            Model.model.mo_main_go[id] = gameobject;
 
             Model.model.mo_spawn_positions[ id, current_farm ] = true;
             Model.model.mo_count[ current_farm ]++;
@@ -477,7 +477,7 @@ public partial class Controller : MonoBehaviour
             if( id == 2 )
             {
                 Model.model.mailbox_main_go.SetActive( true );
-                Mailbox_Open( true );
+                AAAAAAAAAAAAAAAAAAAbi( true );
             }
         }
     }
@@ -492,7 +492,7 @@ public partial class Controller : MonoBehaviour
 
         Experience();
 
-        Mailbox_Save( id, false );
+        switchOnGoldText( id, false );
     }
 
     public void Experience()
@@ -538,16 +538,16 @@ public partial class Controller : MonoBehaviour
                     Model.model.manmenu_unsel_manmodels.Add( temp );
                 }
 
-                ManagerDetails( AAAAAAAAAAAAAAAAAAAn );
-                Model.model.manmenu_unsel_smart_scroll.UpdateScollings();
+                ManagerMenuFill( AAAAAAAAAAAAAAAAAAAn );
+                Model.model.manmenu_unsel_smart_scroll.InitContentSize();
 
-                ManagersListUpdate();
+                ManagerMenuWindowReload();
                 GameCalculation();
                 Graphics();
             }
             else
             {
-                ShowNotification( Model.model.tr_data[ 115 ] );
+                AAAAAAAAAAAAAAAAAAAAAAx( Model.model.tr_data[ 115 ] );
             }
         }
     }
@@ -565,7 +565,7 @@ public partial class Controller : MonoBehaviour
             Model.model.managers_in_objects[ AAAAAAAAAAAAAAAAAAAn, current_farm ].level++;
 
             GameCalculation();
-            ManagerDetails( AAAAAAAAAAAAAAAAAAAn );
+            ManagerMenuFill( AAAAAAAAAAAAAAAAAAAn );
         }
     }
 
@@ -576,12 +576,12 @@ public partial class Controller : MonoBehaviour
 
     public void ManagerSkillActivate( int id )
     {
-        Model.model.managers_skill_timers[ id, current_farm ] = F_Calc_Manager_Type_SkillTime( Model.model.managers_in_objects[ id, current_farm ].type_id );
+        Model.model.managers_skill_timers[ id, current_farm ] = GetSkillTimerSeconds( Model.model.managers_in_objects[ id, current_farm ].type_id );
         Model.model.managers_skill_isActive[ id, current_farm ] = true;
 
         GameCalculation();
 
-        GamesellinfoController( id, "Active" );
+        ChangeUIStateSkillTimer( id, "Active" );
     }
 
     public void ManagersMenu()
@@ -593,7 +593,7 @@ public partial class Controller : MonoBehaviour
             if( Model.model.mo_spawn_positions[i, current_farm] == true )
             {
                 Model.model.manui_tabs_go[ i ].SetActive( true );
-                Model.model.manui_tabs_view[ i ].ManagerTabsUpdate();
+                Model.model.manui_tabs_view[ i ].AAAAAAAAAAAAAAAAAAAca();
             }
             else
             {
@@ -631,7 +631,7 @@ public partial class Controller : MonoBehaviour
     public void SelectManagerPlaceAndOpenManagerMenu( int id )
     {
         AAAAAAAAAAAAAAAAAAAn = id;
-        ManagerDetails( id );
+        ManagerMenuFill( id );
 
         StateMachine.state_machine.StateSwitch( "managersmenu" );
     }

@@ -6,7 +6,7 @@ using TMPro;
 
 public partial class Controller : MonoBehaviour
 {
-    public void AAAAAAAAAAAAAAAAAbk(int type, int tab_id)
+    public void TabContanerInit(int type, int tab_id)
     {
         switch (type)
         {
@@ -200,17 +200,17 @@ public partial class Controller : MonoBehaviour
                 Model.model.chests_tab_cost_text_go[i6].SetActive(true);
                 if (i6 == 0)
                 {
-                    Model.model.chests_tab_cost_text[0].text = "<sprite=0> " + AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAAAbd());
+                    Model.model.chests_tab_cost_text[0].text = "<sprite=0> " + shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAbd());
                 }
                 else
                 {
-                    Model.model.chests_tab_cost_text[i6].text = "<sprite=2> " + AAAAAAAAAAAAAAAAAbc(Model.model.chests_chest_cost[i6]);
+                    Model.model.chests_tab_cost_text[i6].text = "<sprite=2> " + shortCurrencyFormat(Model.model.chests_chest_cost[i6]);
                 }
             }
         }
     }
 
-    void AAAAAAAAAAAAAAAAAAbb(int type, int count)
+    void AddChests(int type, int count)
     {
         Model.model.chests_count[type] = Model.model.chests_count[type] + count;
         if (!StateMachine.state_machine.chest_menu_state)
@@ -289,7 +289,7 @@ public partial class Controller : MonoBehaviour
         {
             Model.model.chests_open_button_text.text = Model.model.tr_data[131];
         }
-        AAAAAAAAAAAAAAAAAAbh();
+        Chest_ClickTile();
     }
     public void AAAAAAAAAAAAAAAbc()
     {

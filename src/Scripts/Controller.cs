@@ -17,67 +17,67 @@ public partial class Controller : MonoBehaviour
     int waui_j;
     int mo_i;
     int j;
-    int k;
+    int AAAAAAAAAAAAAAAAi;
     int n;
 
     public Camera cam;
 
-    private double temp_double_a;
+    private double AAAAAAAAAAAAAAAAAAAAl;
 
-    public double IncomeModifier;
+    public double AAAAAAAAAAAAAAAAAAm;
     public int booster_modifier;
 
     private bool ui_info_window_isActive;
     private int ui_info_window_releaser_iter;
-    private int temp_int_a;
-    private bool temp_bool_a;
-    private int temp_int_b;
+    private int AAAAAAAAAAAAAAAAAAAn;
+    private bool AAAAAAAAAAAAAAAAAl;
+    private int AAAAAAAAAAAAAAAAAAo;
     private int second_time;
     private bool data_loaded;
-    private int temp_int_c;
+    private int AAAAAAAAAAAAAAAAAAAAAAl;
     private int farm_i;
     private int tile_i;
     private int farm;
-    private int temp_int_d;
+    private int AAAAAAAAAAAAAAAAAn;
 
     public bool rewarding;
 
-    private bool temp_bool_b;
-    private bool temp_bool_c;
-    private int temp_int_e;
-    private int temp_int_f;
-    private int temp_int_g;
-    private double temp_double_b;
-    private int temp_int_h;
+    private bool AAAAAAAAAAAAAAAAAAAAAh;
+    private bool AAAAAAAAAAAAAAAAAAAAAf;
+    private int AAAAAAAAAAAAAAAAAAq;
+    private int AAAAAAAAAAAAAAAAAo;
+    private int AAAAAAAAAAAAAAAAAAAAAAm;
+    private double AAAAAAAAAAAAAAAAAm;
+    private int AAAAAAAAAAAAAAAAAAAAo;
 
     public int selected_manager_for_delete;
 
-    private int temp_int_i;
-    private TimeSpan time_span_a;
-    private TimeSpan time_span_b;
-    private int temp_int_j;
-    private int temp_int_k;
-    private int temp_int_l;
-    private int temp_int_m;
-    private int temp_int_n;
+    private int AAAAAAAAAAAAAAAAAp;
+    private TimeSpan AAAAAAAAAAAAAAAl;
+    private TimeSpan AAAAAAAAAAAAAAAAAAp;
+    private int AAAAAAAAAAAAAAAAAAAAAk;
+    private int AAAAAAAAAAAAAAAAAAAAm;
+    private int AAAAAAAAAAAAAAAAAAAAn;
+    private int AAAAAAAAAAAAAAAAAAAAAi;
+    private int AAAAAAAAAAAAAAAAAAAAAj;
     private int temp_int_o;
     private int temp_int_p;
     private int temp_int_q;
     private int boost_i;
-    private TimeSpan time_span_c;
+    private TimeSpan AAAAAAAAAAAAAAAAAq;
     private TimeSpan time_span_d;
 
     private const int timer_period_a = 10;
     private const int timer_period_b = 30;
 
-    private double temp_double_c;
-    private double temp_double_d;
+    private double AAAAAAAAAAAAAAAAAAAAq;
+    private double AAAAAAAAAAAAAAAAAAAAr;
     private bool timerStarted;
-    private long temp_long_a;
-    private bool temp_bool_d;
+    private long AAAAAAAAAAAAAAAn;
+    private bool AAAAAAAAAAAAAAAAAAAk;
 
     public const int tiles_count = 12;
-    public const float standart_income_time = 5f;
+    public const float AAAAAAAAAAAAAAAAAAAAAl = 5f;
     public const int speedup_per_level = 10;
     public const float managers_common_modifier = 1f;
     public const float managers_rare_modifier = 1.3f;
@@ -86,19 +86,19 @@ public partial class Controller : MonoBehaviour
     public const float upgrade_percent = 0.15f;
 
     private const float modifier_level_a = 1f;
-    private const float modifier_level_b = 1.1f;
+    private const float AAAAAAAAAAAAAAAAAAAAs = 1.1f;
     private const float modifier_level_c = 1.15f;
     private const int timer_period_c = 30;
     private const float well_income_period = 30f;
     private const double well_water_income = 10d;
-    private const int percent_max = 100;
-    private const int manager_skill_cooldown = 600;
+    private const int AAAAAAAAAAAAAAAp = 100;
+    private const int AAAAAAAAAAAAAAAAAr = 600;
     private const int min_value = 1;
 
     private float[] mo_timers = new float[12];
     private float[] mo_spawn_seconds = new float[12];
 
-    private string[] income_suffixes = new string[]
+    private string[] AAAAAAAAAAAAAAAAAAt = new string[]
     {
         "", "", "", "", "", "",
         "K", "K", "K", "M", "M", "M", "B", "B", "B", "T", "T", "T",
@@ -133,34 +133,34 @@ public partial class Controller : MonoBehaviour
     {
         m_FirstSpawn();
         m_InitFarm();
-        GUIAssetsSetter();
+        GameCalculation();
         m_MO_Spawn();
-        m_InitManagers();
-        m_InitWell();
-        m_MailboxButton();
+        AssignManagersToTheirObjects();
+        Graphics();
+        MailboxUpdate();
         m_GUIUpdate();
-        MO_Progresses();
+        Graphics();
 
-        Model.model.df_lgc.m_GetDataFromCloud();
-        Model.model.dm_lgc.m_GetDataFromCloud();
-        Model.model.upg_lgc.m_GetDataFromCloud();
-        Model.model.post_csvc.m_GetDataFromCSV();
+        Model.model.df_lgc.AwakeLayoutController();
+        Model.model.dm_lgc.AwakeLayoutController();
+        Model.model.upg_lgc.AwakeLayoutController();
+        Model.model.post_csvc.SetSettings();
 
         Model.model.upgrades_canvas.SetActive(false);
         Model.model.dm_main_go.SetActive(false);
 
         StateMachine.state_machine.StateSwitch("game");
-        m_TimeCounterLoad();
+        CreateOfflineRewards();
 
-        m_GUIInit();
+        AllThingsPositions();
         m_InitAds();
-        m_InitBoosterInfo();
+        fillBuffBar();
         m_PostPopup();
         second_time = 10;
         timerStarted = true;
         data_loaded = true;
 
-        Purchaser.OnPurchaseConsumable += successConsumable;
+        Purchaser.OnPurchaseConsumable += DonateAddProduct;
         Purchaser.Instance.m_LoadBoostsInAnotherVer();
     }
 
@@ -185,8 +185,8 @@ public partial class Controller : MonoBehaviour
                         {
                             mo_timers[mo_i] = 0;
                             Model.model.mo_gold_collected[mo_i, current_farm] += Model.model.united_income[mo_i, current_farm];
-                            m_ButtonGroupComplecting(mo_i);
-                            MO_Progress(mo_i, true);
+                            fillReceivedGoldText(mo_i);
+                            switchOnGoldText(mo_i, true);
                         }
                     }
                     else
@@ -207,8 +207,8 @@ public partial class Controller : MonoBehaviour
                     {
                         mo_timers[mo_i] = 0;
                         Model.model.mo_gold_collected[mo_i, current_farm] += Model.model.united_income[mo_i, current_farm];
-                        m_ButtonGroupComplecting(mo_i);
-                        MO_Progress(mo_i, true);
+                        fillReceivedGoldText(mo_i);
+                        switchOnGoldText(mo_i, true);
                     }
                 }
             }
@@ -228,7 +228,7 @@ public partial class Controller : MonoBehaviour
                     Purchaser.Instance.m_LoadBoostsInAnotherVer();
                 }
                 m_PostPopup();
-                Model.model.m_DataSave();
+                Model.model.ModelSaveSave();
 
                 second_time = 10;
                 data_loaded = true;
@@ -238,8 +238,8 @@ public partial class Controller : MonoBehaviour
             {
                 second_time--;
             }
-            m_MailboxButton();
-            MO_Progresses();
+            MailboxUpdate();
+            Graphics();
 
             for (farm_i = 0; farm_i < Model.model.Farms_Count; farm_i++)
             {
@@ -253,13 +253,13 @@ public partial class Controller : MonoBehaviour
                             {
                                 Model.model.managers_skill_isReady[tile_i, farm_i] = false;
                                 Model.model.managers_skill_timers[tile_i, farm_i]--;
-                                m_ManagerSkillStateTimer(tile_i, "Active");
+                                ChangeUIStateSkillTimer(tile_i, "Active");
                             }
                             else if (Model.model.managers_skill_isActive[tile_i, farm_i] && Model.model.managers_skill_cd_timers[tile_i, farm_i] <= 1)
                             {
                                 Model.model.managers_skill_isReady[tile_i, farm_i] = false;
                                 Model.model.managers_skill_isActive[tile_i, farm_i] = false;
-                                Model.model.managers_skill_cd_timers[tile_i, farm_i] = manager_skill_cooldown;
+                                Model.model.managers_skill_cd_timers[tile_i, farm_i] = AAAAAAAAAAAAAAAAAr;
                             }
 
                             if (Model.model.managers_skill_cd_timers[tile_i, farm_i] > 1)
@@ -267,14 +267,14 @@ public partial class Controller : MonoBehaviour
                                 Model.model.managers_skill_isReady[tile_i, farm_i] = false;
                                 Model.model.managers_skill_isActive[tile_i, farm_i] = false;
                                 Model.model.managers_skill_cd_timers[tile_i, farm_i]--;
-                                m_ManagerSkillStateTimer(tile_i, "CD");
+                                ChangeUIStateSkillTimer(tile_i, "CD");
                             }
                             else if (!Model.model.managers_skill_isActive[tile_i, farm_i] && !Model.model.managers_skill_isReady[tile_i, farm_i])
                             {
                                 Model.model.managers_skill_isActive[tile_i, farm_i] = false;
                                 Model.model.managers_skill_isReady[tile_i, farm_i] = true;
-                                m_ManagerSkillStateTimer(tile_i, "Ready");
-                                GUIAssetsSetter();
+                                ChangeUIStateSkillTimer(tile_i, "Ready");
+                                GameCalculation();
                             }
                         }
                         else if (Model.model.mo_spawn_positions[tile_i, farm_i] && !Model.model.managers_isActive[tile_i, farm_i])
@@ -284,11 +284,11 @@ public partial class Controller : MonoBehaviour
                                 Model.model.managers_skill_isReady[tile_i, farm_i] = false;
                                 Model.model.managers_skill_isActive[tile_i, farm_i] = false;
                                 Model.model.managers_skill_cd_timers[tile_i, farm_i]--;
-                                m_ManagerSkillStateTimer(tile_i, "CD");
+                                ChangeUIStateSkillTimer(tile_i, "CD");
                             }
                             else
                             {
-                                m_ManagerSkillStateTimer(tile_i, "Nothing");
+                                ChangeUIStateSkillTimer(tile_i, "Nothing");
                             }
                         }
                     }
@@ -303,7 +303,7 @@ public partial class Controller : MonoBehaviour
                         {
                             Model.model.managers_skill_isReady[tile_i, farm_i] = false;
                             Model.model.managers_skill_isActive[tile_i, farm_i] = false;
-                            Model.model.managers_skill_cd_timers[tile_i, farm_i] = manager_skill_cooldown;
+                            Model.model.managers_skill_cd_timers[tile_i, farm_i] = AAAAAAAAAAAAAAAAAr;
                         }
 
                         if (!Model.model.managers_skill_isActive[tile_i, farm_i] && Model.model.managers_skill_cd_timers[tile_i, farm_i] > 1)
@@ -315,7 +315,7 @@ public partial class Controller : MonoBehaviour
                         {
                             Model.model.managers_skill_isActive[tile_i, farm_i] = false;
                             Model.model.managers_skill_isReady[tile_i, farm_i] = true;
-                            GUIAssetsSetter();
+                            GameCalculation();
                         }
                     }
 
@@ -341,7 +341,7 @@ public partial class Controller : MonoBehaviour
                         Model.model.well_income_time[farm] = 0f;
                         if (farm == current_farm)
                         {
-                            Model.model.wellgui_text.text = "<sprite=1> " + IncomeTextSign(Model.model.well_water_collected[farm]);
+                            Model.model.wellgui_text.text = "<sprite=1> " + shortCurrencyFormat(Model.model.well_water_collected[farm]);
                             Model.model.wellgui_bar_image.fillAmount = 0f;
                             Model.model.wellgui_text_go.SetActive(true);
                         }
@@ -359,7 +359,7 @@ public partial class Controller : MonoBehaviour
                 else if (Model.model.buff_sun_isActive[farm])
                 {
                     Model.model.buff_sun_isActive[farm] = false;
-                    GUIAssetsSetter();
+                    GameCalculation();
                 }
             }
 
@@ -384,7 +384,7 @@ public partial class Controller : MonoBehaviour
                 else if (Model.model.boost_isActive[boost_i])
                 {
                     Model.model.boost_isActive[boost_i] = false;
-                    GUIAssetsSetter();
+                    GameCalculation();
                 }
             }
 
@@ -398,11 +398,11 @@ public partial class Controller : MonoBehaviour
             }
             if (StateMachine.state_machine.speed_upgrade_state)
             {
-                m_SpeedUpgradeGUIUpdate();
+                fillSPUI_tabList();
             }
             if (StateMachine.state_machine.water_upgrade_state)
             {
-                m_WaterUpgradeGUIUpdate();
+                UpdateWaterUpgradesUI();
             }
 
             waui_i = 0;
@@ -433,7 +433,7 @@ public partial class Controller : MonoBehaviour
             }
 
             if  (StateMachine.state_machine.post_menu_state) {
-                m_MailboxGUI();
+                PostDeliveryTimerPost();
             }
 
             if (Model.model.pm_time_remaining > 0)
@@ -444,7 +444,7 @@ public partial class Controller : MonoBehaviour
                 if (Model.model.pm_time_remaining <= 1)
                 {
                     Model.model.pm_isDeliveredM = true;
-                    m_OpenMail();
+                    PostDeliveryInit();
                 }
             }
             else
@@ -465,20 +465,20 @@ public partial class Controller : MonoBehaviour
 
     void OnApplicationQuit()
     {
-        Model.model.m_DataSave();
+        Model.model.ModelSaveSave();
     }
 
     void OnApplicationPause(bool pause)
     {
         if (pause)
         {
-            Model.model.m_DataSave();
+            Model.model.ModelSaveSave();
         }
         else
         {
             if (timerStarted)
             {
-                m_TimeCounterLoad();
+                CreateOfflineRewards();
             }
 
         }
@@ -496,6 +496,23 @@ public partial class Controller : MonoBehaviour
                 }
             }
         }
+    }
+
+    public void m_InitFarm()
+    {
+        Model.model.wm_main_fon_spriterenderer.sprite = Model.model.wm_main_fon[current_farm];
+    }
+
+    public void m_GUIUpdate()
+    {
+        GameCalculation();
+        AAAAAAAAAAAAAAAbi();
+        fillBuffBar();
+    }
+
+    public void m_InitAds()
+    {
+        AAAAAAAAAAAAAAAAAAAk = true;
     }
 
     public void m_MO_Spawn()

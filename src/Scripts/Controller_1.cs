@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using DentedPixel;
 using System;
 using TMPro;
 using UnityEngine.UI;
@@ -52,7 +51,7 @@ public partial class Controller : MonoBehaviour
             Model.model.manmenu_selected_active_effect_text.text = GetActiveInformationString(Model.model.managers_in_objects[idx, current_farm].type_id, Model.model.managers_in_objects[idx, current_farm].skill_id);
 
             // Выводится информация о мощности прокачка
-            Model.model.manmenu_selected_levelup_button_cost_text.text = (GetLevelUpCost().ToString() + " " + Model.model.tr_data[148]);
+            Model.model.manmenu_selected_levelup_button_cost_text.text = (ManagerLevelUpPrice().ToString() + " " + Model.model.tr_data[148]);
 
             // Локализация на кнопку "Уволить"
             Model.model.mamenu_selected_unhire_button_text.text = Model.model.tr_data[145];
@@ -89,7 +88,7 @@ public partial class Controller : MonoBehaviour
     public void ManagerMenuWindowReload() // 22-08 --- 00.00
     {
         SortManagersList();
-        Model.model.manmenu_hire_cost_text.text = "<sprite=0> " + GetNormalNumberFormat(ManagersFreeIcreasePrice());
+        Model.model.manmenu_hire_cost_text.text = "<sprite=0> " + shortCurrencyFormat(Manager_Price());
 
         for (int i = 0; i < 5; i++)
         {
@@ -168,11 +167,11 @@ public partial class Controller : MonoBehaviour
             Model.model.managers_unemployed++;
             Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm] = null;
             Model.model.managers_isActive[AAAAAAAAAAAAAAAAAAAn, current_farm] = false;
-            RecalculateIncome();
+            GameCalculation();
             ManagerMenuFill(AAAAAAAAAAAAAAAAAAAn);
-            Model.model.manmenu_unsel_smart_scroll.ReassignPositions();
+            Model.model.manmenu_unsel_smart_scroll.InitContentSize();
             ManagerMenuWindowReload();
-            SetBuildingUpgradeCD();
+            ManagersMenu();
         }
     }
 
@@ -186,11 +185,11 @@ public partial class Controller : MonoBehaviour
             Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm].id_farm = current_farm;
             Model.model.managers_unemployed--;
             Model.model.managers_isActive[AAAAAAAAAAAAAAAAAAAn, current_farm] = true;
-            RecalculateIncome();
+            GameCalculation();
             ManagerMenuFill(AAAAAAAAAAAAAAAAAAAn);
-            Model.model.manmenu_unsel_smart_scroll.ReassignPositions();
+            Model.model.manmenu_unsel_smart_scroll.InitContentSize();
             ManagerMenuWindowReload();
-            SetBuildingUpgradeCD();
+            ManagersMenu();
         }
         else
         {
@@ -204,11 +203,11 @@ public partial class Controller : MonoBehaviour
             Model.model.managers_unemployed--;
             Model.model.managers_isActive[AAAAAAAAAAAAAAAAAAAn, current_farm] = true;
             Model.model.manmenu_unsel_manmodels.Add(mmodel_t);
-            RecalculateIncome();
+            GameCalculation();
             ManagerMenuFill(AAAAAAAAAAAAAAAAAAAn);
-            Model.model.manmenu_unsel_smart_scroll.ReassignPositions();
+            Model.model.manmenu_unsel_smart_scroll.InitContentSize();
             ManagerMenuWindowReload();
-            SetBuildingUpgradeCD();
+            ManagersMenu();
         }
 
         if (Model.model.managers_skill_isReady[AAAAAAAAAAAAAAAAAAAn, current_farm])
@@ -219,7 +218,7 @@ public partial class Controller : MonoBehaviour
 
     public void ManagerMenuOpen_Btn()
     {
-        ManagerMenuSetActive(true);
+        AAAAAAAAAAAAAAAAAAAbi(true);
         StateMachine.state_machine.StateSwitch("manager");
     }
 
@@ -363,7 +362,7 @@ public partial class Controller : MonoBehaviour
         Model.model.managers_count--;
         Model.model.managers_unemployed--;
         Model.model.managers_buyed_count--;
-        Model.model.manmenu_unsel_smart_scroll.ReassignPositions();
+        Model.model.manmenu_unsel_smart_scroll.InitContentSize();
         ManagerMenuWindowReload();
         ManagerDeleteWindowOpenAndClose();
     }
@@ -392,7 +391,7 @@ public partial class Controller : MonoBehaviour
                 if (Model.model.managers_isActive[i, j] && Model.model.managers_skill_cd_timers[i, j] <= 1 && Model.model.managers_skill_timers[i, j] <= 1)
                 {
                     Model.model.managers_skill_isReady[i, j] = true;
-                    Model.model.managers_skill_isActive[AAAAAAAAAAAAAAAAAAAAAg, AAAAAAAAAAAAAAAAAAn] = false;
+                    Model.model.managers_skill_isActive[i, j] = false;
                     if (j == current_farm)
                     {
                         ChangeUIStateSkillTimer(i, "Ready");
@@ -411,7 +410,7 @@ public partial class Controller : MonoBehaviour
             case "Active":
                 Model.model.moview_manager_skilltimer_text[id_manager].color = Color.white;
                 Model.model.moview_manager_skillbackload_image[id_manager].color = Model.model.moview_green_color;
-                Model.model.moview_manager_skilltimer_text[id_manager].text = GetNormalTimerSkillFormat(Model.model.managers_skill_timers[id_manager, current_farm]);
+                Model.model.moview_manager_skilltimer_text[id_manager].text = normalizeTimeJewels(Model.model.managers_skill_timers[id_manager, current_farm]);
                 Model.model.moview_manager_skillbackload_image[id_manager].fillAmount = (float)Model.model.managers_skill_timers[id_manager, current_farm] / (float)GetSkillTimerSeconds(Model.model.managers_in_objects[id_manager, current_farm].type_id);
                 Model.model.moview_manager_skill_go[id_manager].SetActive(false);
                 Model.model.moview_manager_skillback_go[id_manager].SetActive(true);
@@ -423,7 +422,7 @@ public partial class Controller : MonoBehaviour
             case "CD":
                 Model.model.moview_manager_skilltimer_text[id_manager].color = Model.model.moview_red_color;
                 Model.model.moview_manager_skillbackload_image[id_manager].color = Model.model.moview_red_color;
-                Model.model.moview_manager_skilltimer_text[id_manager].text = GetNormalTimerSkillFormat(Model.model.managers_skill_cd_timers[id_manager, current_farm]);
+                Model.model.moview_manager_skilltimer_text[id_manager].text = normalizeTimeJewels(Model.model.managers_skill_cd_timers[id_manager, current_farm]);
                 Model.model.moview_manager_skillbackload_image[id_manager].fillAmount = (float)Model.model.managers_skill_cd_timers[id_manager, current_farm] / (float)AAAAAAAAAAAAAAAAAr;
                 Model.model.moview_manager_skill_go[id_manager].SetActive(false);
                 Model.model.moview_manager_skillback_go[id_manager].SetActive(true);
@@ -468,7 +467,7 @@ public partial class Controller : MonoBehaviour
             }
             else
             {
-                ShowDebugInfo(Model.model.tr_data[115]);
+                AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[115]);
             }
         }
     }
@@ -487,7 +486,7 @@ public partial class Controller : MonoBehaviour
                     if (Model.model.mo_objects_level[i, current_farm] + 1 < 30)
                     {
                         Model.model.waui_tabs_description_text[i].text = Model.model.tr_data[250];
-                        Model.model.waui_tabs_cost_text[i].text = GetNormalNumberFormat(Model.model.mo_data_cost_per_level[Model.model.mo_objects_level[i, current_farm] + 1]) + string.Empty;
+                        Model.model.waui_tabs_cost_text[i].text = shortCurrencyFormat(Model.model.mo_data_cost_per_level[Model.model.mo_objects_level[i, current_farm] + 1]) + string.Empty;
                     }
                     else
                     {
@@ -511,7 +510,7 @@ public partial class Controller : MonoBehaviour
                 else
                 {
                     Model.model.waui_tabs_object_level_text[i].text = (Model.model.mo_objects_level[i, current_farm] + 1) + string.Empty;
-                    Model.model.waui_tabs_description_text[i].text = GetWaterCooldownString(Model.model.waui_building_cooldown[i, current_farm]);
+                    Model.model.waui_tabs_description_text[i].text = AAAAAAAAAAAAAAAAu(Model.model.waui_building_cooldown[i, current_farm]);
 
                     if (Model.model.waui_building_cooldown[i, current_farm] < 30 * 60)
                     {
@@ -563,7 +562,7 @@ public partial class Controller : MonoBehaviour
             if (Model.model.mo_spawn_positions[i, current_farm])
             {
                 Model.model.waui_tabs_go[i].SetActive(true);
-                Model.model.waui_tabs_view[i].SetActive();
+                Model.model.waui_tabs_view[i].AAAAAAAAAAAAAAAAAAAca();
             }
             else
             {

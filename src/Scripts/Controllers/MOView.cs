@@ -7,8 +7,8 @@ public class MOView : MonoBehaviour{
 
 	private void OnMouseEnter(){
 		if(Model.model.mo_gold_collected[id,Controller.controller.current_farm] != 0 && StateMachine.state_machine.game_state){
-			Controller.controller.AAAAAAAAAAAAAAAAAAAAAAq(id);
-			Controller.controller.AAAAAAAAAAAAAAAAAAbi(id);
+			Controller.controller.Target_Collect(id);
+			Controller.controller.Button_ClickTile(id);
 		}
 	}
 

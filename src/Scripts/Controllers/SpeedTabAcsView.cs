@@ -44,7 +44,7 @@ public class SpeedTabAcsView : MonoBehaviour, IPointerEnterHandler, IPointerExit
 			}
 			if(repeat_timer <= 0){
 				PlayPressAnim();
-				Controller.controller.AAAAAAAAAAAAAAAAAAAAAu(id);
+				Controller.controller.Upgrade(id);
 				repeat_timer = repeat_delay;
 				if(repeat_delay > 0.1f){
 					repeat_delay -= 0.1f;
@@ -62,6 +62,12 @@ public class SpeedTabAcsView : MonoBehaviour, IPointerEnterHandler, IPointerExit
 	public void OnPointerExit(PointerEventData eventData){
 		pointer_inside = false;
 		repeat_delay = 0.7f;
+	}
+
+	public void resetObjectPosition(){
+		transform.position = Controller.controller.cam.WorldToScreenPoint(Model.model.tiles_positions_images[id]);
+		moving_up = false;
+		bob_timer = 0;
 	}
 
 	private void PlayPressAnim(){

@@ -7,8 +7,8 @@ public class TileView : MonoBehaviour{
 
 	private void OnMouseDown(){
 		if(StateMachine.state_machine.game_state){
-			Controller.controller.AAAAAAAAAAAAAAAAAAAAAAp(id);
-			Controller.controller.AAAAAAAAAAAAAAAAAAbi(id);
+			Controller.controller.Target_Buy_Tile(id);
+			Controller.controller.Button_ClickTile(id);
 		}
 	}
 

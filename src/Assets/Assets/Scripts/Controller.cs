@@ -14,12 +14,12 @@ public partial class Controller : MonoBehaviour
             Model.model.mo_speed_upgrade_accumulated_funds[id, current_farm] += getUpgradeCost(id);
             Model.model.mo_speed_level[id, current_farm]++;
             fillSPUI_tabList();
-            fillUpgradeCosts();
+            AAAAAAAAAAAAAAAbi();
         }
     }
     private double getUpgradeCost(int id)
     {
-        return Model.model.mo_data_cost_per_level[Model.model.mo_objects_level[id, current_farm]] * Mathf.Pow(AAAAAAAAAAAAAAAAAAs, Model.model.mo_speed_level[id, current_farm]) * Model.model.managers_skill_gold_modifiers[id, current_farm];
+        return Model.model.mo_data_cost_per_level[Model.model.mo_objects_level[id, current_farm]] * Mathf.Pow(modifier_level_c, Model.model.mo_speed_level[id, current_farm]) * Model.model.managers_skill_gold_modifiers[id, current_farm];
     }
     public void fillSPUI_tabList()
     {
@@ -180,7 +180,7 @@ public partial class Controller : MonoBehaviour
             }
         }
     }
-    public string normalizeTime(int n)
+    public string AAAAAAAAAAAAAAAAAAAAAv(int n)
     {
         AAAAAAAAAAAAAAAl = TimeSpan.FromSeconds(n);
         AAAAAAAAAAAAAAAAAn = AAAAAAAAAAAAAAAl.Seconds;
@@ -218,7 +218,7 @@ public partial class Controller : MonoBehaviour
             return ">1h";
         }
     }
-    public string normalizeTimeNotation(int n)
+    public string AAAAAAAAAAAAAAAAu(int n)
     {
         AAAAAAAAAAAAAAAAAAp = TimeSpan.FromSeconds(n);
         AAAAAAAAAAAAAAAAAn = AAAAAAAAAAAAAAAAAAp.Seconds;
@@ -248,13 +248,13 @@ public partial class Controller : MonoBehaviour
     }
 
     #region U P D A T E  V I S U A L
-    public void updateCurrencyInformaion()
+    public void AAAAAAAAAAAAAAAbi()
     {
         Model.model.ui_currency_bar_gold_text.text = shortCurrencyFormat(Model.model.gold);
         Model.model.ui_currency_bar_water_text.text = shortCurrencyFormat(Model.model.water);
         Model.model.ui_currency_bar_jewels_text.text = shortCurrencyFormat(Model.model.jewels);
     }
-    public void switchOnUIButtonInteractable(bool state)
+    public void AAAAAAAAAAAAAAAAAAAbi(bool state)
     {
         Model.model.ui_button_chestmenu.SetActive(state);
         Model.model.ui_button_upgmenu.SetActive(state);
@@ -277,11 +277,11 @@ public partial class Controller : MonoBehaviour
             Model.model.buffbar_go.SetActive(state);
         }
 
-        if(state == true && AAAAAAAAAAAAAAAAl)
+        if(state == true && data_loaded)
         {
             Model.model.ui_everyday_reward_button.SetActive(state);
         }
-        else if(AAAAAAAAAAAAAAAAl)
+        else if(data_loaded)
         {
             Model.model.ui_everyday_reward_button.SetActive(state);
         }
@@ -299,6 +299,10 @@ public partial class Controller : MonoBehaviour
         
         
     }
+    private bool isIceAgeThemeAvailable()
+    {
+        return false;
+    }
     public void switchOnGoldText(int id, bool state)
     {
         Model.model.moview_gold_text_go[id].SetActive(state);
@@ -309,7 +313,7 @@ public partial class Controller : MonoBehaviour
     }
     public void switchOnWindowInteractable(bool state)
     {
-        switchOnUIButtonInteractable(state);
+        AAAAAAAAAAAAAAAAAAAbi(state);
 
         Model.model.ui_currency_bar_gold_go.SetActive(state);
         Model.model.ui_currency_bar_water_go.SetActive(state);
@@ -359,17 +363,17 @@ public partial class Controller : MonoBehaviour
                 AAAAAAAAAAAAAAAAAp = 1;
             }
             Model.model.buffbar_description_text.text = (Model.model.tr_data[139] + ": x") + (AAAAAAAAAAAAAAAAAAAAAAm * AAAAAAAAAAAAAAAAAp * AAAAAAAAAAAAAAAAAAm);
-            Model.model.buffbar_timer_text.text = normalizeTime(AAAAAAAAAAAAAAAAAAAAo);
+            Model.model.buffbar_timer_text.text = AAAAAAAAAAAAAAAAAAAAAv(AAAAAAAAAAAAAAAAAAAAo);
             Model.model.buffbar_go.SetActive(true);
         }
     }
     #endregion
 
     #region I N F O W I N D O W
-    public void switchOnInfoWindow(string line)
+    public void AAAAAAAAAAAAAAAAAAAAAAx(string line)
     {
-        AAAAAAAAAAAAAAAAAAl = 2;
-        AAAAAAAAAAAAAAAAAAAAAAj = true;
+        ui_info_window_releaser_iter = 2;
+        ui_info_window_isActive = true;
         Model.model.ui_info_window_text.text = line;
         Model.model.ui_info_window_go.SetActive(true);
     }
@@ -497,7 +501,7 @@ public partial class Controller : MonoBehaviour
             }
             else
             {
-                switchOnInfoWindow(Model.model.tr_data[113]);
+                AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[113]);
             }
         }
         else
@@ -568,22 +572,22 @@ public partial class Controller : MonoBehaviour
                     Model.model.upg_accept_description_text.text = "x" + Model.model.boost_modifiers[4] + Model.model.tr_data[55];
                     break;
                 case 9:
-                    Model.model.upg_accept_description_text.text = "<sprite=0> " + shortCurrencyFormat(getGoldOrWaterAmountByID(n));
+                    Model.model.upg_accept_description_text.text = "<sprite=0> " + shortCurrencyFormat(AddAllBoostIncomeToOne(n));
                     break;
                 case 10:
-                    Model.model.upg_accept_description_text.text = "<sprite=0> " + shortCurrencyFormat(getGoldOrWaterAmountByID(n));
+                    Model.model.upg_accept_description_text.text = "<sprite=0> " + shortCurrencyFormat(AddAllBoostIncomeToOne(n));
                     break;
                 case 11:
-                    Model.model.upg_accept_description_text.text = "<sprite=0> " + shortCurrencyFormat(getGoldOrWaterAmountByID(n));
+                    Model.model.upg_accept_description_text.text = "<sprite=0> " + shortCurrencyFormat(AddAllBoostIncomeToOne(n));
                     break;
                 case 12:
-                    Model.model.upg_accept_description_text.text = "<sprite=0> " + shortCurrencyFormat(getGoldOrWaterAmountByID(n));
+                    Model.model.upg_accept_description_text.text = "<sprite=0> " + shortCurrencyFormat(AddAllBoostIncomeToOne(n));
                     break;
                 case 13:
-                    Model.model.upg_accept_description_text.text = "<sprite=1> " + shortCurrencyFormat(getGoldOrWaterAmountByID(n));
+                    Model.model.upg_accept_description_text.text = "<sprite=1> " + shortCurrencyFormat(AddAllBoostIncomeToOne(n));
                     break;
                 case 14:
-                    Model.model.upg_accept_description_text.text = "<sprite=1> " + shortCurrencyFormat(getGoldOrWaterAmountByID(n));
+                    Model.model.upg_accept_description_text.text = "<sprite=1> " + shortCurrencyFormat(AddAllBoostIncomeToOne(n));
                     break;
             }
             #endregion
@@ -606,7 +610,7 @@ public partial class Controller : MonoBehaviour
             }
             else if (Model.model.boosters_count[AAAAAAAAAAAAAAAAAAo] > 0)
             {
-                JewelsItemUse(AAAAAAAAAAAAAAAAAAo);
+                BoosterUsage(AAAAAAAAAAAAAAAAAAo);
 
             }
             fillJewelsTabs();

@@ -199,8 +199,8 @@ public partial class Controller : MonoBehaviour
         {
             Model.model.buff_sun_isActive[current_farm] = true;
             Model.model.buff_sun_timer[current_farm] += 10800;
-            Buff_Sun_SetText();
-            GiveOpenCardReward(0, 1);
+            fillBuffBar();
+            AddChests(0, 1);
             AAAAAAAAAAAAAAAAAAAk = true;
         }
         else if (showResult == ShowResult.Skipped)
@@ -218,7 +218,7 @@ public partial class Controller : MonoBehaviour
         {
             Model.model.water += 1800;
 
-            GiveOpenCardReward(0, 1);
+            AddChests(0, 1);
             AAAAAAAAAAAAAAAAAAAk = true;
         }
         else if (showResult == ShowResult.Skipped)
@@ -237,7 +237,7 @@ public partial class Controller : MonoBehaviour
         {
             Model.model.gold += AAAAAAAAAAAAAAAAAAAAq * 2;
             Model.model.water += AAAAAAAAAAAAAAAAAAAAr * 2;
-            GiveOpenCardReward(0, 1);
+            AddChests(0, 1);
             AAAAAAAAAAAAAAAAAAAk = true;
         }
         else if (showResult == ShowResult.Skipped)
@@ -252,7 +252,7 @@ public partial class Controller : MonoBehaviour
         }
         AAAAAAAAAAAAAAAAAAAAr = 0;
         AAAAAAAAAAAAAAAAAAAAq = 0;
-        Model.model.GiveOpenCardReward();
+        Model.model.ModelSaveSave();
     }
 
     #endregion
@@ -318,7 +318,7 @@ public partial class Controller : MonoBehaviour
     public void SettingsLanguageSwitch(int id)
     {
         Model.model.LANGUAGE_ID = id;
-        Model.model.SetLanguageSetting(id);
+        Model.model.TranslatingSupporting(id);
         AAAAAAAAAAAAAAAAAAAAAf = false;
         StateMachine.state_machine.StateSwitch("settings");
         Button_Click();
@@ -402,7 +402,7 @@ public partial class Controller : MonoBehaviour
         {
             Model.model.transmog_mo_isActive[AAAAAAAAAAAAAAAAAAAAn, current_farm] = true;
             Model.model.transmog_mo_id[AAAAAAAAAAAAAAAAAAAAn, current_farm] = id;
-            TransmogChangeColor(AAAAAAAAAAAAAAAAAAAAn);
+            SpawnObjectTarget(AAAAAAAAAAAAAAAAAAAAn);
             StateMachine.state_machine.StateSwitch("game");
         }
     }
@@ -432,7 +432,7 @@ public partial class Controller : MonoBehaviour
         Model.model.water += AAAAAAAAAAAAAAAAAAAAr;
         AAAAAAAAAAAAAAAAAAAAr = 0;
         AAAAAAAAAAAAAAAAAAAAq = 0;
-        Model.model.GiveOpenCardReward();
+        Model.model.ModelSaveSave();
         StateMachine.state_machine.StateSwitch("game");
     }
 
@@ -445,7 +445,7 @@ public partial class Controller : MonoBehaviour
         }
         else
         {
-            TextUpdaterNotEnough(Model.model.tr_data[404]);
+            AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[404]);
         }
     }
 
@@ -471,11 +471,11 @@ public partial class Controller : MonoBehaviour
     {
         if (Model.model.mo_count[current_farm] >= 2)
         {
-            AAAAAAAAAAAAAAAn = long.Parse(PlayerPrefsUtility.GetStringKeyFromPlayerPrefs("offlinefarm" + current_farm, string.Empty));
+            AAAAAAAAAAAAAAAn = long.Parse(PlayerPrefsUtility.GetStringPlayerPrefFromKey("offlinefarm" + current_farm, string.Empty));
             AAAAAAAAAAAAAAAAAq = UnbiasedTime.Instance.Now() - System.DateTime.FromBinary(AAAAAAAAAAAAAAAn);
             double secondsToCount = AAAAAAAAAAAAAAAAAq.TotalSeconds;
             if (secondsToCount < 0) secondsToCount = 0;
-            Buff_Sun_SetText();
+            fillBuffBar();
             if (secondsToCount > 30)
             {
                 AAAAAAAAAAAAAAAAAAAAq = 0;
@@ -491,7 +491,7 @@ public partial class Controller : MonoBehaviour
                 }
                 else
                 {
-                    Model.model.offline_farm_rewards_text.text = "<sprite=0> " + FormatDigit(AAAAAAAAAAAAAAAAAAAAq) + "\n<sprite=1> " + FormatDigit(AAAAAAAAAAAAAAAAAAAAr);
+                    Model.model.offline_farm_rewards_text.text = "<sprite=0> " + shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAq) + "\n<sprite=1> " + shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAr);
                     StateMachine.state_machine.StateSwitch("offline");
                 }
             }
@@ -567,7 +567,7 @@ public partial class Controller : MonoBehaviour
     private double CheckDateForIncome(int ix)
     {
 
-        AAAAAAAAAAAAAAAn = long.Parse(PlayerPrefsUtility.GetStringKeyFromPlayerPrefs("offlinefarm" + ix, string.Empty));
+        AAAAAAAAAAAAAAAn = long.Parse(PlayerPrefsUtility.GetStringPlayerPrefFromKey("offlinefarm" + ix, string.Empty));
         TimeSpan timeToCheckOD = UnbiasedTime.Instance.Now() - System.DateTime.FromBinary(AAAAAAAAAAAAAAAn);
         double tempAllIncomeForOffline = 0;
         double potencial = timeToCheckOD.TotalSeconds;

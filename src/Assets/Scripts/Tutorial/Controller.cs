@@ -91,7 +91,7 @@ public partial class Controller : MonoBehaviour
             Model.model.boosters_count[5] += 2;
             Model.model.boosters_count[7] += 2;
             Model.model.boosters_count[8] += 1;
-            Model.model.OnPackPurchased();
+            Model.model.ModelSaveSave();
         }
         if (id == "sap")
         {
@@ -101,7 +101,7 @@ public partial class Controller : MonoBehaviour
             Model.model.boosters_count[6] += 3;
             Model.model.boosters_count[7] += 3;
             Model.model.boosters_count[8] += 2;
-            Model.model.OnPackPurchased();
+            Model.model.ModelSaveSave();
         }
     }
     public void DonateDontAddProduct(int i)
@@ -230,7 +230,7 @@ public partial class Controller : MonoBehaviour
         }
         else
         {
-            Model.model.post_main_timer_text.text = SecondsToTime(Model.model.pm_time_remaining);
+            Model.model.post_main_timer_text.text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.pm_time_remaining);
             Model.model.post_main_tabs_field_go.SetActive(false);
             Model.model.post_main_accept_button_go.SetActive(false);
             Model.model.post_main_timer_go.SetActive(true);
@@ -241,7 +241,7 @@ public partial class Controller : MonoBehaviour
     {
         if (!Model.model.pm_isDeliveredM)
         {
-            Model.model.post_main_timer_text.text = SecondsToTime(Model.model.pm_time_remaining);
+            Model.model.post_main_timer_text.text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.pm_time_remaining);
         }
     }
     public void PostDeliveryStart(int id)
@@ -287,19 +287,19 @@ public partial class Controller : MonoBehaviour
                 StartCoroutine(rewards_type_08());
                 break;
             case 9:
-                StartCoroutine(rewards_type_09());
+                StartCoroutine(Rewarding());
                 break;
             case 10:
-                StartCoroutine(rewards_type_10());
+                StartCoroutine(Rewarding1());
                 break;
             case 11:
-                StartCoroutine(rewards_type_11());
+                StartCoroutine(Rewarding2());
                 break;
             case 12:
-                StartCoroutine(rewards_type_12());
+                StartCoroutine(Rewarding3());
                 break;
             case 13:
-                StartCoroutine(rewards_type_13());
+                StartCoroutine(Rewarding4());
                 break;
         }
     }
@@ -323,7 +323,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.boosters_count[9]++;
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].Animate();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -351,7 +351,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.boosters_count[9]++;
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].Animate();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -379,7 +379,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.boosters_count[13]++;
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].Animate();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -407,7 +407,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.boosters_count[9]++;
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].Animate();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -435,7 +435,7 @@ public partial class Controller : MonoBehaviour
                 AddChests(2, 1);
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].Animate();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -469,7 +469,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.boosters_count[9]++;
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].Animate();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -503,7 +503,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.boosters_count[9]++;
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].Animate();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -537,7 +537,7 @@ public partial class Controller : MonoBehaviour
                 AddChests(1, 1);
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].Animate();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }

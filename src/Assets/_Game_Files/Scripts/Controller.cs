@@ -15,7 +15,7 @@ public partial class Controller : MonoBehaviour
                 if (Model.model.gold >= AAAAAAAAAAAAAAAAAAAAAbd())
                 {
                     Model.model.gold -= AAAAAAAAAAAAAAAAAAAAAbd();
-                    AAAAAAAAAAAAAAAAAAbb(AAAAAAAAAAAAAAAAAAo, 1);
+                    AddChests(AAAAAAAAAAAAAAAAAAo, 1);
                     Model.model.first_chest_buyed += 1;
                     AAAAAAAAAAAAAAAAAAAbr();
                     AAAAAAAAAAAAAAAAAAbc();
@@ -31,7 +31,7 @@ public partial class Controller : MonoBehaviour
                 if (Model.model.jewels >= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo])
                 {
                     Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
-                    AAAAAAAAAAAAAAAAAAbb(AAAAAAAAAAAAAAAAAAo, 1);
+                    AddChests(AAAAAAAAAAAAAAAAAAo, 1);
                     AAAAAAAAAAAAAAAAAAAbr();
                     AAAAAAAAAAAAAAAAAAbc();
                 }
@@ -46,7 +46,7 @@ public partial class Controller : MonoBehaviour
                 if (Model.model.jewels >= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo])
                 {
                     Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
-                    AAAAAAAAAAAAAAAAAAbb(AAAAAAAAAAAAAAAAAAo, 1);
+                    AddChests(AAAAAAAAAAAAAAAAAAo, 1);
                     AAAAAAAAAAAAAAAAAAAbr();
                     AAAAAAAAAAAAAAAAAAbc();
                 }
@@ -61,7 +61,7 @@ public partial class Controller : MonoBehaviour
                 if (Model.model.jewels >= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo])
                 {
                     Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
-                    AAAAAAAAAAAAAAAAAAbb(AAAAAAAAAAAAAAAAAAo, 1);
+                    AddChests(AAAAAAAAAAAAAAAAAAo, 1);
                     AAAAAAAAAAAAAAAAAAAbr();
                     AAAAAAAAAAAAAAAAAAbc();
                 }
@@ -79,7 +79,7 @@ public partial class Controller : MonoBehaviour
                     if (count > 0)
                     {
                         Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
-                        AAAAAAAAAAAAAAAAAAbb(AAAAAAAAAAAAAAAAAAo, 1);
+                        AddChests(AAAAAAAAAAAAAAAAAAo, 1);
                         AAAAAAAAAAAAAAAAAAAbr();
                         AAAAAAAAAAAAAAAAAAbc();
                     }
@@ -171,17 +171,17 @@ public partial class Controller : MonoBehaviour
             AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(0, AAAAAAAAAAAAAAAp);
             if (AAAAAAAAAAAAAAAAAAAAAj < 45)
             {
-                AAAAAAAAAAAAAAAAAm = AAAAAAAAAAAAAAbi(300);
+                AAAAAAAAAAAAAAAAAm = CollectBoosterForTime(300);
                 Model.model.gold += AAAAAAAAAAAAAAAAAm;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[0];
-                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAm);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAm);
             }
             else if (AAAAAAAAAAAAAAAAAAAAAj >= 45 && AAAAAAAAAAAAAAAAAAAAAj < 75)
             {
                 AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(30, 300);
                 Model.model.water += AAAAAAAAAAAAAAAAAAAAAj;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[1];
-                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAAAj);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAj);
             }
             else if (AAAAAAAAAAAAAAAAAAAAAj >= 75 && AAAAAAAAAAAAAAAAAAAAAj < 85)
             {
@@ -192,7 +192,7 @@ public partial class Controller : MonoBehaviour
             }
             else if (AAAAAAAAAAAAAAAAAAAAAj >= 85 && AAAAAAAAAAAAAAAAAAAAAj < 95)
             {
-                AAAAAAAAAAAAAAAAAAbb(1, 1);
+                AddChests(1, 1);
                 Model.model.chests_rewards_images[i].sprite = Model.model.chests_sprites[1];
                 Model.model.chests_rewards_count_text[i].text = "1";
             }
@@ -201,7 +201,7 @@ public partial class Controller : MonoBehaviour
                 AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(10, 50);
                 Model.model.jewels += AAAAAAAAAAAAAAAAAAAAAj;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[2];
-                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAAAj);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAj);
             }
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
@@ -221,17 +221,17 @@ public partial class Controller : MonoBehaviour
             AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(0, AAAAAAAAAAAAAAAp);
             if (AAAAAAAAAAAAAAAAAAAAAj < 42)
             {
-                AAAAAAAAAAAAAAAAAm = AAAAAAAAAAAAAAbi(300);
+                AAAAAAAAAAAAAAAAAm = CollectBoosterForTime(300);
                 Model.model.gold += AAAAAAAAAAAAAAAAAm;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[0];
-                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAm);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAm);
             }
             else if (AAAAAAAAAAAAAAAAAAAAAj >= 42 && AAAAAAAAAAAAAAAAAAAAAj < 72)
             {
                 AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(30, 300);
                 Model.model.water += AAAAAAAAAAAAAAAAAAAAAj;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[1];
-                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAAAj);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAj);
             }
             else if (AAAAAAAAAAAAAAAAAAAAAj >= 72 && AAAAAAAAAAAAAAAAAAAAAj < 82)
             {
@@ -242,7 +242,7 @@ public partial class Controller : MonoBehaviour
             }
             else if (AAAAAAAAAAAAAAAAAAAAAj >= 82 && AAAAAAAAAAAAAAAAAAAAAj < 85)
             {
-                AAAAAAAAAAAAAAAAAAbb(2, 1);
+                AddChests(2, 1);
                 Model.model.chests_rewards_images[i].sprite = Model.model.chests_sprites[2];
                 Model.model.chests_rewards_count_text[i].text = "1";
             }
@@ -251,7 +251,7 @@ public partial class Controller : MonoBehaviour
                 AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(10, 50);
                 Model.model.jewels += AAAAAAAAAAAAAAAAAAAAAj;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[2];
-                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAAAj);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAj);
             }
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
@@ -271,17 +271,17 @@ public partial class Controller : MonoBehaviour
             AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(0, AAAAAAAAAAAAAAAp);
             if (AAAAAAAAAAAAAAAAAAAAAj < 25)
             {
-                AAAAAAAAAAAAAAAAAm = AAAAAAAAAAAAAAbi(300);
+                AAAAAAAAAAAAAAAAAm = CollectBoosterForTime(300);
                 Model.model.gold += AAAAAAAAAAAAAAAAAm;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[0];
-                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAm);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAm);
             }
             else if (AAAAAAAAAAAAAAAAAAAAAj >= 25 && AAAAAAAAAAAAAAAAAAAAAj < 60)
             {
                 AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(30, 300);
                 Model.model.water += AAAAAAAAAAAAAAAAAAAAAj;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[1];
-                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAAAj);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAj);
             }
             else if (AAAAAAAAAAAAAAAAAAAAAj >= 60 && AAAAAAAAAAAAAAAAAAAAAj < 70)
             {
@@ -295,7 +295,7 @@ public partial class Controller : MonoBehaviour
                 AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(10, 50);
                 Model.model.jewels += AAAAAAAAAAAAAAAAAAAAAj;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[2];
-                Model.model.chests_rewards_count_text[i].text = AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAAAj);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAj);
             }
             else
             {
@@ -382,23 +382,23 @@ public partial class Controller : MonoBehaviour
     {
         if (Model.model.wm_farm_isBuyed[farm_id])
         {
+            Model.model.ModelSaveSave();
             current_farm = farm_id;
-            Model.model.AAAAAAAAAAAAAAAAbt();
 
             for (int i = 0; i < Model.model.Tiles_All_Count; i++)
             {
                 Destroy(Model.model.mo_main_go[i]);
-                AAAAAAAAAAAAAAAAAAk[i] = 0;
+                mo_timers[i] = 0;
             }
 
             Model.model.wm_main_fon_spriterenderer.sprite = Model.model.wm_main_fon[farm_id];
 
-            AAAAAAAAAAAAAAAAAAAAAn();
-            AAAAAAAAAAAAAAAAAAAAu();
-            AAAAAAAAAAAAAAAAn();
+            m_MO_Spawn();
+            SetManagerOneFarmSkills();
+            Graphics();
 
             WorldMapClose();
-            AAAAAAAAAAAAAAAAAAAAAbk();
+            CreateOfflineRewards();
         }
         else
         {
@@ -426,17 +426,17 @@ public partial class Controller : MonoBehaviour
                         }
                     }
 
-                    Model.model.wmview_farm_costs[i].text = "<sprite=0> " + AAAAAAAAAAAAAAAAAbc(sum);
+                    Model.model.wmview_farm_costs[i].text = "<sprite=0> " + shortCurrencyFormat(sum);
                 }
                 else
                 {
-                    Model.model.wmview_farm_costs[i].text = "<sprite=0> " + AAAAAAAAAAAAAAAAAbc(AAAAAAAAAAAAAAAAAAAbv(i));
+                    Model.model.wmview_farm_costs[i].text = "<sprite=0> " + shortCurrencyFormat(CheckDateForIncome(i));
                 }
             }
             else
             {
                 Model.model.wmview_farm_lock_image_go[i].SetActive(true);
-                Model.model.wmview_farm_costs[i].text = AAAAAAAAAAAAAAAAAbc(Model.model.wm_farm_costs[i]);
+                Model.model.wmview_farm_costs[i].text = shortCurrencyFormat(Model.model.wm_farm_costs[i]);
                 Model.model.wmview_farm_button_text[i].text = Model.model.tr_data[291];
             }
         }
@@ -455,7 +455,7 @@ public partial class Controller : MonoBehaviour
 
     public void WorldMapClose()
     {
-        AAAAAAAAAAAAAAAAbe(true);
+        switchOnWindowInteractable(true);
         StateMachine.state_machine.StateSwitch("game");
     }
 
@@ -468,9 +468,9 @@ public partial class Controller : MonoBehaviour
         Model.model.wellgui_particle.Play();
     }
 
-    public void AAAAAAAAAAAAAAAbd()
+    public void m_PostPopup()
     {
-        if(AAAAAAAAAAAAAAbj())
+        if(AdvertIsLoaded())
         {
             if (StateMachine.state_machine.game_state == true)
             {
@@ -519,18 +519,18 @@ public partial class Controller : MonoBehaviour
         {
             if (StateMachine.state_machine.sun_window_state == true)
             {
-                AAAAAAAAAAAAAAAbf("Sun");
+                AdvertShowVideoAds("Sun");
             }
             else if (StateMachine.state_machine.pump_window_state == true)
             {
-                AAAAAAAAAAAAAAAbf("Pump");
+                AdvertShowVideoAds("Pump");
             }
 
             AAAAAAAAAAAAAAAAAAAk = false;
         }
     }
 
-    public void AAAAAAAAAAAAAAAAAAAAAbh() //update bufflist
+    public void m_BoosterInfoUpdate() //update bufflist
     {
         int text_iterator = 0;
 

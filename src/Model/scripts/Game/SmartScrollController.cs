@@ -83,7 +83,7 @@ public class SmartScrollController : MonoBehaviour {
                         Model.model.manmenu_unsel_tabs_rt[id].anchoredPosition = new Vector2(0,
                             -((item_height + vSpace) *
                             (Model.model.manmenu_tabs_ids.Length - 1 + cur_first) + vSpace));
-                        Controller.controller.UpdateManagerTab(id, cur_first + Model.model.manmenu_tabs_ids.Length - 1);
+                        Controller.controller.ManagerMenuOpenWindow_FillUnselTabs(id, cur_first + Model.model.manmenu_tabs_ids.Length - 1);
                         break;
                     }
                 }
@@ -104,7 +104,7 @@ public class SmartScrollController : MonoBehaviour {
 
             Model.model.manmenu_tabs_ids[cell] = resScoreList;
             Model.model.manmenu_unsel_tabs_rt[cell].anchoredPosition = new Vector2(0, -((item_height + vSpace) * resScoreList + vSpace));
-            Controller.controller.UpdateManagerTab(cell, resScoreList);
+            Controller.controller.ManagerMenuOpenWindow_FillUnselTabs(cell, resScoreList);
             cur_first = resScoreList;
         }
     }

@@ -8,16 +8,16 @@ public class SBuffList : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
+	public void on(){
 		Model.model.bufflist_label_text.text = Model.model.tr_data[300];
 		Model.model.bufflist_buff_label_text.text = Model.model.tr_data[302];
 		Model.model.bufflist_timer_label_text.text = Model.model.tr_data[301];
 		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
-		Controller.controller.AAAAAAAAAAAAAAAAAAAAAbh();
+		Controller.controller.m_BoosterInfoUpdate();
 		Model.model.bufflist_go.SetActive(true);
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.bufflist_go.SetActive(false);
 	}
 }

@@ -7,7 +7,7 @@ public class SChestMenu : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
+	public void on(){
 		Model.model.ui_chest_indicator_go.SetActive(false);
 		Model.model.chests_menu_go.SetActive(true);
 		Controller.controller.AAAAAAAAAAAAAAAAAAAbr();
@@ -16,7 +16,7 @@ public class SChestMenu : IState{
 		Controller.controller.AAAAAAAAAAAAAAAAAAAbs();
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.chests_menu_go.SetActive(false);
 	}
 

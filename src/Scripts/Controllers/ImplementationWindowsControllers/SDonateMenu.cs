@@ -7,14 +7,14 @@ public class SDonateMenu : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
+	public void on(){
 		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
-		Controller.controller.AAAAAAAAAAAAAAAAbf("donate");
-		Controller.controller.AAAAAAAAAAAAAAAAAbh();
+		Controller.controller.switchOnWindowState("donate");
+		Controller.controller.fillDonateWindow();
 		Model.model.df_main_go.SetActive(true);
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.df_main_go.SetActive(false);
 	}
 

@@ -7,12 +7,12 @@ public class SGame : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
+	public void on(){
 		Model.model.gui_canvas.SetActive(true);
 		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(true);
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.gui_canvas.SetActive(false);
 	}
 

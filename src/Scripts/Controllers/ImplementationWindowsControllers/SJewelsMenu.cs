@@ -7,14 +7,14 @@ public class SJewelsMenu : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
+	public void on(){
 		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
-		Controller.controller.AAAAAAAAAAAAAAAAbf("jewels");
-		Controller.controller.AAAAAAAAAAAAAAAAAAAAAAy();
+		Controller.controller.switchOnWindowState("jewels");
+		Controller.controller.fillJewelsTabs();
 		Model.model.upg_jewels_main_go.SetActive(true);
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.upg_jewels_main_go.SetActive(false);
 	}
 

@@ -7,13 +7,13 @@ public class SManagers : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
+	public void on(){
 		Model.model.upgrades_canvas.SetActive(true);
 		Model.model.manui_main_go.SetActive(true);
-		Controller.controller.AAAAAAAAAAAAAAAAAAv();
+		Controller.controller.ManagersMenu();
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.manui_main_go.SetActive(false);
 		Model.model.upgrades_canvas.SetActive(false);
 	}

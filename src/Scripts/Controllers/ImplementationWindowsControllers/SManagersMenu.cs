@@ -7,14 +7,14 @@ public class SManagersMenu : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
+	public void on(){
 		Model.model.manmenu_main_go.SetActive(true);
-		Model.model.manmenu_unsel_smart_scroll.AAAAAAAAAAAAAAAAAAbm();
-		Controller.controller.AAAAAAAAAAAAAAAAAAw();
+		Model.model.manmenu_unsel_smart_scroll.InitContentSize();
+		Controller.controller.ManagerMenuWindowReload();
 		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.manmenu_main_go.SetActive(false);
 	}
 

@@ -7,13 +7,13 @@ public class SOfflineWindowMenu : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
-		Controller.controller.AAAAAAAAAAAAAAAAAAbj();
+	public void on(){
+		Controller.controller.Offline_ButtonsChangeName();
 		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
 		Model.model.offline_farm_main_go.SetActive(true);
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.offline_farm_main_go.SetActive(false);
 	}
 

@@ -7,14 +7,14 @@ public class SPostMenu : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
+	public void on(){
 		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
-		Controller.controller.AAAAAAAAAAAAAAAAAAAAAba();
+		Controller.controller.PostDeliveryInit();
 		Model.model.post_main_go.SetActive(true);
-		Controller.controller.AAAAAAAAAAAAAAAAAAbh();
+		Controller.controller.Chest_ClickTile();
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.post_main_go.SetActive(false);
 	}
 

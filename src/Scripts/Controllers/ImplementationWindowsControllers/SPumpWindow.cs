@@ -7,12 +7,12 @@ public class SPumpWindow : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
+	public void on(){
 		Controller.controller.AAAAAAAAAAAAAAAAbo(1);
 		Model.model.buffview_window_go.SetActive(true);
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.buffview_window_go.SetActive(false);
 	}
 

@@ -7,10 +7,10 @@ public class SRBWindowMenu : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
+	public void on(){
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 	}
 
 }

@@ -7,12 +7,12 @@ public class SSettingsMenu : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
-		Controller.controller.AAAAAAAAAAAAAAAbh();
+	public void on(){
+		Controller.controller.SettingButton();
 		Model.model.settings_main_go.SetActive(true);
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.settings_main_go.SetActive(false);
 	}
 

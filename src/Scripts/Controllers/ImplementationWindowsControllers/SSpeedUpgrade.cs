@@ -7,14 +7,14 @@ public class SSpeedUpgrade : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
-		Controller.controller.AAAAAAAAAAAAAAAAAAAbe();
+	public void on(){
+		Controller.controller.fillSPUI_tabListPosition();
 		Model.model.upgrades_canvas.SetActive(true);
 		Model.model.spui_speed.SetActive(true);
-		Controller.controller.AAAAAAAAAAAAAAAy();
+		Controller.controller.fillSPUI_tabList();
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.spui_speed.SetActive(false);
 		Model.model.upgrades_canvas.SetActive(false);
 	}

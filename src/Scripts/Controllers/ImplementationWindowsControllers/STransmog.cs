@@ -7,12 +7,12 @@ public class STransmog : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
+	public void on(){
 		Model.model.transmog_main_go.SetActive(true);
 		Model.model.upgrades_canvas.SetActive(true);
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.transmog_main_go.SetActive(false);
 		Model.model.upgrades_canvas.SetActive(false);
 	}

@@ -1,18 +1,18 @@
 using UnityEngine;
 
 
-public class STransmogMenuMO : MonoBehaviour{
+public class STransmogMenuMO : IState{
 
 	public STransmogMenuMO(){
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
-		Controller.controller.AAAAAAAAAAAAAAAbj();
+	public void on(){
+		Controller.controller.TransMogMOCheck();
 		Model.model.transmog_mo_select_window.SetActive(true);
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.transmog_mo_select_window.SetActive(false);
 	}
 

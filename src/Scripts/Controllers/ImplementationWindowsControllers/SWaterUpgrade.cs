@@ -7,15 +7,15 @@ public class SWaterUpgrade : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
-		Controller.controller.AAAAAAAAAAAAAAAAAAAu();
+	public void on(){
+		Controller.controller.UpdateWaterUpgradesUI();
 		Model.model.waui_water.SetActive(true);
 		Model.model.upgrades_canvas.SetActive(true);
-		Controller.controller.AAAAAAAAAAAAAAAAAAAu();
-		Controller.controller.AAAAAAAAAAAAAAAAAAAbc();
+		Controller.controller.UpdateWaterUpgradesUI();
+		Controller.controller.VisibleWaterUpgradesUI();
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.waui_water.SetActive(false);
 		Model.model.upgrades_canvas.SetActive(false);
 	}

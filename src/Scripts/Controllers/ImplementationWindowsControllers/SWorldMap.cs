@@ -7,15 +7,15 @@ public class SWorldMap : IState{
 
 	}
 
-	public void AAAAAAAAAAAAAAAAAca(){
-		Controller.controller.AAAAAAAAAAAAAAAAbe(false);
+	public void on(){
+		Controller.controller.switchOnWindowInteractable(false);
 		Model.model.upgrades_canvas.SetActive(true);
 		Controller.controller.AAAAAAAAAAAAAAAAAAbe();
 		Model.model.wm_main_gui_go.SetActive(true);
 		Model.model.wm_main_go.SetActive(true);
 	}
 	
-	public void AAAAAAAAAAAAAAby(){
+	public void off(){
 		Model.model.upgrades_canvas.SetActive(false);
 		Model.model.wm_main_go.SetActive(false);
 		Model.model.wm_main_gui_go.SetActive(false);

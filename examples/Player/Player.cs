@@ -1,0 +1,177 @@
+// Plays the game as Unity would host it: builds the scene (the manager object and every serialized field that the
+// scene would set), runs the player loop of the engine stand-in and reads one command a line (see README.md).
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using TMPro;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+public class Player
+{
+    public const float FrameTime = 0.05f;
+    const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+
+    public Controller controller;
+    public StateMachine stateMachine;
+    public Model model;
+    readonly TextWriter output;
+
+    public Player(TextWriter output) { this.output = output; }
+
+    public static void Main()
+    {
+        var player = new Player(Console.Out);
+        player.Load();
+        string line;
+        while ((line = Console.ReadLine()) != null && player.Execute(line)) { }
+        player.Quit();
+    }
+
+    /// <summary>Builds and fills the scene, then sends Awake, OnEnable and Start (Model's first: it loads the game).</summary>
+    public void Load()
+    {
+        Engine.Reset();
+        PlayerPrefs.Reload();
+        Engine.BeginLoad();
+        var manager = new GameObject("GameManager");
+        controller = manager.AddComponent<Controller>();
+        stateMachine = manager.AddComponent<StateMachine>();
+        model = manager.AddComponent<Model>();
+        for (int g = 1; g <= 5; g++)
+            for (int i = 1; i <= 5; i++)
+            {
+                new GameObject(g + "PostRewardTab" + i);
+                new GameObject(g + "PostRewardTabImage" + i);
+            }
+        Fill(controller);
+        Fill(model);
+        Engine.EndLoad();
+        Engine.RunStarts();
+    }
+
+    /// <summary>Sets every serialized field that is still empty, as the scene would.</summary>
+    static void Fill(object component)
+    {
+        for (var type = component.GetType(); type != typeof(MonoBehaviour) && type != typeof(object); type = type.BaseType)
+            foreach (var field in type.GetFields(Fields))
+            {
+                if (field.IsStatic || field.IsInitOnly || !(field.IsPublic || field.IsDefined(typeof(SerializeField)))) continue;
+                var value = field.GetValue(component);
+                if (field.FieldType.IsArray && field.FieldType.GetArrayRank() == 1)
+                {
+                    var array = (Array)value ?? Array.CreateInstance(field.FieldType.GetElementType(), 0);
+                    for (int i = 0; i < array.Length; i++)
+                        if (array.GetValue(i) == null) array.SetValue(New(field.FieldType.GetElementType(), field.Name, i, component), i);
+                    field.SetValue(component, array);
+                }
+                else if (value == null || value is Object o && o == null)
+                {
+                    field.SetValue(component, New(field.FieldType, field.Name, -1, component));
+                }
+            }
+    }
+
+    /// <summary>A new object named after the field; a component sits on the object of the field name_go where there is one.</summary>
+    static object New(Type type, string name, int index, object owner)
+    {
+        if (type == typeof(Sprite) || type == typeof(Material)) return Activator.CreateInstance(type);
+        if (type != typeof(GameObject) && !typeof(Component).IsAssignableFrom(type)) return null;
+        var go = (index < 0 ? owner.GetType().GetField(name + "_go")?.GetValue(owner)
+                            : (owner.GetType().GetField(name + "_go")?.GetValue(owner) as GameObject[])?.ElementAtOrDefault(index)) as GameObject
+                 ?? new GameObject(index < 0 ? name : name + "[" + index + "]");
+        if (type == typeof(GameObject)) return go;
+        var c = typeof(Transform).IsAssignableFrom(type) ? go.transform : go.AddComponent(type);
+        Fill(c);
+        return c;
+    }
+
+    public void Wait(double seconds)
+    {
+        for (long f = (long)Math.Round(seconds / FrameTime); f > 0; f--) Engine.Frame(FrameTime);
+    }
+
+    public void Quit()
+    {
+        Engine.Broadcast("OnApplicationQuit");
+    }
+
+    /// <summary>Runs one command; false after quit.</summary>
+    public bool Execute(string line)
+    {
+        var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0 || words[0].StartsWith("#")) return true;
+        try
+        {
+            switch (words[0])
+            {
+                case "wait": Wait(double.Parse(words[1], CultureInfo.InvariantCulture)); break;
+                case "call": Call(words[1], words.Skip(2).ToArray()); break;
+                case "tap": Engine.SendMessage(ObjectOf(words[1]), "OnMouseDown"); break;
+                case "hover": Engine.SendMessage(ObjectOf(words[1]), "OnMouseEnter"); break;
+                case "show": Show(); break;
+                case "quit": return false;
+                default: output.WriteLine("unknown command: " + line); break;
+            }
+        }
+        catch (Exception e)
+        {
+            if (e is TargetInvocationException t) e = t.InnerException;
+            Engine.Log(e);
+            output.WriteLine("error: " + e.Message);
+        }
+        return true;
+    }
+
+    /// <summary>Type.Method, or field[i].Method for the component in that Model field: what a button's onClick does.</summary>
+    void Call(string target, string[] args)
+    {
+        int dot = target.LastIndexOf('.');
+        string owner = target.Substring(0, dot), name = target.Substring(dot + 1);
+        object component = owner.Contains('[') || typeof(Model).GetField(owner) != null
+            ? FieldValue(owner)
+            : Object.FindObjectsOfType<MonoBehaviour>().FirstOrDefault(m => m.GetType().Name == owner)
+              ?? throw new ArgumentException("no component " + owner);
+        var method = component.GetType().GetMethods().FirstOrDefault(m => m.Name == name && m.GetParameters().Length >= args.Length)
+                     ?? throw new ArgumentException("no method " + target);
+        var parameters = method.GetParameters();
+        var values = parameters.Select((p, i) => i < args.Length
+            ? Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)
+            : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray();
+        method.Invoke(component, values);
+    }
+
+    object FieldValue(string reference)
+    {
+        int bracket = reference.IndexOf('[');
+        var field = typeof(Model).GetField(bracket < 0 ? reference : reference.Substring(0, bracket))
+                    ?? throw new ArgumentException("no Model field " + reference);
+        var value = field.GetValue(model);
+        return bracket < 0 ? value : ((Array)value).GetValue(int.Parse(reference.Substring(bracket + 1).TrimEnd(']')));
+    }
+
+    GameObject ObjectOf(string reference) => FieldValue(reference) is Component c ? c.gameObject : (GameObject)FieldValue(reference);
+
+    /// <summary>The money, the state and every non-empty text of Model's text fields whose object is active.</summary>
+    public void Show()
+    {
+        var state = typeof(StateMachine).GetFields().Where(f => f.Name.EndsWith("_state") && (bool)f.GetValue(stateMachine))
+                                        .Select(f => f.Name.Replace("_state", ""));
+        output.WriteLine(string.Format(CultureInfo.InvariantCulture, "gold {0:0.##} | water {1:0.##} | jewels {2} | state {3}",
+            model.gold, model.water, model.jewels, string.Join(",", state)));
+        foreach (var field in typeof(Model).GetFields())
+        {
+            if (field.GetValue(model) is TextMeshProUGUI text) Print(field.Name, text);
+            else if (field.GetValue(model) is TextMeshProUGUI[] texts)
+                for (int i = 0; i < texts.Length; i++) Print(field.Name + "[" + i + "]", texts[i]);
+        }
+    }
+
+    void Print(string name, TextMeshProUGUI text)
+    {
+        if (text != null && text.gameObject.activeSelf && !string.IsNullOrEmpty(text.text))
+            output.WriteLine("  " + name + ": " + text.text.Replace("\n", " / "));
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+
+public interface IState{
+
+	void on();
+	
+	void off();
+
+}
