@@ -1,4 +1,4 @@
-// Stand-in for the Unity Ads service (not Unity's code): an ad is always ready and ends Finished.
+// Stand-in for the Unity Ads service (not Unity's code): an ad is always ready, plays for one frame and ends Finished.
 using System;
 
 namespace UnityEngine.Advertisements
@@ -16,7 +16,7 @@ namespace UnityEngine.Advertisements
 
         public static void Show(string placementId, ShowOptions showOptions)
         {
-            showOptions?.resultCallback?.Invoke(ShowResult.Finished);
+            Engine.NextFrame(() => showOptions?.resultCallback?.Invoke(ShowResult.Finished));
         }
     }
 }

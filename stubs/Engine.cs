@@ -60,17 +60,30 @@ namespace UnityEngine
                 }
         }
 
-        /// <summary>One frame: Start, Update, coroutines, then the destroys of the frame.</summary>
+        static readonly List<Action> nextFrame = new List<Action>();
+
+        /// <summary>Runs an action at the start of the next frame, as a service's callback arrives.</summary>
+        internal static void NextFrame(Action action) { nextFrame.Add(action); }
+
+        /// <summary>One frame: the services' callbacks, Start, Update, coroutines, then the destroys of the frame.</summary>
         public static void Frame(float deltaTime)
         {
             Time.deltaTime = deltaTime;
             Time.time += deltaTime;
+            var callbacks = nextFrame.ToList();
+            nextFrame.Clear();
+            foreach (var action in callbacks)
+            {
+                try { action(); }
+                catch (Exception e) { Log(e); }
+            }
             RunStarts();
             foreach (var m in Live())
                 if (m.started && !m.destroyed) Send(m, "Update");
             foreach (var m in behaviours.ToList()) m.StepCoroutines();
             foreach (var o in destroyQueue.ToList()) o.DestroyNow();
             destroyQueue.Clear();
+            PlayerPrefs.Save();
         }
 
         /// <summary>Sends a message to every component of the object, as Unity's SendMessage does.</summary>
@@ -83,7 +96,7 @@ namespace UnityEngine
         public static void Broadcast(string message, params object[] args)
         {
             foreach (var go in objects.Where(o => !o.destroyed).ToList()) SendMessage(go, message, args);
-            if (message == "OnApplicationQuit" || message == "OnApplicationPause") PlayerPrefs.Save();
+            PlayerPrefs.Save();
         }
 
         internal static void Send(Component c, string message, params object[] args)
@@ -124,6 +137,7 @@ namespace UnityEngine
             objects.Clear();
             behaviours.Clear();
             destroyQueue.Clear();
+            nextFrame.Clear();
             Errors.Clear();
             Time.time = 0;
             loading = false;

@@ -301,6 +301,7 @@ namespace UnityEngine
     public static class PlayerPrefs
     {
         static Dictionary<string, string> values;
+        static bool dirty;
 
         public static string Path =>
             Environment.GetEnvironmentVariable("PLAYERPREFS_PATH") is string p && p.Length > 0
@@ -322,19 +323,31 @@ namespace UnityEngine
         public static int GetInt(string key, int defaultValue) => Values.TryGetValue(key, out var v) ? int.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
         public static float GetFloat(string key, float defaultValue) => Values.TryGetValue(key, out var v) ? float.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
         public static string GetString(string key, string defaultValue) => Values.TryGetValue(key, out var v) ? v : defaultValue;
-        public static void SetInt(string key, int value) { Values[key] = value.ToString(CultureInfo.InvariantCulture); }
-        public static void SetFloat(string key, float value) { Values[key] = value.ToString("R", CultureInfo.InvariantCulture); }
-        public static void SetString(string key, string value) { Values[key] = value; }
+        public static void SetInt(string key, int value) { Set(key, value.ToString(CultureInfo.InvariantCulture)); }
+        public static void SetFloat(string key, float value) { Set(key, value.ToString("R", CultureInfo.InvariantCulture)); }
+        public static void SetString(string key, string value) { Set(key, value); }
 
+        static void Set(string key, string value)
+        {
+            Values[key] = value;
+            dirty = true;
+        }
+
+        /// <summary>Writes the file when a key changed; the player loop calls it at the end of each frame.</summary>
         public static void Save()
         {
-            if (values == null) return;
+            if (!dirty) return;
+            dirty = false;
             Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(Path)));
             File.WriteAllText(Path, JsonSerializer.Serialize(values, new JsonSerializerOptions { WriteIndented = true }));
         }
 
         /// <summary>Drops the keys held in memory, so the next read loads the file again.</summary>
-        public static void Reload() { values = null; }
+        public static void Reload()
+        {
+            values = null;
+            dirty = false;
+        }
     }
 
     public static class JsonUtility

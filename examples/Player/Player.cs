@@ -48,6 +48,9 @@ public class Player
             }
         Fill(controller);
         Fill(model);
+        // the scene's views that no script refers to, on their objects: tapping the mailbox or the pump opens its menu
+        model.mailbox_main_go.AddComponent<MailboxView>();
+        model.buff_pump_go.AddComponent<PumpView>();
         Engine.EndLoad();
         Engine.RunStarts();
     }
@@ -74,18 +77,29 @@ public class Player
             }
     }
 
-    /// <summary>A new object named after the field; a component sits on the object of the field name_go where there is one.</summary>
+    /// <summary>A new object named after the field, or for a component the object of its panel: the field named like
+    /// its longest prefix with _go or _main_go (wellgui_text on wellgui_text_go, spui_tabs_cost_text[i] on spui_tabs_go[i]).</summary>
     static object New(Type type, string name, int index, object owner)
     {
         if (type == typeof(Sprite) || type == typeof(Material)) return Activator.CreateInstance(type);
-        if (type != typeof(GameObject) && !typeof(Component).IsAssignableFrom(type)) return null;
-        var go = (index < 0 ? owner.GetType().GetField(name + "_go")?.GetValue(owner)
-                            : (owner.GetType().GetField(name + "_go")?.GetValue(owner) as GameObject[])?.ElementAtOrDefault(index)) as GameObject
-                 ?? new GameObject(index < 0 ? name : name + "[" + index + "]");
-        if (type == typeof(GameObject)) return go;
+        if (type == typeof(GameObject)) return new GameObject(index < 0 ? name : name + "[" + index + "]");
+        if (!typeof(Component).IsAssignableFrom(type)) return null;
+        var go = Panel(owner, name, index) ?? new GameObject(index < 0 ? name : name + "[" + index + "]");
         var c = typeof(Transform).IsAssignableFrom(type) ? go.transform : go.AddComponent(type);
         Fill(c);
         return c;
+    }
+
+    static GameObject Panel(object owner, string name, int index)
+    {
+        for (var stem = name; stem.Length > 0; stem = stem.Substring(0, Math.Max(0, stem.LastIndexOf('_'))))
+            foreach (var suffix in new[] { "_go", "_main_go" })
+            {
+                var value = owner.GetType().GetField(stem + suffix)?.GetValue(owner);
+                if (index < 0 && value is GameObject go) return go;
+                if (index >= 0 && value is GameObject[] gos && index < gos.Length && gos[index] != null) return gos[index];
+            }
+        return null;
     }
 
     public void Wait(double seconds)

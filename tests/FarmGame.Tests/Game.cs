@@ -17,6 +17,7 @@ public class Game : IDisposable
         Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", SaveFile);
         Player = new Player(Screen);
         Player.Load();
+        Assert.Empty(Engine.Errors);
     }
 
     public Model Model => Player.model;
@@ -37,6 +38,7 @@ public class Game : IDisposable
     {
         Player.Quit();
         Player.Load();
+        Assert.Empty(Engine.Errors);
     }
 
     public void Dispose()

@@ -351,6 +351,7 @@ public partial class Controller : MonoBehaviour
             int random_image_value = UnityEngine.Random.Range(0, 9);
             ManagerModel mn = new ManagerModel(1, 3, random_skill_value, 999, 999, random_image_value);
             Model.model.managers.Add(mn);
+            Model.model.managers_count++;
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
             Model.model.chests_rewards_view[i].AAAAAAAAAAAAAAAAAAAca();
