@@ -51,6 +51,8 @@ public class Player
         // the scene's views that no script refers to, on their objects: tapping the mailbox or the pump opens its menu
         model.mailbox_main_go.AddComponent<MailboxView>();
         model.buff_pump_go.AddComponent<PumpView>();
+        // and the manager delete dialog, which a button opens and closes, starts closed
+        model.manmenu_delete_window_go.SetActive(false);
         Engine.EndLoad();
         Engine.RunStarts();
     }

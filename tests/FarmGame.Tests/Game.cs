@@ -41,6 +41,16 @@ public class Game : IDisposable
         Assert.Empty(Engine.Errors);
     }
 
+    /// <summary>Quits, moves the farm's saved time back, and starts again as if that time had passed.</summary>
+    public void RestartLater(int farm, TimeSpan away)
+    {
+        Player.Quit();
+        PlayerPrefs.SetString("offlinefarm" + farm, DateTime.Now.Subtract(away).ToBinary().ToString());
+        PlayerPrefs.Save();
+        Player.Load();
+        Assert.Empty(Engine.Errors);
+    }
+
     public void Dispose()
     {
         File.Delete(SaveFile);

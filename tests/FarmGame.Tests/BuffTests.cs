@@ -1,0 +1,77 @@
+using System;
+using Xunit;
+
+public class BuffTests
+{
+    [Fact]
+    public void SunAdDoublesIncomeForThreeHoursAndGivesAChest()
+    {
+        using var game = new Game();
+        game.Run("call StateMachine.StateSwitch sun");
+        Assert.Equal("Sunny day", game.Model.buffview_label_text.text);
+        game.Run("call Controller.BuffActivate\nwait 0.1");
+        Assert.Equal(10800, game.Model.buff_sun_timer[0]);
+        Assert.Equal(1, game.Model.chests_count[0]);
+        game.Run("call StateMachine.StateSwitch game\nwait 1.1");
+        Assert.Equal(200, game.Model.united_income[0, 0]);
+        Assert.Equal("2:59:59", game.Model.buffbar_timer_text.text);
+    }
+
+    [Fact]
+    public void PumpAdGivesWaterAndOnlyOneAdPlaysAtATime()
+    {
+        using var game = new Game();
+        game.Run("call StateMachine.StateSwitch pump\ncall Controller.BuffActivate\ncall Controller.BuffActivate\nwait 0.1");
+        Assert.Equal(1800, game.Model.water);
+        Assert.Equal(1, game.Model.chests_count[0]);
+        Assert.Equal("Water pump", game.Model.buffview_label_text.text);
+    }
+
+    [Fact]
+    public void OffersShowWhileAnAdIsReadyThePumpFromTileTwo()
+    {
+        using var game = new Game();
+        game.Run("wait 11");
+        Assert.True(game.Model.buff_sun_go.activeSelf);
+        Assert.False(game.Model.buff_pump_go.activeSelf);
+        game.Model.gold = 26000;
+        game.Run("tap mo_main_go[1]\ntap mo_main_go[2]\nwait 11");
+        Assert.True(game.Model.buff_pump_go.activeSelf);
+        game.Run("tap buff_pump_go");
+        Assert.True(game.States.pump_window_state);
+    }
+
+    [Fact]
+    public void TimeAwayPaysGoldAndWaterOnceTwoObjectsStand()
+    {
+        using var game = new Game();
+        game.RestartLater(0, TimeSpan.FromHours(1));
+        Assert.True(game.States.game_state);
+
+        game.Model.gold = 1000;
+        game.Run("tap mo_main_go[1]");
+        game.RestartLater(0, TimeSpan.FromHours(1));
+        Assert.True(game.States.offline_window_state);
+        Assert.Equal("<sprite=0> 86.400 / <sprite=1> 60", game.Model.offline_farm_rewards_text.text.Replace("\n", " / "));
+        game.Run("call Controller.OfflineRewardAcceptNoVideo");
+        Assert.Equal(86400, game.Model.gold, 0);
+        Assert.Equal(60, game.Model.water, 0);
+        Assert.True(game.States.game_state);
+    }
+
+    [Fact]
+    public void VideoDoublesTheAwayIncomeAndAResumeCountsToo()
+    {
+        using var game = new Game();
+        game.Model.gold = 1000;
+        game.Run("tap mo_main_go[1]");
+        game.RestartLater(0, TimeSpan.FromHours(1));
+        game.Run("call Controller.OfflineRewardsAcceptWithVideo\nwait 0.1");
+        Assert.Equal(172800, game.Model.gold, 0);
+        Assert.Equal(120, game.Model.water, 0);
+
+        UnityEngine.PlayerPrefs.SetString("offlinefarm0", DateTime.Now.AddHours(-1).ToBinary().ToString());
+        UnityEngine.Engine.Broadcast("OnApplicationPause", false);
+        Assert.True(game.States.offline_window_state);
+    }
+}
