@@ -283,8 +283,8 @@ namespace UnityEngine
     public static class Application
     {
         public static string streamingAssetsPath => Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
-        public static string version => System.Reflection.Assembly.GetEntryAssembly()?.GetName().Version?.ToString(3) ?? "1.0.0";
-        public static string identifier => System.Reflection.Assembly.GetEntryAssembly()?.GetName().Name ?? "game";
+        public static string version => typeof(Application).Assembly.GetName().Version.ToString(3);
+        public static string identifier => typeof(Application).Assembly.GetName().Name;
 
         public static SystemLanguage systemLanguage =>
             CultureInfo.CurrentCulture.TwoLetterISOLanguageName switch

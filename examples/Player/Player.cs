@@ -35,6 +35,10 @@ public class Player
     {
         Engine.Reset();
         PlayerPrefs.Reload();
+        // a start is a new process: the game's static fields (Model.model, Purchaser's event, ...) begin empty
+        foreach (var type in typeof(Model).Assembly.GetTypes().Where(t => t.Namespace == null && !t.ContainsGenericParameters))
+            foreach (var field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                if (!field.IsInitOnly && !field.IsLiteral) field.SetValue(null, null);
         Engine.BeginLoad();
         var manager = new GameObject("GameManager");
         controller = manager.AddComponent<Controller>();

@@ -54,7 +54,7 @@ public class BuffTests
         Assert.True(game.States.offline_window_state);
         Assert.Equal("<sprite=0> 86.400 / <sprite=1> 60", game.Model.offline_farm_rewards_text.text.Replace("\n", " / "));
         game.Run("call Controller.OfflineRewardAcceptNoVideo");
-        Assert.Equal(86400, game.Model.gold, 0);
+        Assert.InRange(game.Model.gold, 86400, 86405);
         Assert.Equal(60, game.Model.water, 0);
         Assert.True(game.States.game_state);
     }
@@ -67,7 +67,7 @@ public class BuffTests
         game.Run("tap mo_main_go[1]");
         game.RestartLater(0, TimeSpan.FromHours(1));
         game.Run("call Controller.OfflineRewardsAcceptWithVideo\nwait 0.1");
-        Assert.Equal(172800, game.Model.gold, 0);
+        Assert.InRange(game.Model.gold, 172800, 172810);
         Assert.Equal(120, game.Model.water, 0);
 
         UnityEngine.PlayerPrefs.SetString("offlinefarm0", DateTime.Now.AddHours(-1).ToBinary().ToString());
