@@ -12,9 +12,14 @@ namespace UnityEngine
     public static class Engine
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
+        internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         static readonly List<Object> destroyQueue = new List<Object>();
+        static readonly List<Action> nextFrame = new List<Action>();
         static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
         static bool loading;
+
+        /// <summary>Exceptions thrown by the game's messages: Unity logs them and goes on.</summary>
+        public static readonly List<Exception> Errors = new List<Exception>();
 
         /// <summary>While a scene loads, added components wait for EndLoad before they get Awake.</summary>
         public static void BeginLoad() { loading = true; }
@@ -41,11 +46,6 @@ namespace UnityEngine
             if (c is Behaviour b && b.enabled) Send(c, "OnEnable");
         }
 
-        internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-
-        /// <summary>Exceptions thrown by the game's messages: Unity logs them and goes on.</summary>
-        public static readonly List<Exception> Errors = new List<Exception>();
-
         static List<MonoBehaviour> Live() =>
             behaviours.Where(m => m.enabled && m.awoken && !m.destroyed && m.gameObject.activeSelf).ToList();
 
@@ -59,8 +59,6 @@ namespace UnityEngine
                     Send(m, "Start");
                 }
         }
-
-        static readonly List<Action> nextFrame = new List<Action>();
 
         /// <summary>Runs an action at the start of the next frame, as a service's callback arrives.</summary>
         internal static void NextFrame(Action action) { nextFrame.Add(action); }

@@ -24,7 +24,6 @@ namespace UnityEngine
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
         public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
-        public static Vector3 operator *(float d, Vector3 a) => a * d;
         public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
 
         public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
@@ -35,8 +34,6 @@ namespace UnityEngine
             float distance = delta.magnitude;
             return distance <= maxDistanceDelta || distance == 0f ? target : current + delta / distance * maxDistanceDelta;
         }
-
-        public override string ToString() => $"({x:0.00}, {y:0.00}, {z:0.00})";
     }
 
     public struct Quaternion
@@ -109,7 +106,6 @@ namespace UnityEngine
         public static bool operator !=(Color p, Color q) => !(p == q);
         public override bool Equals(object o) => o is Color c && this == c;
         public override int GetHashCode() => HashCode.Combine(r, g, b, a);
-        public override string ToString() => $"RGBA({r:0.###}, {g:0.###}, {b:0.###}, {a:0.###})";
     }
 
     public struct Color32

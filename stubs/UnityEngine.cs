@@ -18,13 +18,13 @@ namespace UnityEngine
 
         internal virtual void DestroyNow() { destroyed = true; }
 
+        /// <summary>Clones a GameObject (the game instantiates its prefabs) with its components.</summary>
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            var go = (original as GameObject) ?? (original as Component).gameObject;
-            var clone = go.Clone();
+            var clone = (original as GameObject).Clone();
             clone.transform.position = position;
             clone.transform.rotation = rotation;
-            return original is GameObject ? (T)(Object)clone : (T)(Object)clone.components[go.components.IndexOf(original as Component)];
+            return (T)(Object)clone;
         }
 
         public static T[] FindObjectsOfType<T>() where T : Object =>
@@ -37,10 +37,8 @@ namespace UnityEngine
         }
 
         public static bool operator !=(Object a, Object b) => !(a == b);
-        public static implicit operator bool(Object o) => o != null;
         public override bool Equals(object o) => o is Object u ? this == u : o is null && this == null;
         public override int GetHashCode() => base.GetHashCode();
-        public override string ToString() => name;
     }
 
     public sealed class GameObject : Object
@@ -56,8 +54,6 @@ namespace UnityEngine
             Attach(transform);
             Engine.objects.Add(this);
         }
-
-        public GameObject() : this("New Game Object") { }
 
         void Attach(Component c)
         {
@@ -303,7 +299,7 @@ namespace UnityEngine
         static Dictionary<string, string> values;
         static bool dirty;
 
-        public static string Path =>
+        static string Path =>
             Environment.GetEnvironmentVariable("PLAYERPREFS_PATH") is string p && p.Length > 0
                 ? p
                 : System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".farm-game", "playerprefs.json");
@@ -373,7 +369,6 @@ namespace UnityEngine
 
         /// <summary>An int from min to max, max excluded, as Unity's.</summary>
         public static int Range(int min, int max) => max <= min ? min : random.Next(min, max);
-        public static float Range(float min, float max) => min + (float)random.NextDouble() * (max - min);
     }
 
     public static class Mathf

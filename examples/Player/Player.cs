@@ -64,10 +64,10 @@ public class Player
     /// <summary>Sets every serialized field that is still empty, as the scene would.</summary>
     static void Fill(object component)
     {
-        for (var type = component.GetType(); type != typeof(MonoBehaviour) && type != typeof(object); type = type.BaseType)
+        for (var type = component.GetType(); type != typeof(MonoBehaviour) && type != typeof(Behaviour) && type != typeof(Component); type = type.BaseType)
             foreach (var field in type.GetFields(Fields))
             {
-                if (field.IsStatic || field.IsInitOnly || !(field.IsPublic || field.IsDefined(typeof(SerializeField)))) continue;
+                if (field.IsInitOnly || !(field.IsPublic || field.IsDefined(typeof(SerializeField)))) continue;
                 var value = field.GetValue(component);
                 if (field.FieldType.IsArray && field.FieldType.GetArrayRank() == 1)
                 {
@@ -83,14 +83,16 @@ public class Player
             }
     }
 
-    /// <summary>A new object named after the field, or for a component the object of its panel: the field named like
-    /// its longest prefix with _go or _main_go (wellgui_text on wellgui_text_go, spui_tabs_cost_text[i] on spui_tabs_go[i]).</summary>
+    /// <summary>A new object named after the field; a UI component (not a script) sits on the object of its panel, the
+    /// field named like its longest prefix with _go or _main_go (wellgui_text on wellgui_text_go, spui_tabs_cost_text[i]
+    /// on spui_tabs_go[i]), so that it shows and hides with it.</summary>
     static object New(Type type, string name, int index, object owner)
     {
         if (type == typeof(Sprite) || type == typeof(Material)) return Activator.CreateInstance(type);
         if (type == typeof(GameObject)) return new GameObject(index < 0 ? name : name + "[" + index + "]");
         if (!typeof(Component).IsAssignableFrom(type)) return null;
-        var go = Panel(owner, name, index) ?? new GameObject(index < 0 ? name : name + "[" + index + "]");
+        var go = (typeof(MonoBehaviour).IsAssignableFrom(type) ? null : Panel(owner, name, index))
+                 ?? new GameObject(index < 0 ? name : name + "[" + index + "]");
         var c = typeof(Transform).IsAssignableFrom(type) ? go.transform : go.AddComponent(type);
         Fill(c);
         return c;
