@@ -144,7 +144,7 @@ namespace UnityEngine
 
     public class Coroutine
     {
-        internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        internal IEnumerator routine;
         internal float wakeTime;
     }
 

@@ -93,8 +93,7 @@ namespace UnityEngine
         internal GameObject Clone()
         {
             var clone = new GameObject(name + "(Clone)") { activeSelf = activeSelf };
-            var t = (RectTransform)clone.transform;
-            t.CopyFrom(transform);
+            clone.transform.CopyFrom(transform);
             foreach (var c in components.Where(c => !(c is Transform)))
             {
                 var copy = c.Copy();
@@ -147,8 +146,7 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
-            var co = new Coroutine();
-            co.stack.Push(routine);
+            var co = new Coroutine { routine = routine };
             coroutines.Add(co);
             Step(co);
             return co;
@@ -164,23 +162,10 @@ namespace UnityEngine
 
         void Step(Coroutine co)
         {
-            while (co.stack.Count > 0)
-            {
-                var it = co.stack.Peek();
-                if (!it.MoveNext())
-                {
-                    co.stack.Pop();
-                    continue;
-                }
-                if (it.Current is IEnumerator inner)
-                {
-                    co.stack.Push(inner);
-                    continue;
-                }
-                co.wakeTime = Time.time + (it.Current is WaitForSeconds w ? w.seconds - 0.0001f : 0.0001f);
-                return;
-            }
-            coroutines.Remove(co);
+            if (co.routine.MoveNext())
+                co.wakeTime = Time.time + (co.routine.Current is WaitForSeconds w ? w.seconds - 0.0001f : 0.0001f);
+            else
+                coroutines.Remove(co);
         }
 
         internal override Component Copy()
