@@ -19,7 +19,7 @@ namespace UnityEngine
         public static Vector3 forward => new Vector3(0, 0, 1);
         public static Vector3 back => new Vector3(0, 0, -1);
 
-        public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
+        internal float magnitude => MathF.Sqrt(x * x + y * y + z * z);
 
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
@@ -41,7 +41,7 @@ namespace UnityEngine
         public float x, y, z, w;
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 
-        public static Quaternion identity => new Quaternion(0, 0, 0, 1);
+        internal static Quaternion identity => new Quaternion(0, 0, 0, 1);
 
         /// <summary>Rotation by z, then x, then y degrees, as Unity's.</summary>
         public static Quaternion Euler(float x, float y, float z)
@@ -101,11 +101,6 @@ namespace UnityEngine
         public static Color green => new Color(0, 1, 0, 1);
         public static Color red => new Color(1, 0, 0, 1);
         public static Color magenta => new Color(1, 0, 1, 1);
-
-        public static bool operator ==(Color p, Color q) => p.r == q.r && p.g == q.g && p.b == q.b && p.a == q.a;
-        public static bool operator !=(Color p, Color q) => !(p == q);
-        public override bool Equals(object o) => o is Color c && this == c;
-        public override int GetHashCode() => HashCode.Combine(r, g, b, a);
     }
 
     public struct Color32

@@ -8,7 +8,7 @@ namespace UnityEngine.Purchasing
     public enum ProductType { Consumable }
     public enum PurchaseProcessingResult { Complete }
     public enum PurchaseFailureReason { PaymentDeclined }
-    public enum InitializationFailureReason { PurchasingUnavailable }
+    public enum InitializationFailureReason { }
 
     public interface IPurchasingModule { }
     public interface IExtensionProvider { }

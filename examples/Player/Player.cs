@@ -1,12 +1,14 @@
 // Plays the game as Unity would host it: builds the scene (the manager object and every serialized field that the
 // scene would set), runs the player loop of the engine stand-in and reads one command a line (see README.md).
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using TMPro;
 using UnityEngine;
+using UnityEngine.Purchasing;
 using Object = UnityEngine.Object;
 
 public class Player
@@ -98,16 +100,19 @@ public class Player
         return c;
     }
 
-    static GameObject Panel(object owner, string name, int index)
+    static GameObject Panel(object owner, string name, int index) => Holders(owner, name, index, false, "_go", "_main_go").FirstOrDefault();
+
+    /// <summary>The owner's GameObject fields named like a leading part of the field's name with a suffix, longest
+    /// first: the i-th of an array for the i-th element, and (all) a single one for every element.</summary>
+    static IEnumerable<GameObject> Holders(object owner, string name, int index, bool all, params string[] suffixes)
     {
         for (var stem = name; stem.Length > 0; stem = stem.Substring(0, Math.Max(0, stem.LastIndexOf('_'))))
-            foreach (var suffix in new[] { "_go", "_main_go" })
+            foreach (var suffix in suffixes)
             {
                 var value = owner.GetType().GetField(stem + suffix)?.GetValue(owner);
-                if (index < 0 && value is GameObject go) return go;
-                if (index >= 0 && value is GameObject[] gos && index < gos.Length && gos[index] != null) return gos[index];
+                if ((index < 0 || all) && value is GameObject go) yield return go;
+                if (index >= 0 && value is GameObject[] gos && index < gos.Length && gos[index] != null) yield return gos[index];
             }
-        return null;
     }
 
     public void Wait(double seconds)
@@ -131,8 +136,8 @@ public class Player
             {
                 case "wait": Wait(double.Parse(words[1], CultureInfo.InvariantCulture)); break;
                 case "call": Call(words[1], words.Skip(2).ToArray()); break;
-                case "tap": Engine.SendMessage(ObjectOf(words[1]), "OnMouseDown"); break;
-                case "hover": Engine.SendMessage(ObjectOf(words[1]), "OnMouseEnter"); break;
+                case "tap": Mouse(ObjectOf(words[1]), "OnMouseDown"); break;
+                case "hover": Mouse(ObjectOf(words[1]), "OnMouseEnter"); break;
                 case "show": Show(); break;
                 case "quit": return false;
                 default: output.WriteLine("unknown command: " + line); break;
@@ -147,6 +152,12 @@ public class Player
         return true;
     }
 
+    /// <summary>Unity sends mouse messages to active objects only.</summary>
+    static void Mouse(GameObject go, string message)
+    {
+        if (go.activeSelf) Engine.SendMessage(go, message);
+    }
+
     /// <summary>Type.Method, or field[i].Method for the component in that Model field: what a button's onClick does.</summary>
     void Call(string target, string[] args)
     {
@@ -158,6 +169,14 @@ public class Player
               ?? throw new ArgumentException("no component " + owner);
         var method = component.GetType().GetMethods().FirstOrDefault(m => m.Name == name && m.GetParameters().Length >= args.Length)
                      ?? throw new ArgumentException("no method " + target);
+        // a paid product comes only through the store: what its purchase event hands a product to is not a button
+        var paid = (Delegate)typeof(Purchaser).GetField(nameof(Purchaser.OnPurchaseConsumable), BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        if (paid != null && paid.GetInvocationList().Any(d => d.Method.Name == name && d.Target == component)
+            || method.GetParameters().Any(p => p.ParameterType == typeof(PurchaseEventArgs)))
+        {
+            output.WriteLine("error: " + target + " is the store's: buy with call Purchaser.BuyProductID id");
+            return;
+        }
         var parameters = method.GetParameters();
         var values = parameters.Select((p, i) => i < args.Length
             ? Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)
@@ -185,15 +204,17 @@ public class Player
             model.gold, model.water, model.jewels, string.Join(",", state)));
         foreach (var field in typeof(Model).GetFields())
         {
-            if (field.GetValue(model) is TextMeshProUGUI text) Print(field.Name, text);
+            if (field.GetValue(model) is TextMeshProUGUI text) Print(field.Name, -1, text);
             else if (field.GetValue(model) is TextMeshProUGUI[] texts)
-                for (int i = 0; i < texts.Length; i++) Print(field.Name + "[" + i + "]", texts[i]);
+                for (int i = 0; i < texts.Length; i++) Print(field.Name, i, texts[i]);
         }
     }
 
-    void Print(string name, TextMeshProUGUI text)
+    /// <summary>A text is on screen when its object and the panels that hold it are active.</summary>
+    void Print(string name, int index, TextMeshProUGUI text)
     {
-        if (text != null && text.gameObject.activeSelf && !string.IsNullOrEmpty(text.text))
-            output.WriteLine("  " + name + ": " + text.text.Replace("\n", " / "));
+        if (text != null && text.gameObject.activeSelf && !string.IsNullOrEmpty(text.text)
+            && Holders(model, name, index, true, "_go", "_main_go", "s_go", "_image_go", "_menu_go", "_window_go").All(go => go.activeSelf))
+            output.WriteLine("  " + name + (index < 0 ? "" : "[" + index + "]") + ": " + text.text.Replace("\n", " / "));
     }
 }

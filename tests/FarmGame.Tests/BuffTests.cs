@@ -52,9 +52,11 @@ public class BuffTests
         game.Run("tap mo_main_go[1]");
         game.RestartLater(0, TimeSpan.FromHours(1));
         Assert.True(game.States.offline_window_state);
-        Assert.Equal("<sprite=0> 86.400 / <sprite=1> 60", game.Model.offline_farm_rewards_text.text.Replace("\n", " / "));
+        // an hour away at 24 gold a second; the real clock adds a moment, so the leading digits and a few seconds' income
+        Assert.StartsWith("<sprite=0> 86.4", game.Model.offline_farm_rewards_text.text);
+        Assert.EndsWith("\n<sprite=1> 60", game.Model.offline_farm_rewards_text.text);
         game.Run("call Controller.OfflineRewardAcceptNoVideo");
-        Assert.InRange(game.Model.gold, 86400, 86405);
+        Assert.InRange(game.Model.gold, 86400, 86400 + 24 * 4);
         Assert.Equal(60, game.Model.water, 0);
         Assert.True(game.States.game_state);
     }
@@ -67,7 +69,7 @@ public class BuffTests
         game.Run("tap mo_main_go[1]");
         game.RestartLater(0, TimeSpan.FromHours(1));
         game.Run("call Controller.OfflineRewardsAcceptWithVideo\nwait 0.1");
-        Assert.InRange(game.Model.gold, 172800, 172810);
+        Assert.InRange(game.Model.gold, 172800, 172800 + 48 * 4);
         Assert.Equal(120, game.Model.water, 0);
 
         UnityEngine.PlayerPrefs.SetString("offlinefarm0", DateTime.Now.AddHours(-1).ToBinary().ToString());

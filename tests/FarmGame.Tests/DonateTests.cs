@@ -28,6 +28,8 @@ public class DonateTests
         game.Run("call StateMachine.StateSwitch donate\ncall Purchaser.BuyProductID jewels2\ncall Purchaser.BuyProductID sp");
         Assert.Equal(0, game.Model.jewels);
         Assert.False(game.Model.buff_donate_x2_isBuyed);
+        game.Run("call Controller.DonateAddProduct sp");
+        Assert.Equal(0, game.Model.jewels);
 
         UnityPurchasing.ApproveNextPurchase();
         game.Run("call Purchaser.BuyProductID jewels2");

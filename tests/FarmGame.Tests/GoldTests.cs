@@ -61,7 +61,7 @@ public class GoldTests
         Assert.Equal(0, game.Model.gold);
         Assert.Equal(3, game.Model.mo_count[0]);
         Assert.True(game.Model.mo_spawn_positions[2, 0]);
-        Assert.NotNull(game.Model.mo_main_go[2].GetComponent<MOView>());
+        Assert.Equal(2, game.Model.mo_main_go[2].GetComponent<MOView>().id);
         Assert.True(game.Model.mailbox_main_go.activeSelf);
         Assert.True(game.Model.ui_button_map.activeSelf);
         Assert.True(game.Model.ui_transmog_button.activeSelf);
@@ -100,7 +100,7 @@ public class GoldTests
         Assert.Equal(2, game.Model.mo_count[0]);
         Assert.Equal(3, game.Model.mo_objects_level[1, 0]);
         Assert.True(game.Model.mo_spawn_positions[1, 0]);
-        Assert.NotNull(game.Model.mo_main_go[1].GetComponent<MOView>());
+        Assert.Equal(1, game.Model.mo_main_go[1].GetComponent<MOView>().id);
     }
 
     [Fact]

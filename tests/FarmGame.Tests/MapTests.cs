@@ -36,7 +36,7 @@ public class MapTests
         game.Run("call Controller.SwitchCurrentFarm 1\nwait 0.1");
         Assert.Equal(1, game.Controller.current_farm);
         Assert.Same(game.Model.wm_main_fon[1], game.Model.wm_main_fon_spriterenderer.sprite);
-        Assert.NotNull(game.Model.mo_main_go[0].GetComponent<TileView>());
+        Assert.Same(game.Model.tiles_spr_renders[0], game.Model.mo_main_go[0].GetComponent<UnityEngine.SpriteRenderer>());
         Assert.True(game.States.game_state);
         Assert.True(game.Model.ui_button_chestmenu.activeSelf);
         Assert.True(game.Model.ui_currency_bar_gold_go.activeSelf);
@@ -52,11 +52,11 @@ public class MapTests
         game.Run("call StateMachine.StateSwitch map\ncall Controller.SwitchCurrentFarm 1\ncall Controller.SwitchCurrentFarm 1");
         UnityEngine.PlayerPrefs.SetString("offlinefarm0", DateTime.Now.AddHours(-1).ToBinary().ToString());
         game.Run("call StateMachine.StateSwitch map");
-        Assert.Equal("<sprite=0> 86.400", game.Model.wmview_farm_costs[0].text);
+        Assert.StartsWith("<sprite=0> 86.4", game.Model.wmview_farm_costs[0].text);
 
         game.Run("call Controller.SwitchCurrentFarm 0");
         Assert.Equal(0, game.Controller.current_farm);
         Assert.True(game.States.offline_window_state);
-        Assert.StartsWith("<sprite=0> 86.400", game.Model.offline_farm_rewards_text.text);
+        Assert.StartsWith("<sprite=0> 86.4", game.Model.offline_farm_rewards_text.text);
     }
 }

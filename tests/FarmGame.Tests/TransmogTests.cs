@@ -27,7 +27,7 @@ public class TransmogTests
         Assert.Equal(1, game.Model.transmog_mo_id[0, 0]);
         Assert.NotSame(before, game.Model.mo_main_go[0]);
         Assert.True(before == null);
-        Assert.Equal(0, game.Model.mo_main_go[0].GetComponent<MOView>().id);
+        Assert.Same(game.Model.moview_particles_materials[1], game.Model.moview_particles_renders[0].material);
         Assert.True(game.States.game_state);
     }
 }
