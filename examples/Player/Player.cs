@@ -169,15 +169,15 @@ public class Player
               ?? throw new ArgumentException("no component " + owner);
         var method = component.GetType().GetMethods().FirstOrDefault(m => m.Name == name && m.GetParameters().Length >= args.Length)
                      ?? throw new ArgumentException("no method " + target);
+        var parameters = method.GetParameters();
         // a paid product comes only through the store: what its purchase event hands a product to is not a button
         var paid = (Delegate)typeof(Purchaser).GetField(nameof(Purchaser.OnPurchaseConsumable), BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
         if (paid != null && paid.GetInvocationList().Any(d => d.Method.Name == name && d.Target == component)
-            || method.GetParameters().Any(p => p.ParameterType == typeof(PurchaseEventArgs)))
+            || parameters.Any(p => p.ParameterType == typeof(PurchaseEventArgs)))
         {
             output.WriteLine("error: " + target + " is the store's: buy with call Purchaser.BuyProductID id");
             return;
         }
-        var parameters = method.GetParameters();
         var values = parameters.Select((p, i) => i < args.Length
             ? Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)
             : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray();
@@ -193,7 +193,7 @@ public class Player
         return bracket < 0 ? value : ((Array)value).GetValue(int.Parse(reference.Substring(bracket + 1).TrimEnd(']')));
     }
 
-    GameObject ObjectOf(string reference) => FieldValue(reference) is Component c ? c.gameObject : (GameObject)FieldValue(reference);
+    GameObject ObjectOf(string reference) => FieldValue(reference) is var value && value is Component c ? c.gameObject : (GameObject)value;
 
     /// <summary>The money, the state and every non-empty text of Model's text fields whose object is active.</summary>
     public void Show()
