@@ -210,11 +210,13 @@ public class Player
         }
     }
 
-    /// <summary>A text is on screen when its object and the panels that hold it are active.</summary>
+    /// <summary>A text is on screen when its object and the panels that hold it are active (two text fields are spelled
+    /// apart from their panels': mamenu_selected_unhire_button_text, settings_disc_text).</summary>
     void Print(string name, int index, TextMeshProUGUI text)
     {
         if (text != null && text.gameObject.activeSelf && !string.IsNullOrEmpty(text.text)
-            && Holders(model, name, index, true, "_go", "_main_go", "s_go", "_image_go", "_menu_go", "_window_go").All(go => go.activeSelf))
+            && Holders(model, name.Replace("mamenu_", "manmenu_").Replace("_disc_", "_desc_"), index, true,
+                "_go", "_main_go", "s_go", "_tab_go", "_image_go", "_menu_go", "_window_go").All(go => go.activeSelf))
             output.WriteLine("  " + name + (index < 0 ? "" : "[" + index + "]") + ": " + text.text.Replace("\n", " / "));
     }
 }
