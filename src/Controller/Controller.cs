@@ -221,7 +221,6 @@ public partial class Controller : MonoBehaviour
                         Model.model.united_income[ i, f ] = ( Model.model.mo_data_income_per_level[ Model.model.mo_objects_level[ i, f ] ]
                                                    * ( ( Mathf.Pow( AAAAAAAAAAAAAAAAAAAAs, Model.model.mo_speed_level[ i, f ] ) * 100f ) / 100.0 ) //100 is a default multiplucation coefficient			
                                                    * F_Calc_Speed_Coef( Model.model.mo_speed_level[ i, f ] )
-                                                   * ( Model.model.managers_income_modifiers[ i, f ] + 100f ) / 100.0
                                                    * Model.model.sun_modifier[current_farm]
                                                    * Model.model.managers_income_modifiers[ i, f ] //100 is a default multiplucation coefficient
                                                    * booster_modifier );
@@ -242,7 +241,6 @@ public partial class Controller : MonoBehaviour
                         Model.model.united_income[i, f] = ( Model.model.mo_data_income_per_level[ Model.model.mo_objects_level[ i, f ] ]
                                                    * ( ( Mathf.Pow( AAAAAAAAAAAAAAAAAAAAs, Model.model.mo_speed_level[i, f] ) * 100f ) / 100.0 ) //100 is a default multiplucation coefficient			
                                                    * F_Calc_Speed_Coef( Model.model.mo_speed_level[i, f] )
-                                                   * ( Model.model.managers_income_modifiers[i, f] + 100f ) / 100.0
                                                    * Model.model.sun_modifier[f]
                                                    * Model.model.managers_income_modifiers[i, f] //100 is a default multiplucation coefficient
                                                    * booster_modifier );
@@ -263,6 +261,11 @@ public partial class Controller : MonoBehaviour
                 {
                     Model.model.managers_income_modifiers[ i, f ] = ( GetComplexityFloat( Model.model.managers_in_objects[i, f].type_id ) * Model.model.managers_in_objects[i, f].level * 10f + 100.0f ) / 100.0f;
                     Model.model.managers_speed_modifiers[i, f] = GetComplexityFloat( Model.model.managers_in_objects[i, f].type_id ) * Model.model.managers_in_objects[i, f].level * 10.0f;
+                }
+                else
+                {
+                    Model.model.managers_income_modifiers[ i, f ] = 0;
+                    Model.model.managers_speed_modifiers[i, f] = 0;
                 }
             }
         }

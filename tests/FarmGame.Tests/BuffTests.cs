@@ -18,6 +18,17 @@ public class BuffTests
     }
 
     [Fact]
+    public void SunRaysBobStraightUpWhileTheySpin()
+    {
+        using var game = new Game();
+        var rays = new UnityEngine.GameObject("sun_rays").AddComponent<SunRaysView>();
+        game.Run("wait 1");
+        // the first frame turns the bob up, the other 19 move 0.05 s * 7 each
+        Assert.Equal(0, rays.transform.position.x, 3);
+        Assert.Equal(19 * 0.05f * 7, rays.transform.position.y, 3);
+    }
+
+    [Fact]
     public void PumpAdGivesWaterAndOnlyOneAdPlaysAtATime()
     {
         using var game = new Game();

@@ -1,3 +1,6 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class ManagerTests
@@ -102,9 +105,41 @@ public class ManagerTests
         game.Run("call Controller.SelectManagerPlaceAndOpenManagerMenu 0\ncall Controller.BuyManager\ncall StateMachine.StateSwitch game\nwait 1");
         var manager = game.Model.managers_in_objects[0, 0];
         float modifier = (new[] { 1f, 1.3f, 1.75f, 2f }[manager.type_id] * 10f + 100f) / 100f;
-        Assert.Equal(100 * (modifier + 100) / 100 * modifier, game.Model.united_income[0, 0], 2);
+        Assert.Equal(100 * modifier, game.Model.united_income[0, 0], 2);
         game.Run("wait 30");
         Assert.True(game.Model.mo_gold_collected[0, 0] > 3 * game.Model.united_income[0, 0]);
+
+        game.Run("call Controller.UnselectManager");
+        Assert.Equal(100, game.Model.united_income[0, 0], 2);
+    }
+
+    [Fact]
+    public void FreeManagersTabsFollowTheListRowByRowAndByJumps()
+    {
+        using var game = WithTwoTiles(1e60);
+        // the list as the scene lays it out: 1000 high, four rows in view, so rows are 222.5 + 22 apart, the first at 511
+        var scroll = new GameObject("manmenu_unsel_list").AddComponent<SmartScrollController>();
+        scroll.items_showed_vertical = 4;
+        scroll.items_showed_horisontal = 1;
+        scroll.parrent = (RectTransform)new GameObject("manmenu_unsel_view").transform;
+        scroll.parrent.rect = new Rect { width = 500, height = 1000 };
+        scroll.parrent_sr = scroll.parrent.gameObject.AddComponent<ScrollRect>();
+        game.Model.manmenu_unsel_smart_scroll = scroll;
+        game.Run("wait 0.05\ncall Controller.SelectManagerPlaceAndOpenManagerMenu 0" + string.Concat(Enumerable.Repeat("\ncall Controller.BuyManager", 11)));
+        Assert.Equal(10, game.Model.managers_unemployed);
+
+        foreach (var (y, first) in new[] { (511 + 244.5f + 1, 1), (511 + 4 * 244.5f + 1, 4), (0f, 0) })
+        {
+            ((RectTransform)scroll.transform).anchoredPosition = new Vector2(0, y);
+            scroll.parrent_sr.onValueChanged.Invoke(new Vector2(0, y));
+            var ids = game.Model.manmenu_tabs_ids;
+            Assert.Equal(Enumerable.Range(first, 5), ids.OrderBy(i => i));
+            for (int t = 0; t < 5; t++)
+            {
+                Assert.Equal(-(244.5f * ids[t] + 22), game.Model.manmenu_unsel_tabs_rt[t].anchoredPosition.y, 2);
+                Assert.Equal(ids[t], game.Model.manmenu_unsel_tab_button_view[t].man_id);
+            }
+        }
     }
 
     [Fact]

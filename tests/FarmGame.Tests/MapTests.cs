@@ -9,6 +9,8 @@ public class MapTests
         using var game = new Game();
         game.Run("wait 6\ncall StateMachine.StateSwitch map");
         Assert.True(game.Model.wm_main_go.activeSelf);
+        Assert.True(game.States.world_map_state);
+        Assert.False(game.States.rb_window_state);
         Assert.False(game.Model.ui_button_chestmenu.activeSelf);
         Assert.False(game.Model.ui_currency_bar_gold_go.activeSelf);
         Assert.Equal("Go", game.Model.wmview_farm_button_text[0].text);
@@ -38,6 +40,7 @@ public class MapTests
         Assert.Same(game.Model.wm_main_fon[1], game.Model.wm_main_fon_spriterenderer.sprite);
         Assert.Same(game.Model.tiles_spr_renders[0], game.Model.mo_main_go[0].GetComponent<UnityEngine.SpriteRenderer>());
         Assert.True(game.States.game_state);
+        Assert.False(game.States.world_map_state);
         Assert.True(game.Model.ui_button_chestmenu.activeSelf);
         Assert.True(game.Model.ui_currency_bar_gold_go.activeSelf);
     }

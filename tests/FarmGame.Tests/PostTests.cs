@@ -30,6 +30,20 @@ public class PostTests
     }
 
     [Fact]
+    public void MailListIsTallEnoughForItsRowsSpacingAndPadding()
+    {
+        using var game = new Game();
+        var grid = game.Model.post_csvc;
+        grid.rectTransform.rect = new UnityEngine.Rect { width = 600, height = 1000 };
+        grid.showed_width = 1;
+        grid.showed_height = 2;
+        grid.height = 5;
+        grid.SetSettings();
+        // five rows of (1000 - 3 * 33.3) / 2 = 450, 33.3 between them, 33 above and below
+        Assert.Equal(5 * 450 + 4 * 100f / 3 + 2 * 33, ((UnityEngine.RectTransform)grid.transform).sizeDelta.y, 1);
+    }
+
+    [Fact]
     public void DeliveryCountsDownArrivesAndPaysItsRewardsOneByOne()
     {
         using var game = WithMailbox();

@@ -13,10 +13,10 @@ public class SunRaysView : MonoBehaviour{
 		cached_transform.Rotate(Vector3.forward * Time.deltaTime * 17f);
 		if(bob_timer > 0){
 			if(moving_up){
-				cached_transform.Translate(Vector3.up * Time.deltaTime * 7);
+				cached_transform.Translate(Vector3.up * Time.deltaTime * 7, Space.World);
 				bob_timer -= Time.deltaTime;
 			}else{
-				cached_transform.Translate(Vector3.down * Time.deltaTime * 7);
+				cached_transform.Translate(Vector3.down * Time.deltaTime * 7, Space.World);
 				bob_timer -= Time.deltaTime;
 			}
 		}else{

@@ -32,7 +32,7 @@ public class CellSizeVerticalController : MonoBehaviour
         {
             _glg.padding = new RectOffset((int)_glg.spacing.x, (int)_glg.spacing.x, (int)_glg.spacing.y, (int)_glg.spacing.y);
             _glg.cellSize = new Vector2((rectTransform.rect.width - _glg.spacing.x * (showed_width + 1)) / showed_width, (rectTransform.rect.height - _glg.spacing.y * (showed_height + 1)) / showed_height);
-            _rt.sizeDelta = new Vector2(_rt.sizeDelta.x, _glg.cellSize.y * height);
+            _rt.sizeDelta = new Vector2(_rt.sizeDelta.x, _glg.cellSize.y * height + _glg.spacing.y * (height - 1) + _glg.padding.top + _glg.padding.bottom);
         }
         else
         {

@@ -73,39 +73,41 @@ public class SmartScrollController : MonoBehaviour {
         }
 
         if (resScoreList > cur_first && resScoreList > -1) {
-            if (count > resScoreList + items_showed_vertical) {
+            while (cur_first < resScoreList && count > cur_first + 1 + items_showed_vertical) {
 
                 for (id = 0; id < Model.model.manmenu_tabs_ids.Length; id++) {
 
-                    if (cur_first == Model.model.manmenu_tabs_ids[id] && cur_first + Model.model.manmenu_tabs_ids.Length <= count) {
+                    if (cur_first == Model.model.manmenu_tabs_ids[id] && cur_first + Model.model.manmenu_tabs_ids.Length < count) {
                         Model.model.manmenu_tabs_ids[id] = cur_first + Model.model.manmenu_tabs_ids.Length;
 
                         Model.model.manmenu_unsel_tabs_rt[id].anchoredPosition = new Vector2(0,
                             -((item_height + vSpace) *
-                            (Model.model.manmenu_tabs_ids.Length - 1 + cur_first) + vSpace));
-                        Controller.controller.ManagerMenuOpenWindow_FillUnselTabs(id, cur_first + Model.model.manmenu_tabs_ids.Length - 1);
+                            (Model.model.manmenu_tabs_ids.Length + cur_first) + vSpace));
+                        Controller.controller.ManagerMenuOpenWindow_FillUnselTabs(id, cur_first + Model.model.manmenu_tabs_ids.Length);
                         break;
                     }
                 }
-                cur_first = resScoreList;
+                cur_first++;
             }
         }
-        else if (resScoreList > -1) {
-            prev_cell = 0;
-            cell = 0;
+        else {
+            while (cur_first > resScoreList && cur_first > 0) {
+                prev_cell = 0;
+                cell = 0;
 
-            for (id = 0; id < Model.model.manmenu_tabs_ids.Length; id++) {
-                if (prev_cell < Model.model.manmenu_tabs_ids[id]) {
+                for (id = 0; id < Model.model.manmenu_tabs_ids.Length; id++) {
+                    if (prev_cell < Model.model.manmenu_tabs_ids[id]) {
 
-                    prev_cell = Model.model.manmenu_tabs_ids[id];
-                    cell = id;
+                        prev_cell = Model.model.manmenu_tabs_ids[id];
+                        cell = id;
+                    }
                 }
-            }
 
-            Model.model.manmenu_tabs_ids[cell] = resScoreList;
-            Model.model.manmenu_unsel_tabs_rt[cell].anchoredPosition = new Vector2(0, -((item_height + vSpace) * resScoreList + vSpace));
-            Controller.controller.ManagerMenuOpenWindow_FillUnselTabs(cell, resScoreList);
-            cur_first = resScoreList;
+                Model.model.manmenu_tabs_ids[cell] = cur_first - 1;
+                Model.model.manmenu_unsel_tabs_rt[cell].anchoredPosition = new Vector2(0, -((item_height + vSpace) * (cur_first - 1) + vSpace));
+                Controller.controller.ManagerMenuOpenWindow_FillUnselTabs(cell, cur_first - 1);
+                cur_first--;
+            }
         }
     }
 

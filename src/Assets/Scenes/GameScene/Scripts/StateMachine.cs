@@ -70,7 +70,7 @@ public class StateMachine : MonoBehaviour
                 rb_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -129,7 +129,7 @@ public class StateMachine : MonoBehaviour
                 rb_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -188,7 +188,7 @@ public class StateMachine : MonoBehaviour
                 rb_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -247,7 +247,7 @@ public class StateMachine : MonoBehaviour
                 rb_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -307,7 +307,7 @@ public class StateMachine : MonoBehaviour
                 rb_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -366,7 +366,7 @@ public class StateMachine : MonoBehaviour
                 rb_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -426,7 +426,7 @@ public class StateMachine : MonoBehaviour
                 rb_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -486,7 +486,7 @@ public class StateMachine : MonoBehaviour
                 offline_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -579,7 +579,7 @@ public class StateMachine : MonoBehaviour
                 post_menu_state = false;
 
                 Map.on();
-                rb_window_state = true;
+                world_map_state = true;
                 break;
 
             case "sun":
@@ -608,7 +608,7 @@ public class StateMachine : MonoBehaviour
                 rb_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Pump_window.off();
                 pump_window_state = false;
@@ -670,7 +670,7 @@ public class StateMachine : MonoBehaviour
                 sun_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Manager_window.off();
                 managers_state = false;
@@ -726,7 +726,7 @@ public class StateMachine : MonoBehaviour
                 offline_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -785,7 +785,7 @@ public class StateMachine : MonoBehaviour
                 offline_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -844,7 +844,7 @@ public class StateMachine : MonoBehaviour
                 offline_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -903,7 +903,7 @@ public class StateMachine : MonoBehaviour
                 offline_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -962,7 +962,7 @@ public class StateMachine : MonoBehaviour
                 offline_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -1021,7 +1021,7 @@ public class StateMachine : MonoBehaviour
                 offline_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -1080,7 +1080,7 @@ public class StateMachine : MonoBehaviour
                 offline_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
@@ -1139,7 +1139,7 @@ public class StateMachine : MonoBehaviour
                 offline_window_state = false;
 
                 Map.off();
-                rb_window_state = false;
+                world_map_state = false;
 
                 Sun_window.off();
                 sun_window_state = false;
