@@ -177,7 +177,7 @@ namespace UnityEngine
         }
     }
 
-    public enum Space { World, Self }
+    public enum Space { World }
 
     public class Transform : Component
     {
@@ -186,7 +186,7 @@ namespace UnityEngine
         public Vector3 localScale = new Vector3(1f, 1f, 1f);
 
         public void Translate(Vector3 translation) { position = position + rotation * translation; }
-        public void Translate(Vector3 translation, Space relativeTo) { position = position + (relativeTo == Space.World ? translation : rotation * translation); }
+        public void Translate(Vector3 translation, Space relativeTo) { position = position + translation; }
         public void Rotate(Vector3 eulers) { rotation = rotation * Quaternion.Euler(eulers.x, eulers.y, eulers.z); }
 
         internal void CopyFrom(Transform t)
