@@ -48,7 +48,7 @@ public partial class Controller : MonoBehaviour
             }
 
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -106,7 +106,7 @@ public partial class Controller : MonoBehaviour
             }
 
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -163,7 +163,7 @@ public partial class Controller : MonoBehaviour
             }
 
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -229,7 +229,7 @@ public partial class Controller : MonoBehaviour
             }
 
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -295,7 +295,7 @@ public partial class Controller : MonoBehaviour
             }
 
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }

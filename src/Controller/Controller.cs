@@ -596,7 +596,7 @@ public partial class Controller : MonoBehaviour
             if( Model.model.mo_spawn_positions[i, current_farm] == true )
             {
                 Model.model.manui_tabs_go[ i ].SetActive( true );
-                Model.model.manui_tabs_view[ i ].AAAAAAAAAAAAAAAAAAAca();
+                Model.model.manui_tabs_view[ i ].PlayOpenAnim();
             }
             else
             {

@@ -562,7 +562,7 @@ public partial class Controller : MonoBehaviour
             if (Model.model.mo_spawn_positions[i, current_farm])
             {
                 Model.model.waui_tabs_go[i].SetActive(true);
-                Model.model.waui_tabs_view[i].AAAAAAAAAAAAAAAAAAAca();
+                Model.model.waui_tabs_view[i].PlayOpenAnim();
             }
             else
             {

@@ -88,7 +88,7 @@ public class ManagerTests
         Assert.Equal(0, second.id_object);
         Assert.Equal(1, game.Model.managers_unemployed);
 
-        game.Run("call manmenu_delete_button_view[0].AAAAAAAAAAAAAAbz\ncall Controller.ManagerDeleteWindowOpenAndClose");
+        game.Run("call manmenu_delete_button_view[0].SelectForDelete\ncall Controller.ManagerDeleteWindowOpenAndClose");
         Assert.True(game.Model.manmenu_delete_window_go.activeSelf);
         game.Run("call Controller.ManagerDeleteAccept");
         Assert.False(game.Model.manmenu_delete_window_go.activeSelf);

@@ -6,11 +6,11 @@ public class ChestRewardView : MonoBehaviour{
 
 	private int anim_step;
 
-	public void AAAAAAAAAAAAAAAAAAAca(){
-		StartCoroutine(AAAAAAAAAAAAAAAAAAbs());
+	public void PlayOpenAnim(){
+		StartCoroutine(OpenAnim());
 	}
 
-	public IEnumerator AAAAAAAAAAAAAAAAAAbs(){
+	public IEnumerator OpenAnim(){
 		anim_step = 0;
 		while(anim_step < 10){
 			if(anim_step == 0){

@@ -8,10 +8,10 @@ public class ManagerDeleteButtonView : MonoBehaviour{
 
 	private void Start () {
 		button = gameObject.GetComponent<Button>();
-		button.onClick.AddListener(AAAAAAAAAAAAAAbz);
+		button.onClick.AddListener(SelectForDelete);
 	}
 
-	public void AAAAAAAAAAAAAAbz(){
+	public void SelectForDelete(){
 		Controller.controller.selected_manager_for_delete = id;
 	}
 

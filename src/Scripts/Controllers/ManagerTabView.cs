@@ -32,11 +32,11 @@ public class ManagerTabView : MonoBehaviour{
 		}
 	}
 
-	public void AAAAAAAAAAAAAAAAAAAca(){
-		StartCoroutine(AAAAAAAAAAAAAAAAAAbs());
+	public void PlayOpenAnim(){
+		StartCoroutine(OpenAnim());
 	}
 
-	public IEnumerator AAAAAAAAAAAAAAAAAAbs(){
+	public IEnumerator OpenAnim(){
 		anim_open_played = true;
 		anim_step = 0;
 		while(anim_step < 10){

@@ -39,15 +39,15 @@ public class SpeedTabView : MonoBehaviour{
 	private void PlayPressAnim(){
 		if(anim_open_played == false){
 			if(anim_played == false){
-				StartCoroutine(AAAAAAAAAAAAAAAAAAbt());
+				StartCoroutine(PressAnim());
 			}else{
 				StopAllCoroutines();
 				transform.localScale = new Vector3(1f,1f,1f);
-				StartCoroutine(AAAAAAAAAAAAAAAAAAbt());
+				StartCoroutine(PressAnim());
 			}
 		}
 	}
-	public IEnumerator AAAAAAAAAAAAAAAAAAbt(){
+	public IEnumerator PressAnim(){
 		anim_played = true;
 		anim_step = 0;
 		while(anim_step < 10){
@@ -62,11 +62,11 @@ public class SpeedTabView : MonoBehaviour{
 		anim_played = false;
 	}
 
-	public void AAAAAAAAAAAAAAAAAAAca(){
-		StartCoroutine(AAAAAAAAAAAAAAAAAAbs());
+	public void PlayOpenAnim(){
+		StartCoroutine(OpenAnim());
 	}
 
-	public IEnumerator AAAAAAAAAAAAAAAAAAbs(){
+	public IEnumerator OpenAnim(){
 		anim_open_played = true;
 		anim_step = 0;
 		while(anim_step < 10){

@@ -323,7 +323,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.boosters_count[9]++;
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -351,7 +351,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.boosters_count[9]++;
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -379,7 +379,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.boosters_count[13]++;
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -407,7 +407,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.boosters_count[9]++;
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -435,7 +435,7 @@ public partial class Controller : MonoBehaviour
                 AddChests(2, 1);
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -469,7 +469,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.boosters_count[9]++;
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -503,7 +503,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.boosters_count[9]++;
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }
@@ -537,7 +537,7 @@ public partial class Controller : MonoBehaviour
                 AddChests(1, 1);
             }
             Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
             AAAAAAAAAAAAAAAAi++;
         }

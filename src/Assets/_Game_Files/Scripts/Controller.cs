@@ -205,7 +205,7 @@ public partial class Controller : MonoBehaviour
             }
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
-            Model.model.chests_rewards_view[i].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.chests_rewards_view[i].PlayOpenAnim();
             AAAAAAAAAAAAAAAbi();
 
             yield return new WaitForSeconds(0.2f);
@@ -255,7 +255,7 @@ public partial class Controller : MonoBehaviour
             }
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
-            Model.model.chests_rewards_view[i].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.chests_rewards_view[i].PlayOpenAnim();
             AAAAAAAAAAAAAAAbi();
 
             yield return new WaitForSeconds(0.2f);
@@ -333,7 +333,7 @@ public partial class Controller : MonoBehaviour
             }
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
-            Model.model.chests_rewards_view[i].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.chests_rewards_view[i].PlayOpenAnim();
             AAAAAAAAAAAAAAAbi();
 
             yield return new WaitForSeconds(0.2f);
@@ -354,7 +354,7 @@ public partial class Controller : MonoBehaviour
             Model.model.managers_count++;
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
-            Model.model.chests_rewards_view[i].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.chests_rewards_view[i].PlayOpenAnim();
             AAAAAAAAAAAAAAAbi();
 
             yield return new WaitForSeconds(0.2f);
@@ -371,7 +371,7 @@ public partial class Controller : MonoBehaviour
             Model.model.transmog_mo_isOpen[20 - ClosedTransmogsCount()] = true;
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
-            Model.model.chests_rewards_view[i].AAAAAAAAAAAAAAAAAAAca();
+            Model.model.chests_rewards_view[i].PlayOpenAnim();
             AAAAAAAAAAAAAAAbi();
 
             yield return new WaitForSeconds(0.2f);
