@@ -480,7 +480,7 @@ public partial class Controller : MonoBehaviour
             if( id == 2 )
             {
                 Model.model.mailbox_main_go.SetActive( true );
-                AAAAAAAAAAAAAAAAAAAbi( true );
+                switchOnUIButtonInteractable( true );
             }
         }
     }
@@ -550,7 +550,7 @@ public partial class Controller : MonoBehaviour
             }
             else
             {
-                AAAAAAAAAAAAAAAAAAAAAAx( Model.model.tr_data[ 115 ] );
+                switchOnInfoWindow( Model.model.tr_data[ 115 ] );
             }
         }
     }

@@ -12,7 +12,7 @@ public partial class Controller : MonoBehaviour
         {
             case 1:
                 Model.model.post_tabs_label_text[tab_id].text = Model.model.tr_data[125];
-                Model.model.post_tabs_time_text[tab_id].text = AAAAAAAAAAAAAAAAu(Model.model.pm_delivery_times_by_type[type]);
+                Model.model.post_tabs_time_text[tab_id].text = normalizeTimeNotation(Model.model.pm_delivery_times_by_type[type]);
                 Model.model.post_rewards_tabs_image[tab_id, 0].sprite = Model.model.upg_jewels_boosters_sprites[0];
                 Model.model.post_rewards_tabs_go[tab_id, 0].SetActive(true);
                 Model.model.post_rewards_tabs_image[tab_id, 1].sprite = Model.model.sprites[0];
@@ -24,7 +24,7 @@ public partial class Controller : MonoBehaviour
                 break;
             case 2:
                 Model.model.post_tabs_label_text[tab_id].text = Model.model.tr_data[125];
-                Model.model.post_tabs_time_text[tab_id].text = AAAAAAAAAAAAAAAAu(Model.model.pm_delivery_times_by_type[type]);
+                Model.model.post_tabs_time_text[tab_id].text = normalizeTimeNotation(Model.model.pm_delivery_times_by_type[type]);
                 Model.model.post_rewards_tabs_image[tab_id, 0].sprite = Model.model.chests_sprites[2];
                 Model.model.post_rewards_tabs_go[tab_id, 0].SetActive(true);
                 Model.model.post_rewards_tabs_image[tab_id, 1].sprite = Model.model.sprites[0];
@@ -36,7 +36,7 @@ public partial class Controller : MonoBehaviour
                 break;
             case 3:
                 Model.model.post_tabs_label_text[tab_id].text = Model.model.tr_data[125];
-                Model.model.post_tabs_time_text[tab_id].text = AAAAAAAAAAAAAAAAu(Model.model.pm_delivery_times_by_type[type]);
+                Model.model.post_tabs_time_text[tab_id].text = normalizeTimeNotation(Model.model.pm_delivery_times_by_type[type]);
                 Model.model.post_rewards_tabs_image[tab_id, 0].sprite = Model.model.chests_sprites[2];
                 Model.model.post_rewards_tabs_go[tab_id, 0].SetActive(true);
                 Model.model.post_rewards_tabs_image[tab_id, 1].sprite = Model.model.sprites[1];
@@ -48,7 +48,7 @@ public partial class Controller : MonoBehaviour
                 break;
             case 4:
                 Model.model.post_tabs_label_text[tab_id].text = Model.model.tr_data[125];
-                Model.model.post_tabs_time_text[tab_id].text = AAAAAAAAAAAAAAAAu(Model.model.pm_delivery_times_by_type[type]);
+                Model.model.post_tabs_time_text[tab_id].text = normalizeTimeNotation(Model.model.pm_delivery_times_by_type[type]);
                 Model.model.post_rewards_tabs_image[tab_id, 0].sprite = Model.model.upg_jewels_boosters_sprites[3];
                 Model.model.post_rewards_tabs_go[tab_id, 0].SetActive(true);
                 Model.model.post_rewards_tabs_image[tab_id, 1].sprite = Model.model.sprites[0];
@@ -60,7 +60,7 @@ public partial class Controller : MonoBehaviour
                 break;
             case 5:
                 Model.model.post_tabs_label_text[tab_id].text = Model.model.tr_data[125];
-                Model.model.post_tabs_time_text[tab_id].text = AAAAAAAAAAAAAAAAu(Model.model.pm_delivery_times_by_type[type]);
+                Model.model.post_tabs_time_text[tab_id].text = normalizeTimeNotation(Model.model.pm_delivery_times_by_type[type]);
                 Model.model.post_rewards_tabs_image[tab_id, 0].sprite = Model.model.upg_jewels_boosters_sprites[1];
                 Model.model.post_rewards_tabs_go[tab_id, 0].SetActive(true);
                 Model.model.post_rewards_tabs_image[tab_id, 1].sprite = Model.model.chests_sprites[2];
@@ -72,7 +72,7 @@ public partial class Controller : MonoBehaviour
                 break;
             case 6:
                 Model.model.post_tabs_label_text[tab_id].text = Model.model.tr_data[126];
-                Model.model.post_tabs_time_text[tab_id].text = AAAAAAAAAAAAAAAAu(Model.model.pm_delivery_times_by_type[type]);
+                Model.model.post_tabs_time_text[tab_id].text = normalizeTimeNotation(Model.model.pm_delivery_times_by_type[type]);
                 Model.model.post_rewards_tabs_image[tab_id, 0].sprite = Model.model.upg_jewels_boosters_sprites[0];
                 Model.model.post_rewards_tabs_go[tab_id, 0].SetActive(true);
                 Model.model.post_rewards_tabs_image[tab_id, 1].sprite = Model.model.chests_sprites[2];
@@ -85,7 +85,7 @@ public partial class Controller : MonoBehaviour
                 break;
             case 7:
                 Model.model.post_tabs_label_text[tab_id].text = Model.model.tr_data[126];
-                Model.model.post_tabs_time_text[tab_id].text = AAAAAAAAAAAAAAAAu(Model.model.pm_delivery_times_by_type[type]);
+                Model.model.post_tabs_time_text[tab_id].text = normalizeTimeNotation(Model.model.pm_delivery_times_by_type[type]);
                 Model.model.post_rewards_tabs_image[tab_id, 0].sprite = Model.model.upg_jewels_boosters_sprites[1];
                 Model.model.post_rewards_tabs_go[tab_id, 0].SetActive(true);
                 Model.model.post_rewards_tabs_image[tab_id, 1].sprite = Model.model.sprites[0];
@@ -98,7 +98,7 @@ public partial class Controller : MonoBehaviour
                 break;
             case 8:
                 Model.model.post_tabs_label_text[tab_id].text = Model.model.tr_data[126];
-                Model.model.post_tabs_time_text[tab_id].text = AAAAAAAAAAAAAAAAu(Model.model.pm_delivery_times_by_type[type]);
+                Model.model.post_tabs_time_text[tab_id].text = normalizeTimeNotation(Model.model.pm_delivery_times_by_type[type]);
                 Model.model.post_rewards_tabs_image[tab_id, 0].sprite = Model.model.upg_jewels_boosters_sprites[5];
                 Model.model.post_rewards_tabs_go[tab_id, 0].SetActive(true);
                 Model.model.post_rewards_tabs_image[tab_id, 1].sprite = Model.model.upg_jewels_boosters_sprites[0];
@@ -111,7 +111,7 @@ public partial class Controller : MonoBehaviour
                 break;
             case 9:
                 Model.model.post_tabs_label_text[tab_id].text = Model.model.tr_data[127];
-                Model.model.post_tabs_time_text[tab_id].text = AAAAAAAAAAAAAAAAu(Model.model.pm_delivery_times_by_type[type]);
+                Model.model.post_tabs_time_text[tab_id].text = normalizeTimeNotation(Model.model.pm_delivery_times_by_type[type]);
                 Model.model.post_rewards_tabs_image[tab_id, 0].sprite = Model.model.upg_jewels_boosters_sprites[0];
                 Model.model.post_rewards_tabs_go[tab_id, 0].SetActive(true);
                 Model.model.post_rewards_tabs_image[tab_id, 1].sprite = Model.model.upg_jewels_boosters_sprites[3];
@@ -125,7 +125,7 @@ public partial class Controller : MonoBehaviour
                 break;
             case 10:
                 Model.model.post_tabs_label_text[tab_id].text = Model.model.tr_data[127];
-                Model.model.post_tabs_time_text[tab_id].text = AAAAAAAAAAAAAAAAu(Model.model.pm_delivery_times_by_type[type]);
+                Model.model.post_tabs_time_text[tab_id].text = normalizeTimeNotation(Model.model.pm_delivery_times_by_type[type]);
                 Model.model.post_rewards_tabs_image[tab_id, 0].sprite = Model.model.upg_jewels_boosters_sprites[3];
                 Model.model.post_rewards_tabs_go[tab_id, 0].SetActive(true);
                 Model.model.post_rewards_tabs_image[tab_id, 1].sprite = Model.model.upg_jewels_boosters_sprites[5];
@@ -139,7 +139,7 @@ public partial class Controller : MonoBehaviour
                 break;
             case 11:
                 Model.model.post_tabs_label_text[tab_id].text = Model.model.tr_data[127];
-                Model.model.post_tabs_time_text[tab_id].text = AAAAAAAAAAAAAAAAu(Model.model.pm_delivery_times_by_type[type]);
+                Model.model.post_tabs_time_text[tab_id].text = normalizeTimeNotation(Model.model.pm_delivery_times_by_type[type]);
                 Model.model.post_rewards_tabs_image[tab_id, 0].sprite = Model.model.upg_jewels_boosters_sprites[7];
                 Model.model.post_rewards_tabs_go[tab_id, 0].SetActive(true);
                 Model.model.post_rewards_tabs_image[tab_id, 1].sprite = Model.model.upg_jewels_boosters_sprites[5];
@@ -153,7 +153,7 @@ public partial class Controller : MonoBehaviour
                 break;
             case 12:
                 Model.model.post_tabs_label_text[tab_id].text = Model.model.tr_data[128];
-                Model.model.post_tabs_time_text[tab_id].text = AAAAAAAAAAAAAAAAu(Model.model.pm_delivery_times_by_type[type]);
+                Model.model.post_tabs_time_text[tab_id].text = normalizeTimeNotation(Model.model.pm_delivery_times_by_type[type]);
                 Model.model.post_rewards_tabs_image[tab_id, 0].sprite = Model.model.upg_jewels_boosters_sprites[0];
                 Model.model.post_rewards_tabs_go[tab_id, 0].SetActive(true);
                 Model.model.post_rewards_tabs_image[tab_id, 1].sprite = Model.model.upg_jewels_boosters_sprites[4];
@@ -168,7 +168,7 @@ public partial class Controller : MonoBehaviour
                 break;
             case 13:
                 Model.model.post_tabs_label_text[tab_id].text = Model.model.tr_data[128];
-                Model.model.post_tabs_time_text[tab_id].text = AAAAAAAAAAAAAAAAu(Model.model.pm_delivery_times_by_type[type]);
+                Model.model.post_tabs_time_text[tab_id].text = normalizeTimeNotation(Model.model.pm_delivery_times_by_type[type]);
                 Model.model.post_rewards_tabs_image[tab_id, 0].sprite = Model.model.upg_jewels_boosters_sprites[1];
                 Model.model.post_rewards_tabs_go[tab_id, 0].SetActive(true);
                 Model.model.post_rewards_tabs_image[tab_id, 1].sprite = Model.model.upg_jewels_boosters_sprites[5];
@@ -184,7 +184,7 @@ public partial class Controller : MonoBehaviour
         }
     }
 
-    public void AAAAAAAAAAAAAAAAAAAbr()
+    public void FillChestTabs()
     {
         for (int i6 = 0; i6 < Model.model.Number_Of_Chest_Types; i6++)
         {
@@ -200,7 +200,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.chests_tab_cost_text_go[i6].SetActive(true);
                 if (i6 == 0)
                 {
-                    Model.model.chests_tab_cost_text[0].text = "<sprite=0> " + shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAbd());
+                    Model.model.chests_tab_cost_text[0].text = "<sprite=0> " + shortCurrencyFormat(CommonChestPrice());
                 }
                 else
                 {
@@ -224,8 +224,8 @@ public partial class Controller : MonoBehaviour
         {
             AAAAAAAAAAAAAAAAAAo = id;
             AAAAAAAAAAAAAAAAAl = true;
-            AAAAAAAAAAAAAAAAAAAbs();
-            AAAAAAAAAAAAAAAAAAbc();
+            HideChestRewards();
+            UpdateChestOpenButton();
             Model.model.chests_open_button_go.SetActive(true);
             Model.model.chests_selected_chest_image.sprite = Model.model.chests_sprites[id];
             Model.model.chests_selected_chest_imagefield_go.SetActive(true);
@@ -279,7 +279,7 @@ public partial class Controller : MonoBehaviour
         }
     }
 
-    public void AAAAAAAAAAAAAAAAAAbc()
+    public void UpdateChestOpenButton()
     {
         if (Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] == 0)
         {
@@ -291,14 +291,14 @@ public partial class Controller : MonoBehaviour
         }
         Chest_ClickTile();
     }
-    public void AAAAAAAAAAAAAAAbc()
+    public void HideSelectedChest()
     {
         Model.model.chests_selected_chest_imagefield_go.SetActive(false);
         Model.model.chests_drop_info_go.SetActive(false);
         Model.model.chests_open_button_go.SetActive(false);
         Model.model.chests_drop_info_go.SetActive(false);
     }
-    public void AAAAAAAAAAAAAAAAAAAbs()
+    public void HideChestRewards()
     {
         for (int j6 = 0; j6 < Model.model.Max_Chest_Rewards; j6++)
         {
@@ -306,7 +306,7 @@ public partial class Controller : MonoBehaviour
         }
         AAAAAAAAAAAAAAAAAAAAAh = false;
     }
-    public double AAAAAAAAAAAAAAAAAAAAAbd()
+    public double CommonChestPrice()
     {
         return 1000f * Mathf.Pow(100, Model.model.first_chest_buyed + 1);
     }

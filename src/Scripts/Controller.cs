@@ -506,7 +506,7 @@ public partial class Controller : MonoBehaviour
     public void m_GUIUpdate()
     {
         GameCalculation();
-        AAAAAAAAAAAAAAAbi();
+        updateCurrencyInformaion();
         fillBuffBar();
     }
 

@@ -218,7 +218,7 @@ public partial class Controller : MonoBehaviour
 
     public void ManagerMenuOpen_Btn()
     {
-        AAAAAAAAAAAAAAAAAAAbi(true);
+        switchOnUIButtonInteractable(true);
         StateMachine.state_machine.StateSwitch("manager");
     }
 
@@ -467,7 +467,7 @@ public partial class Controller : MonoBehaviour
             }
             else
             {
-                AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[115]);
+                switchOnInfoWindow(Model.model.tr_data[115]);
             }
         }
     }
@@ -510,7 +510,7 @@ public partial class Controller : MonoBehaviour
                 else
                 {
                     Model.model.waui_tabs_object_level_text[i].text = (Model.model.mo_objects_level[i, current_farm] + 1) + string.Empty;
-                    Model.model.waui_tabs_description_text[i].text = AAAAAAAAAAAAAAAAu(Model.model.waui_building_cooldown[i, current_farm]);
+                    Model.model.waui_tabs_description_text[i].text = normalizeTimeNotation(Model.model.waui_building_cooldown[i, current_farm]);
 
                     if (Model.model.waui_building_cooldown[i, current_farm] < 30 * 60)
                     {

@@ -21,10 +21,10 @@ public class FormatTests
     {
         using var game = new Game();
         var c = game.Controller;
-        Assert.Equal("01:05", c.AAAAAAAAAAAAAAAAAAAAAv(65));
-        Assert.Equal("2:00:05", c.AAAAAAAAAAAAAAAAAAAAAv(7205));
-        Assert.Equal("1:01:00:10", c.AAAAAAAAAAAAAAAAAAAAAv(90010));
-        Assert.Equal("1d 1h 1min 1s", c.AAAAAAAAAAAAAAAAu(90061));
+        Assert.Equal("01:05", c.normalizeTime(65));
+        Assert.Equal("2:00:05", c.normalizeTime(7205));
+        Assert.Equal("1:01:00:10", c.normalizeTime(90010));
+        Assert.Equal("1d 1h 1min 1s", c.normalizeTimeNotation(90061));
         Assert.Equal("5:30", c.normalizeTimeJewels(330));
         Assert.Equal(">1h", c.normalizeTimeJewels(3600));
     }

@@ -76,7 +76,7 @@ public class GoldTests
         game.Run("wait 35");
         Assert.Equal(10, game.Model.well_water_collected[0]);
         Assert.True(game.Model.wellgui_text_go.activeSelf);
-        game.Run("call Controller.AAAAAAAAAAAAAAAAbn");
+        game.Run("call Controller.CollectWellWater");
         Assert.Equal(10, game.Model.water);
         Assert.Equal(0, game.Model.well_water_collected[0]);
         Assert.False(game.Model.wellgui_text_go.activeSelf);

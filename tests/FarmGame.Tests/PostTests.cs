@@ -26,7 +26,7 @@ public class PostTests
         Assert.All(types, t => Assert.InRange(t, 1, 13));
         Assert.Equal(5, types.Distinct().Count());
         Assert.Equal("Mail", game.Model.post_menu_label_text.text);
-        Assert.Equal(game.Controller.AAAAAAAAAAAAAAAAu(game.Model.pm_delivery_times_by_type[types[0]]), game.Model.post_tabs_time_text[0].text);
+        Assert.Equal(game.Controller.normalizeTimeNotation(game.Model.pm_delivery_times_by_type[types[0]]), game.Model.post_tabs_time_text[0].text);
     }
 
     [Fact]

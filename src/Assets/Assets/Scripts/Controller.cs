@@ -14,7 +14,7 @@ public partial class Controller : MonoBehaviour
             Model.model.mo_speed_upgrade_accumulated_funds[id, current_farm] += getUpgradeCost(id);
             Model.model.mo_speed_level[id, current_farm]++;
             fillSPUI_tabList();
-            AAAAAAAAAAAAAAAbi();
+            updateCurrencyInformaion();
         }
     }
     private double getUpgradeCost(int id)
@@ -180,7 +180,7 @@ public partial class Controller : MonoBehaviour
             }
         }
     }
-    public string AAAAAAAAAAAAAAAAAAAAAv(int n)
+    public string normalizeTime(int n)
     {
         AAAAAAAAAAAAAAAl = TimeSpan.FromSeconds(n);
         AAAAAAAAAAAAAAAAAn = AAAAAAAAAAAAAAAl.Seconds;
@@ -218,7 +218,7 @@ public partial class Controller : MonoBehaviour
             return ">1h";
         }
     }
-    public string AAAAAAAAAAAAAAAAu(int n)
+    public string normalizeTimeNotation(int n)
     {
         AAAAAAAAAAAAAAAAAAp = TimeSpan.FromSeconds(n);
         AAAAAAAAAAAAAAAAAn = AAAAAAAAAAAAAAAAAAp.Seconds;
@@ -248,13 +248,13 @@ public partial class Controller : MonoBehaviour
     }
 
     #region U P D A T E  V I S U A L
-    public void AAAAAAAAAAAAAAAbi()
+    public void updateCurrencyInformaion()
     {
         Model.model.ui_currency_bar_gold_text.text = shortCurrencyFormat(Model.model.gold);
         Model.model.ui_currency_bar_water_text.text = shortCurrencyFormat(Model.model.water);
         Model.model.ui_currency_bar_jewels_text.text = shortCurrencyFormat(Model.model.jewels);
     }
-    public void AAAAAAAAAAAAAAAAAAAbi(bool state)
+    public void switchOnUIButtonInteractable(bool state)
     {
         Model.model.ui_button_chestmenu.SetActive(state);
         Model.model.ui_button_upgmenu.SetActive(state);
@@ -313,7 +313,7 @@ public partial class Controller : MonoBehaviour
     }
     public void switchOnWindowInteractable(bool state)
     {
-        AAAAAAAAAAAAAAAAAAAbi(state);
+        switchOnUIButtonInteractable(state);
 
         Model.model.ui_currency_bar_gold_go.SetActive(state);
         Model.model.ui_currency_bar_water_go.SetActive(state);
@@ -363,14 +363,14 @@ public partial class Controller : MonoBehaviour
                 AAAAAAAAAAAAAAAAAp = 1;
             }
             Model.model.buffbar_description_text.text = (Model.model.tr_data[139] + ": x") + (AAAAAAAAAAAAAAAAAAAAAAm * AAAAAAAAAAAAAAAAAp * AAAAAAAAAAAAAAAAAAm);
-            Model.model.buffbar_timer_text.text = AAAAAAAAAAAAAAAAAAAAAv(AAAAAAAAAAAAAAAAAAAAo);
+            Model.model.buffbar_timer_text.text = normalizeTime(AAAAAAAAAAAAAAAAAAAAo);
             Model.model.buffbar_go.SetActive(true);
         }
     }
     #endregion
 
     #region I N F O W I N D O W
-    public void AAAAAAAAAAAAAAAAAAAAAAx(string line)
+    public void switchOnInfoWindow(string line)
     {
         ui_info_window_releaser_iter = 2;
         ui_info_window_isActive = true;
@@ -501,7 +501,7 @@ public partial class Controller : MonoBehaviour
             }
             else
             {
-                AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[113]);
+                switchOnInfoWindow(Model.model.tr_data[113]);
             }
         }
         else

@@ -445,7 +445,7 @@ public partial class Controller : MonoBehaviour
         }
         else
         {
-            AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[404]);
+            switchOnInfoWindow(Model.model.tr_data[404]);
         }
     }
 

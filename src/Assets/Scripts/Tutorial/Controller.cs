@@ -230,7 +230,7 @@ public partial class Controller : MonoBehaviour
         }
         else
         {
-            Model.model.post_main_timer_text.text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.pm_time_remaining);
+            Model.model.post_main_timer_text.text = normalizeTime(Model.model.pm_time_remaining);
             Model.model.post_main_tabs_field_go.SetActive(false);
             Model.model.post_main_accept_button_go.SetActive(false);
             Model.model.post_main_timer_go.SetActive(true);
@@ -241,7 +241,7 @@ public partial class Controller : MonoBehaviour
     {
         if (!Model.model.pm_isDeliveredM)
         {
-            Model.model.post_main_timer_text.text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.pm_time_remaining);
+            Model.model.post_main_timer_text.text = normalizeTime(Model.model.pm_time_remaining);
         }
     }
     public void PostDeliveryStart(int id)

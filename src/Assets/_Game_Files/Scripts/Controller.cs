@@ -12,17 +12,17 @@ public partial class Controller : MonoBehaviour
         {
             if (AAAAAAAAAAAAAAAAAAo == 0)
             {
-                if (Model.model.gold >= AAAAAAAAAAAAAAAAAAAAAbd())
+                if (Model.model.gold >= CommonChestPrice())
                 {
-                    Model.model.gold -= AAAAAAAAAAAAAAAAAAAAAbd();
+                    Model.model.gold -= CommonChestPrice();
                     AddChests(AAAAAAAAAAAAAAAAAAo, 1);
                     Model.model.first_chest_buyed += 1;
-                    AAAAAAAAAAAAAAAAAAAbr();
-                    AAAAAAAAAAAAAAAAAAbc();
+                    FillChestTabs();
+                    UpdateChestOpenButton();
                 }
                 else
                 {
-                    AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[115]);
+                    switchOnInfoWindow(Model.model.tr_data[115]);
                 }
             }
 
@@ -32,12 +32,12 @@ public partial class Controller : MonoBehaviour
                 {
                     Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
                     AddChests(AAAAAAAAAAAAAAAAAAo, 1);
-                    AAAAAAAAAAAAAAAAAAAbr();
-                    AAAAAAAAAAAAAAAAAAbc();
+                    FillChestTabs();
+                    UpdateChestOpenButton();
                 }
                 else
                 {
-                    AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[113]);
+                    switchOnInfoWindow(Model.model.tr_data[113]);
                 }
             }
 
@@ -47,12 +47,12 @@ public partial class Controller : MonoBehaviour
                 {
                     Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
                     AddChests(AAAAAAAAAAAAAAAAAAo, 1);
-                    AAAAAAAAAAAAAAAAAAAbr();
-                    AAAAAAAAAAAAAAAAAAbc();
+                    FillChestTabs();
+                    UpdateChestOpenButton();
                 }
                 else
                 {
-                    AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[113]);
+                    switchOnInfoWindow(Model.model.tr_data[113]);
                 }
             }
 
@@ -62,12 +62,12 @@ public partial class Controller : MonoBehaviour
                 {
                     Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
                     AddChests(AAAAAAAAAAAAAAAAAAo, 1);
-                    AAAAAAAAAAAAAAAAAAAbr();
-                    AAAAAAAAAAAAAAAAAAbc();
+                    FillChestTabs();
+                    UpdateChestOpenButton();
                 }
                 else
                 {
-                    AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[113]);
+                    switchOnInfoWindow(Model.model.tr_data[113]);
                 }
             }
 
@@ -80,24 +80,24 @@ public partial class Controller : MonoBehaviour
                     {
                         Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
                         AddChests(AAAAAAAAAAAAAAAAAAo, 1);
-                        AAAAAAAAAAAAAAAAAAAbr();
-                        AAAAAAAAAAAAAAAAAAbc();
+                        FillChestTabs();
+                        UpdateChestOpenButton();
                     }
                     else
                     {
-                        AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[172]);
+                        switchOnInfoWindow(Model.model.tr_data[172]);
                     }
                 }
                 else
                 {
-                    AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[113]);
+                    switchOnInfoWindow(Model.model.tr_data[113]);
                 }
             }
 
         }
         else
         {
-            AAAAAAAAAAAAAAAbc();
+            HideSelectedChest();
             AAAAAAAAAAAAAAAAAl = false;
             switch (AAAAAAAAAAAAAAAAAAo)
             {
@@ -127,7 +127,7 @@ public partial class Controller : MonoBehaviour
                     }
                     else
                     {
-                        AAAAAAAAAAAAAAAAAAAAAAx(Model.model.tr_data[173]);
+                        switchOnInfoWindow(Model.model.tr_data[173]);
                     }
 
                     break;
@@ -143,7 +143,7 @@ public partial class Controller : MonoBehaviour
                     break;
             }
 
-            AAAAAAAAAAAAAAAAAAAbr();
+            FillChestTabs();
         }
     }
 
@@ -206,7 +206,7 @@ public partial class Controller : MonoBehaviour
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
             Model.model.chests_rewards_view[i].PlayOpenAnim();
-            AAAAAAAAAAAAAAAbi();
+            updateCurrencyInformaion();
 
             yield return new WaitForSeconds(0.2f);
         }
@@ -256,7 +256,7 @@ public partial class Controller : MonoBehaviour
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
             Model.model.chests_rewards_view[i].PlayOpenAnim();
-            AAAAAAAAAAAAAAAbi();
+            updateCurrencyInformaion();
 
             yield return new WaitForSeconds(0.2f);
         }
@@ -334,7 +334,7 @@ public partial class Controller : MonoBehaviour
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
             Model.model.chests_rewards_view[i].PlayOpenAnim();
-            AAAAAAAAAAAAAAAbi();
+            updateCurrencyInformaion();
 
             yield return new WaitForSeconds(0.2f);
         }
@@ -355,7 +355,7 @@ public partial class Controller : MonoBehaviour
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
             Model.model.chests_rewards_view[i].PlayOpenAnim();
-            AAAAAAAAAAAAAAAbi();
+            updateCurrencyInformaion();
 
             yield return new WaitForSeconds(0.2f);
         }
@@ -372,7 +372,7 @@ public partial class Controller : MonoBehaviour
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
             Model.model.chests_rewards_view[i].PlayOpenAnim();
-            AAAAAAAAAAAAAAAbi();
+            updateCurrencyInformaion();
 
             yield return new WaitForSeconds(0.2f);
         }
@@ -407,7 +407,7 @@ public partial class Controller : MonoBehaviour
         }
     }
 
-    public void AAAAAAAAAAAAAAAAAAbe()
+    public void FillWorldMap()
     {
         for (int i = 0; i < Model.model.Farms_Count; i++)
         {
@@ -450,7 +450,7 @@ public partial class Controller : MonoBehaviour
             Model.model.gold -= Model.model.wm_farm_costs[farm_id];
             Model.model.wm_farm_isBuyed[farm_id] = true;
 
-            AAAAAAAAAAAAAAAAAAbe();
+            FillWorldMap();
         }
     }
 
@@ -460,7 +460,7 @@ public partial class Controller : MonoBehaviour
         StateMachine.state_machine.StateSwitch("game");
     }
 
-    public void AAAAAAAAAAAAAAAAbn()
+    public void CollectWellWater()
     {
         Model.model.water += Model.model.well_water_collected[current_farm];
         Model.model.well_water_collected[current_farm] = 0;
@@ -496,7 +496,7 @@ public partial class Controller : MonoBehaviour
         }
     }
 
-    public void AAAAAAAAAAAAAAAAbo(int buff_id)
+    public void FillBuffView(int buff_id)
     {
         if (buff_id == 0) //sun
         {
@@ -544,7 +544,7 @@ public partial class Controller : MonoBehaviour
         if (Model.model.buff_sun_isActive[current_farm])
         {
             Model.model.bufflist_buffs_text[text_iterator].text = "[x2] " + Model.model.tr_data[120];
-            Model.model.bufflist_timers_text[text_iterator].text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.buff_sun_timer[current_farm]);
+            Model.model.bufflist_timers_text[text_iterator].text = normalizeTime(Model.model.buff_sun_timer[current_farm]);
 
             Model.model.bufflist_timers_text_go[text_iterator].SetActive(true);
             Model.model.bufflist_buffs_text_go[text_iterator].SetActive(true);
@@ -556,7 +556,7 @@ public partial class Controller : MonoBehaviour
         {
             Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[0] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[0] + " "
                 + Model.model.tr_data[292];
-            Model.model.bufflist_timers_text[text_iterator].text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.boost_timers[0]);
+            Model.model.bufflist_timers_text[text_iterator].text = normalizeTime(Model.model.boost_timers[0]);
 
             Model.model.bufflist_timers_text_go[text_iterator].SetActive(true);
             Model.model.bufflist_buffs_text_go[text_iterator].SetActive(true);
@@ -568,7 +568,7 @@ public partial class Controller : MonoBehaviour
         {
             Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[1] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[1] + " "
                 + Model.model.tr_data[292];
-            Model.model.bufflist_timers_text[text_iterator].text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.boost_timers[1]);
+            Model.model.bufflist_timers_text[text_iterator].text = normalizeTime(Model.model.boost_timers[1]);
 
             Model.model.bufflist_timers_text_go[text_iterator].SetActive(true);
             Model.model.bufflist_buffs_text_go[text_iterator].SetActive(true);
@@ -580,7 +580,7 @@ public partial class Controller : MonoBehaviour
         {
             Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[2] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[2] + " "
                 + Model.model.tr_data[292];
-            Model.model.bufflist_timers_text[text_iterator].text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.boost_timers[2]);
+            Model.model.bufflist_timers_text[text_iterator].text = normalizeTime(Model.model.boost_timers[2]);
 
             Model.model.bufflist_timers_text_go[text_iterator].SetActive(true);
             Model.model.bufflist_buffs_text_go[text_iterator].SetActive(true);
@@ -592,7 +592,7 @@ public partial class Controller : MonoBehaviour
         {
             Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[3] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[3] + " "
                 + Model.model.tr_data[292];
-            Model.model.bufflist_timers_text[text_iterator].text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.boost_timers[3]);
+            Model.model.bufflist_timers_text[text_iterator].text = normalizeTime(Model.model.boost_timers[3]);
 
             Model.model.bufflist_timers_text_go[text_iterator].SetActive(true);
             Model.model.bufflist_buffs_text_go[text_iterator].SetActive(true);
@@ -604,7 +604,7 @@ public partial class Controller : MonoBehaviour
         {
             Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[4] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[4] + " "
                 + Model.model.tr_data[292];
-            Model.model.bufflist_timers_text[text_iterator].text = AAAAAAAAAAAAAAAAAAAAAv(Model.model.boost_timers[4]);
+            Model.model.bufflist_timers_text[text_iterator].text = normalizeTime(Model.model.boost_timers[4]);
 
             Model.model.bufflist_timers_text_go[text_iterator].SetActive(true);
             Model.model.bufflist_buffs_text_go[text_iterator].SetActive(true);

@@ -12,7 +12,7 @@ public class SBuffList : IState{
 		Model.model.bufflist_label_text.text = Model.model.tr_data[300];
 		Model.model.bufflist_buff_label_text.text = Model.model.tr_data[302];
 		Model.model.bufflist_timer_label_text.text = Model.model.tr_data[301];
-		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
+		Controller.controller.switchOnUIButtonInteractable(false);
 		Controller.controller.m_BoosterInfoUpdate();
 		Model.model.bufflist_go.SetActive(true);
 	}

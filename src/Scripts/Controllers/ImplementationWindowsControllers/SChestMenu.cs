@@ -10,10 +10,10 @@ public class SChestMenu : IState{
 	public void on(){
 		Model.model.ui_chest_indicator_go.SetActive(false);
 		Model.model.chests_menu_go.SetActive(true);
-		Controller.controller.AAAAAAAAAAAAAAAAAAAbr();
-		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
-		Controller.controller.AAAAAAAAAAAAAAAbc();
-		Controller.controller.AAAAAAAAAAAAAAAAAAAbs();
+		Controller.controller.FillChestTabs();
+		Controller.controller.switchOnUIButtonInteractable(false);
+		Controller.controller.HideSelectedChest();
+		Controller.controller.HideChestRewards();
 	}
 	
 	public void off(){

@@ -8,7 +8,7 @@ public class SDonateMenu : IState{
 	}
 
 	public void on(){
-		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
+		Controller.controller.switchOnUIButtonInteractable(false);
 		Controller.controller.switchOnWindowState("donate");
 		Controller.controller.fillDonateWindow();
 		Model.model.df_main_go.SetActive(true);

@@ -9,7 +9,7 @@ public class SGame : IState{
 
 	public void on(){
 		Model.model.gui_canvas.SetActive(true);
-		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(true);
+		Controller.controller.switchOnUIButtonInteractable(true);
 	}
 	
 	public void off(){

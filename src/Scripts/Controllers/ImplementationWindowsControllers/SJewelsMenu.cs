@@ -8,7 +8,7 @@ public class SJewelsMenu : IState{
 	}
 
 	public void on(){
-		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
+		Controller.controller.switchOnUIButtonInteractable(false);
 		Controller.controller.switchOnWindowState("jewels");
 		Controller.controller.fillJewelsTabs();
 		Model.model.upg_jewels_main_go.SetActive(true);

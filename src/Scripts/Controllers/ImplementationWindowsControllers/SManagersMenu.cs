@@ -11,7 +11,7 @@ public class SManagersMenu : IState{
 		Model.model.manmenu_main_go.SetActive(true);
 		Model.model.manmenu_unsel_smart_scroll.InitContentSize();
 		Controller.controller.ManagerMenuWindowReload();
-		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
+		Controller.controller.switchOnUIButtonInteractable(false);
 	}
 	
 	public void off(){

@@ -9,7 +9,7 @@ public class SOfflineWindowMenu : IState{
 
 	public void on(){
 		Controller.controller.Offline_ButtonsChangeName();
-		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
+		Controller.controller.switchOnUIButtonInteractable(false);
 		Model.model.offline_farm_main_go.SetActive(true);
 	}
 	

@@ -8,7 +8,7 @@ public class SPostMenu : IState{
 	}
 
 	public void on(){
-		Controller.controller.AAAAAAAAAAAAAAAAAAAbi(false);
+		Controller.controller.switchOnUIButtonInteractable(false);
 		Controller.controller.PostDeliveryInit();
 		Model.model.post_main_go.SetActive(true);
 		Controller.controller.Chest_ClickTile();

@@ -8,7 +8,7 @@ public class SPumpWindow : IState{
 	}
 
 	public void on(){
-		Controller.controller.AAAAAAAAAAAAAAAAbo(1);
+		Controller.controller.FillBuffView(1);
 		Model.model.buffview_window_go.SetActive(true);
 	}
 	

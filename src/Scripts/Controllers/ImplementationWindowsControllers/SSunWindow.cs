@@ -8,7 +8,7 @@ public class SSunWindow : IState{
 	}
 
 	public void on(){
-		Controller.controller.AAAAAAAAAAAAAAAAbo(0);
+		Controller.controller.FillBuffView(0);
 		Model.model.buffview_window_go.SetActive(true);
 	}
 	

@@ -10,7 +10,7 @@ public class SWorldMap : IState{
 	public void on(){
 		Controller.controller.switchOnWindowInteractable(false);
 		Model.model.upgrades_canvas.SetActive(true);
-		Controller.controller.AAAAAAAAAAAAAAAAAAbe();
+		Controller.controller.FillWorldMap();
 		Model.model.wm_main_gui_go.SetActive(true);
 		Model.model.wm_main_go.SetActive(true);
 	}
