@@ -6,7 +6,7 @@ using UnityEngine.UI;
 
 public partial class Controller : MonoBehaviour
 {
-    IEnumerator Rewarding()
+    IEnumerator rewards_type_09()
     {
         rewarding = true;
         AAAAAAAAAAAAAAAAi = 0;
@@ -62,7 +62,7 @@ public partial class Controller : MonoBehaviour
     }
 
 
-    IEnumerator Rewarding1()
+    IEnumerator rewards_type_10()
     {
         rewarding = true;
         AAAAAAAAAAAAAAAAi = 0;
@@ -119,7 +119,7 @@ public partial class Controller : MonoBehaviour
         rewarding = false;
     }
 
-    IEnumerator Rewarding2()
+    IEnumerator rewards_type_11()
     {
         rewarding = true;
         AAAAAAAAAAAAAAAAi = 0;
@@ -176,7 +176,7 @@ public partial class Controller : MonoBehaviour
         rewarding = false;
     }
 
-    IEnumerator Rewarding3()
+    IEnumerator rewards_type_12()
     {
         rewarding = true;
         AAAAAAAAAAAAAAAAi = 0;
@@ -242,7 +242,7 @@ public partial class Controller : MonoBehaviour
         rewarding = false;
     }
 
-    IEnumerator Rewarding4()
+    IEnumerator rewards_type_13()
     {
         rewarding = true;
         AAAAAAAAAAAAAAAAi = 0;

@@ -287,19 +287,19 @@ public partial class Controller : MonoBehaviour
                 StartCoroutine(rewards_type_08());
                 break;
             case 9:
-                StartCoroutine(Rewarding());
+                StartCoroutine(rewards_type_09());
                 break;
             case 10:
-                StartCoroutine(Rewarding1());
+                StartCoroutine(rewards_type_10());
                 break;
             case 11:
-                StartCoroutine(Rewarding2());
+                StartCoroutine(rewards_type_11());
                 break;
             case 12:
-                StartCoroutine(Rewarding3());
+                StartCoroutine(rewards_type_12());
                 break;
             case 13:
-                StartCoroutine(Rewarding4());
+                StartCoroutine(rewards_type_13());
                 break;
         }
     }
