@@ -210,7 +210,7 @@ public partial class Controller : MonoBehaviour
                     if( Model.model.managers_isActive[ i, f ] == false )
                     {
                         Model.model.united_income[ i, f ] = ( Model.model.mo_data_income_per_level[ Model.model.mo_objects_level[ i, f ] ]
-                                                   * ( ( Mathf.Pow( AAAAAAAAAAAAAAAAAAAAs, Model.model.mo_speed_level[ i, f ] ) * 100f ) / 100.0 ) //100 is a default multiplucation coefficient			
+                                                   * ( ( Mathf.Pow( modifier_level_b, Model.model.mo_speed_level[ i, f ] ) * 100f ) / 100.0 ) //100 is a default multiplucation coefficient			
                                                    * F_Calc_Speed_Coef( Model.model.mo_speed_level[ i, f ] )
                                                    * ( Model.model.managers_income_modifiers[ i, f ] + 100f ) / 100.0
                                                    * Model.model.sun_modifier[current_farm]
@@ -219,7 +219,7 @@ public partial class Controller : MonoBehaviour
                     else
                     {
                         Model.model.united_income[ i, f ] = ( Model.model.mo_data_income_per_level[ Model.model.mo_objects_level[ i, f ] ]
-                                                   * ( ( Mathf.Pow( AAAAAAAAAAAAAAAAAAAAs, Model.model.mo_speed_level[ i, f ] ) * 100f ) / 100.0 ) //100 is a default multiplucation coefficient			
+                                                   * ( ( Mathf.Pow( modifier_level_b, Model.model.mo_speed_level[ i, f ] ) * 100f ) / 100.0 ) //100 is a default multiplucation coefficient			
                                                    * F_Calc_Speed_Coef( Model.model.mo_speed_level[ i, f ] )
                                                    * Model.model.sun_modifier[current_farm]
                                                    * Model.model.managers_income_modifiers[ i, f ] //100 is a default multiplucation coefficient
@@ -231,7 +231,7 @@ public partial class Controller : MonoBehaviour
                     if( Model.model.managers_isActive[ i, f ] == false )
                     {
                         Model.model.united_income[ i, f ] = ( Model.model.mo_data_income_per_level[ Model.model.mo_objects_level[ i, f ] ]
-                                                   * ( ( Mathf.Pow( AAAAAAAAAAAAAAAAAAAAs, Model.model.mo_speed_level[ i, f ] ) * 100f ) / 100.0 ) //100 is a default multiplucation coefficient			
+                                                   * ( ( Mathf.Pow( modifier_level_b, Model.model.mo_speed_level[ i, f ] ) * 100f ) / 100.0 ) //100 is a default multiplucation coefficient			
                                                    * F_Calc_Speed_Coef( Model.model.mo_speed_level[ i, f ] )
                                                    * Model.model.sun_modifier[f]
                                                    * booster_modifier );
@@ -239,7 +239,7 @@ public partial class Controller : MonoBehaviour
                     else
                     {
                         Model.model.united_income[i, f] = ( Model.model.mo_data_income_per_level[ Model.model.mo_objects_level[ i, f ] ]
-                                                   * ( ( Mathf.Pow( AAAAAAAAAAAAAAAAAAAAs, Model.model.mo_speed_level[i, f] ) * 100f ) / 100.0 ) //100 is a default multiplucation coefficient			
+                                                   * ( ( Mathf.Pow( modifier_level_b, Model.model.mo_speed_level[i, f] ) * 100f ) / 100.0 ) //100 is a default multiplucation coefficient			
                                                    * F_Calc_Speed_Coef( Model.model.mo_speed_level[i, f] )
                                                    * Model.model.sun_modifier[f]
                                                    * Model.model.managers_income_modifiers[i, f] //100 is a default multiplucation coefficient
@@ -317,20 +317,20 @@ public partial class Controller : MonoBehaviour
 
     public void ExpirienceCalculation()
     {
-        if( ( ( Model.model.exp_level + 1 ) * AAAAAAAAAAAAAAAp ) < Model.model.expirience )
+        if( ( ( Model.model.exp_level + 1 ) * percent_max ) < Model.model.expirience )
         {
-            Model.model.expirience -= ( Model.model.exp_level + 1 ) * AAAAAAAAAAAAAAAp;
+            Model.model.expirience -= ( Model.model.exp_level + 1 ) * percent_max;
             Model.model.exp_level++;
 
             Model.model.ui_exp_bar_text.text = Model.model.exp_level + string.Empty;
 
-            Model.model.ui_exp_progress_image.fillAmount = Model.model.expirience / ( ( Model.model.exp_level + 1 ) * AAAAAAAAAAAAAAAp );
+            Model.model.ui_exp_progress_image.fillAmount = Model.model.expirience / ( ( Model.model.exp_level + 1 ) * percent_max );
         }
         else
         {
             Model.model.ui_exp_bar_text.text = Model.model.exp_level + string.Empty;
 
-            Model.model.ui_exp_progress_image.fillAmount = Model.model.expirience / ( ( Model.model.exp_level + 1 ) * AAAAAAAAAAAAAAAp );
+            Model.model.ui_exp_progress_image.fillAmount = Model.model.expirience / ( ( Model.model.exp_level + 1 ) * percent_max );
         }
     }
 
@@ -353,11 +353,11 @@ public partial class Controller : MonoBehaviour
 
         if( Model.model.buff_donate_x2_isBuyed == true )
         {
-            AAAAAAAAAAAAAAAAAAm = 2;
+            IncomeModifier = 2;
         }
         else
         {
-            AAAAAAAAAAAAAAAAAAm = 1;
+            IncomeModifier = 1;
         }
     }
 
@@ -415,11 +415,11 @@ public partial class Controller : MonoBehaviour
         {
             return 4;
         }
-        else if( id >= 50 && id < AAAAAAAAAAAAAAAp )
+        else if( id >= 50 && id < percent_max )
         {
             return 6;
         }
-        else if( id >= AAAAAAAAAAAAAAAp && id < 200 )
+        else if( id >= percent_max && id < 200 )
         {
             return 8;
         }
@@ -435,7 +435,7 @@ public partial class Controller : MonoBehaviour
         {
             return 16;
         }
-        else if( id >= 500 && id < AAAAAAAAAAAAAAAAAr )
+        else if( id >= 500 && id < manager_skill_cooldown )
         {
             return 20;
         }
@@ -523,9 +523,9 @@ public partial class Controller : MonoBehaviour
 
                 Model.model.managers.Add( temp );
 
-                if( Model.model.managers_in_objects[ AAAAAAAAAAAAAAAAAAAn, current_farm ] == null )
+                if( Model.model.managers_in_objects[ selected_manager_place, current_farm ] == null )
                 {
-                    temp.id_object = AAAAAAAAAAAAAAAAAAAn;
+                    temp.id_object = selected_manager_place;
                     temp.id_farm = current_farm;
 
                     Model.model.managers_in_objects[ temp.id_object, current_farm ] = temp;
@@ -541,7 +541,7 @@ public partial class Controller : MonoBehaviour
                     Model.model.manmenu_unsel_manmodels.Add( temp );
                 }
 
-                ManagerMenuFill( AAAAAAAAAAAAAAAAAAAn );
+                ManagerMenuFill( selected_manager_place );
                 Model.model.manmenu_unsel_smart_scroll.InitContentSize();
 
                 ManagerMenuWindowReload();
@@ -564,17 +564,17 @@ public partial class Controller : MonoBehaviour
     {
         if( ManagerLevelUpPrice() <= Model.model.exp_level )
         {
-            Model.model.exp_level -= Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm].level + 1;
-            Model.model.managers_in_objects[ AAAAAAAAAAAAAAAAAAAn, current_farm ].level++;
+            Model.model.exp_level -= Model.model.managers_in_objects[selected_manager_place, current_farm].level + 1;
+            Model.model.managers_in_objects[ selected_manager_place, current_farm ].level++;
 
             GameCalculation();
-            ManagerMenuFill( AAAAAAAAAAAAAAAAAAAn );
+            ManagerMenuFill( selected_manager_place );
         }
     }
 
     private int ManagerLevelUpPrice()
     {
-        return Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm].level + 1;
+        return Model.model.managers_in_objects[selected_manager_place, current_farm].level + 1;
     }
 
     public void ManagerSkillActivate( int id )
@@ -633,7 +633,7 @@ public partial class Controller : MonoBehaviour
 
     public void SelectManagerPlaceAndOpenManagerMenu( int id )
     {
-        AAAAAAAAAAAAAAAAAAAn = id;
+        selected_manager_place = id;
         ManagerMenuFill( id );
 
         StateMachine.state_machine.StateSwitch( "managersmenu" );

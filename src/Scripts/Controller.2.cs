@@ -222,8 +222,8 @@ public partial class Controller : MonoBehaviour
     {
         if (!rewarding)
         {
-            AAAAAAAAAAAAAAAAAAo = id;
-            AAAAAAAAAAAAAAAAAl = true;
+            selected_item_id = id;
+            chest_selected = true;
             HideChestRewards();
             UpdateChestOpenButton();
             Model.model.chests_open_button_go.SetActive(true);
@@ -281,7 +281,7 @@ public partial class Controller : MonoBehaviour
 
     public void UpdateChestOpenButton()
     {
-        if (Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] == 0)
+        if (Model.model.chests_count[selected_item_id] == 0)
         {
             Model.model.chests_open_button_text.text = Model.model.tr_data[130];
         }
@@ -304,7 +304,7 @@ public partial class Controller : MonoBehaviour
         {
             Model.model.chests_rewards_tab_go[j6].SetActive(false);
         }
-        AAAAAAAAAAAAAAAAAAAAAh = false;
+        chest_rewards_shown = false;
     }
     public double CommonChestPrice()
     {

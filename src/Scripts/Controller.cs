@@ -17,67 +17,67 @@ public partial class Controller : MonoBehaviour
     int waui_j;
     int mo_i;
     int j;
-    int AAAAAAAAAAAAAAAAi;
+    int reward_i;
     int n;
 
     public Camera cam;
 
-    private double AAAAAAAAAAAAAAAAAAAAl;
+    private double temp_double_a;
 
-    public double AAAAAAAAAAAAAAAAAAm;
+    public double IncomeModifier;
     public int booster_modifier;
 
     private bool ui_info_window_isActive;
     private int ui_info_window_releaser_iter;
-    private int AAAAAAAAAAAAAAAAAAAn;
-    private bool AAAAAAAAAAAAAAAAAl;
-    private int AAAAAAAAAAAAAAAAAAo;
+    private int selected_manager_place;
+    private bool chest_selected;
+    private int selected_item_id;
     private int second_time;
     private bool data_loaded;
-    private int AAAAAAAAAAAAAAAAAAAAAAl;
+    private int time_minutes;
     private int farm_i;
     private int tile_i;
     private int farm;
-    private int AAAAAAAAAAAAAAAAAn;
+    private int time_seconds;
 
     public bool rewarding;
 
-    private bool AAAAAAAAAAAAAAAAAAAAAh;
-    private bool AAAAAAAAAAAAAAAAAAAAAf;
-    private int AAAAAAAAAAAAAAAAAAq;
-    private int AAAAAAAAAAAAAAAAAo;
-    private int AAAAAAAAAAAAAAAAAAAAAAm;
-    private double AAAAAAAAAAAAAAAAAm;
-    private int AAAAAAAAAAAAAAAAAAAAo;
+    private bool chest_rewards_shown;
+    private bool language_submenu_open;
+    private int time_hours;
+    private int time_days;
+    private int buffbar_sun_modifier;
+    private double chest_gold_reward;
+    private int buffbar_timer;
 
     public int selected_manager_for_delete;
 
-    private int AAAAAAAAAAAAAAAAAp;
-    private TimeSpan AAAAAAAAAAAAAAAl;
-    private TimeSpan AAAAAAAAAAAAAAAAAAp;
-    private int AAAAAAAAAAAAAAAAAAAAAk;
-    private int AAAAAAAAAAAAAAAAAAAAm;
-    private int AAAAAAAAAAAAAAAAAAAAn;
-    private int AAAAAAAAAAAAAAAAAAAAAi;
-    private int AAAAAAAAAAAAAAAAAAAAAj;
+    private int buffbar_boost_modifier;
+    private TimeSpan time_span_a;
+    private TimeSpan time_span_b;
+    private int buffbar_i;
+    private int ad_attempts;
+    private int transmog_selected_object;
+    private int post_roll;
+    private int chest_roll;
     private int temp_int_o;
     private int temp_int_p;
     private int temp_int_q;
     private int boost_i;
-    private TimeSpan AAAAAAAAAAAAAAAAAq;
+    private TimeSpan time_span_c;
     private TimeSpan time_span_d;
 
     private const int timer_period_a = 10;
     private const int timer_period_b = 30;
 
-    private double AAAAAAAAAAAAAAAAAAAAq;
-    private double AAAAAAAAAAAAAAAAAAAAr;
+    private double offline_gold;
+    private double offline_water;
     private bool timerStarted;
-    private long AAAAAAAAAAAAAAAn;
-    private bool AAAAAAAAAAAAAAAAAAAk;
+    private long offline_date_binary;
+    private bool ad_allowed;
 
     public const int tiles_count = 12;
-    public const float AAAAAAAAAAAAAAAAAAAAAl = 5f;
+    public const float standart_income_time = 5f;
     public const int speedup_per_level = 10;
     public const float managers_common_modifier = 1f;
     public const float managers_rare_modifier = 1.3f;
@@ -86,19 +86,19 @@ public partial class Controller : MonoBehaviour
     public const float upgrade_percent = 0.15f;
 
     private const float modifier_level_a = 1f;
-    private const float AAAAAAAAAAAAAAAAAAAAs = 1.1f;
+    private const float modifier_level_b = 1.1f;
     private const float modifier_level_c = 1.15f;
     private const int timer_period_c = 30;
     private const float well_income_period = 30f;
     private const double well_water_income = 10d;
-    private const int AAAAAAAAAAAAAAAp = 100;
-    private const int AAAAAAAAAAAAAAAAAr = 600;
+    private const int percent_max = 100;
+    private const int manager_skill_cooldown = 600;
     private const int min_value = 1;
 
     private float[] mo_timers = new float[12];
     private float[] mo_spawn_seconds = new float[12];
 
-    private string[] AAAAAAAAAAAAAAAAAAt = new string[]
+    private string[] income_suffixes = new string[]
     {
         "", "", "", "", "", "",
         "K", "K", "K", "M", "M", "M", "B", "B", "B", "T", "T", "T",
@@ -259,7 +259,7 @@ public partial class Controller : MonoBehaviour
                             {
                                 Model.model.managers_skill_isReady[tile_i, farm_i] = false;
                                 Model.model.managers_skill_isActive[tile_i, farm_i] = false;
-                                Model.model.managers_skill_cd_timers[tile_i, farm_i] = AAAAAAAAAAAAAAAAAr;
+                                Model.model.managers_skill_cd_timers[tile_i, farm_i] = manager_skill_cooldown;
                             }
 
                             if (Model.model.managers_skill_cd_timers[tile_i, farm_i] > 1)
@@ -303,7 +303,7 @@ public partial class Controller : MonoBehaviour
                         {
                             Model.model.managers_skill_isReady[tile_i, farm_i] = false;
                             Model.model.managers_skill_isActive[tile_i, farm_i] = false;
-                            Model.model.managers_skill_cd_timers[tile_i, farm_i] = AAAAAAAAAAAAAAAAAr;
+                            Model.model.managers_skill_cd_timers[tile_i, farm_i] = manager_skill_cooldown;
                         }
 
                         if (!Model.model.managers_skill_isActive[tile_i, farm_i] && Model.model.managers_skill_cd_timers[tile_i, farm_i] > 1)
@@ -512,7 +512,7 @@ public partial class Controller : MonoBehaviour
 
     public void m_InitAds()
     {
-        AAAAAAAAAAAAAAAAAAAk = true;
+        ad_allowed = true;
     }
 
     public void m_MO_Spawn()

@@ -150,25 +150,25 @@ public partial class Controller : MonoBehaviour
     // Manager funcs
     public void UnselectManager()
     {
-        if (Model.model.managers_isActive[AAAAAAAAAAAAAAAAAAAn, current_farm])
+        if (Model.model.managers_isActive[selected_manager_place, current_farm])
         {
-            if (Model.model.managers_skill_isActive[AAAAAAAAAAAAAAAAAAAn, current_farm])
+            if (Model.model.managers_skill_isActive[selected_manager_place, current_farm])
             {
-                Model.model.managers_skill_isActive[AAAAAAAAAAAAAAAAAAAn, current_farm] = false;
-                Model.model.managers_skill_timers[AAAAAAAAAAAAAAAAAAAn, current_farm] = 0;
-                Model.model.managers_skill_cd_timers[AAAAAAAAAAAAAAAAAAAn, current_farm] = AAAAAAAAAAAAAAAAAr;
-                Model.model.moview_manager_skilltimer_text[AAAAAAAAAAAAAAAAAAAn].color = Model.model.moview_red_color;
-                Model.model.moview_manager_skillbackload_image[AAAAAAAAAAAAAAAAAAAn].color = Model.model.moview_red_color;
+                Model.model.managers_skill_isActive[selected_manager_place, current_farm] = false;
+                Model.model.managers_skill_timers[selected_manager_place, current_farm] = 0;
+                Model.model.managers_skill_cd_timers[selected_manager_place, current_farm] = manager_skill_cooldown;
+                Model.model.moview_manager_skilltimer_text[selected_manager_place].color = Model.model.moview_red_color;
+                Model.model.moview_manager_skillbackload_image[selected_manager_place].color = Model.model.moview_red_color;
             }
 
-            Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm].id_object = 999;
-            Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm].id_farm = 999;
-            Model.model.manmenu_unsel_manmodels.Add(Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm]);
+            Model.model.managers_in_objects[selected_manager_place, current_farm].id_object = 999;
+            Model.model.managers_in_objects[selected_manager_place, current_farm].id_farm = 999;
+            Model.model.manmenu_unsel_manmodels.Add(Model.model.managers_in_objects[selected_manager_place, current_farm]);
             Model.model.managers_unemployed++;
-            Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm] = null;
-            Model.model.managers_isActive[AAAAAAAAAAAAAAAAAAAn, current_farm] = false;
+            Model.model.managers_in_objects[selected_manager_place, current_farm] = null;
+            Model.model.managers_isActive[selected_manager_place, current_farm] = false;
             GameCalculation();
-            ManagerMenuFill(AAAAAAAAAAAAAAAAAAAn);
+            ManagerMenuFill(selected_manager_place);
             Model.model.manmenu_unsel_smart_scroll.InitContentSize();
             ManagerMenuWindowReload();
             ManagersMenu();
@@ -177,42 +177,42 @@ public partial class Controller : MonoBehaviour
 
     public void SelectManager(int decrement_id)
     {
-        if (Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm] == null)
+        if (Model.model.managers_in_objects[selected_manager_place, current_farm] == null)
         {
-            Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm] = Model.model.manmenu_unsel_manmodels[decrement_id];
+            Model.model.managers_in_objects[selected_manager_place, current_farm] = Model.model.manmenu_unsel_manmodels[decrement_id];
             Model.model.manmenu_unsel_manmodels.RemoveAt(decrement_id);
-            Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm].id_object = AAAAAAAAAAAAAAAAAAAn;
-            Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm].id_farm = current_farm;
+            Model.model.managers_in_objects[selected_manager_place, current_farm].id_object = selected_manager_place;
+            Model.model.managers_in_objects[selected_manager_place, current_farm].id_farm = current_farm;
             Model.model.managers_unemployed--;
-            Model.model.managers_isActive[AAAAAAAAAAAAAAAAAAAn, current_farm] = true;
+            Model.model.managers_isActive[selected_manager_place, current_farm] = true;
             GameCalculation();
-            ManagerMenuFill(AAAAAAAAAAAAAAAAAAAn);
+            ManagerMenuFill(selected_manager_place);
             Model.model.manmenu_unsel_smart_scroll.InitContentSize();
             ManagerMenuWindowReload();
             ManagersMenu();
         }
         else
         {
-            ManagerModel mmodel_t = Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm];
+            ManagerModel mmodel_t = Model.model.managers_in_objects[selected_manager_place, current_farm];
             mmodel_t.id_object = 999;
             mmodel_t.id_farm = 999;
-            Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm] = Model.model.manmenu_unsel_manmodels[decrement_id];
+            Model.model.managers_in_objects[selected_manager_place, current_farm] = Model.model.manmenu_unsel_manmodels[decrement_id];
             Model.model.manmenu_unsel_manmodels.RemoveAt(decrement_id);
-            Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm].id_object = AAAAAAAAAAAAAAAAAAAn;
-            Model.model.managers_in_objects[AAAAAAAAAAAAAAAAAAAn, current_farm].id_farm = current_farm;
+            Model.model.managers_in_objects[selected_manager_place, current_farm].id_object = selected_manager_place;
+            Model.model.managers_in_objects[selected_manager_place, current_farm].id_farm = current_farm;
             Model.model.managers_unemployed--;
-            Model.model.managers_isActive[AAAAAAAAAAAAAAAAAAAn, current_farm] = true;
+            Model.model.managers_isActive[selected_manager_place, current_farm] = true;
             Model.model.manmenu_unsel_manmodels.Add(mmodel_t);
             GameCalculation();
-            ManagerMenuFill(AAAAAAAAAAAAAAAAAAAn);
+            ManagerMenuFill(selected_manager_place);
             Model.model.manmenu_unsel_smart_scroll.InitContentSize();
             ManagerMenuWindowReload();
             ManagersMenu();
         }
 
-        if (Model.model.managers_skill_isReady[AAAAAAAAAAAAAAAAAAAn, current_farm])
+        if (Model.model.managers_skill_isReady[selected_manager_place, current_farm])
         {
-            ChangeUIStateSkillTimer(AAAAAAAAAAAAAAAAAAAn, "Ready");
+            ChangeUIStateSkillTimer(selected_manager_place, "Ready");
         }
     }
 
@@ -423,7 +423,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.moview_manager_skilltimer_text[id_manager].color = Model.model.moview_red_color;
                 Model.model.moview_manager_skillbackload_image[id_manager].color = Model.model.moview_red_color;
                 Model.model.moview_manager_skilltimer_text[id_manager].text = normalizeTimeJewels(Model.model.managers_skill_cd_timers[id_manager, current_farm]);
-                Model.model.moview_manager_skillbackload_image[id_manager].fillAmount = (float)Model.model.managers_skill_cd_timers[id_manager, current_farm] / (float)AAAAAAAAAAAAAAAAAr;
+                Model.model.moview_manager_skillbackload_image[id_manager].fillAmount = (float)Model.model.managers_skill_cd_timers[id_manager, current_farm] / (float)manager_skill_cooldown;
                 Model.model.moview_manager_skill_go[id_manager].SetActive(false);
                 Model.model.moview_manager_skillback_go[id_manager].SetActive(true);
                 Model.model.moview_manager_skillbackload_go[id_manager].SetActive(true);

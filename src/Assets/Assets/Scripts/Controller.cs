@@ -8,7 +8,7 @@ public partial class Controller : MonoBehaviour
 {
     public void Upgrade(int id)
     {
-        if (Model.model.gold >= getUpgradeCost(id) && Model.model.mo_speed_level[id, current_farm] < AAAAAAAAAAAAAAAAAr)
+        if (Model.model.gold >= getUpgradeCost(id) && Model.model.mo_speed_level[id, current_farm] < manager_skill_cooldown)
         {
             Model.model.gold -= getUpgradeCost(id);
             Model.model.mo_speed_upgrade_accumulated_funds[id, current_farm] += getUpgradeCost(id);
@@ -32,7 +32,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.spui_tabs_percent_text[i].text = "" + Model.model.mo_speed_level[i, current_farm];
                 Model.model.spui_tabs_progressbar_images[i].fillAmount = getProgressBarFill(Model.model.mo_speed_level[i, current_farm]);
 
-                if(Model.model.mo_speed_level[i, current_farm] < AAAAAAAAAAAAAAAAAr)
+                if(Model.model.mo_speed_level[i, current_farm] < manager_skill_cooldown)
                 {
                     Model.model.spui_tabs_cost_text[i].text = shortCurrencyFormat(getUpgradeCost(i));
                 }
@@ -96,13 +96,13 @@ public partial class Controller : MonoBehaviour
         {
             return (((float)level - 25) / 25);
         }
-        else if (level >= 50 && level < AAAAAAAAAAAAAAAp)
+        else if (level >= 50 && level < percent_max)
         {
             return (((float)level - 50) / 50);
         }
-        else if (level >= AAAAAAAAAAAAAAAp && level < 200)
+        else if (level >= percent_max && level < 200)
         {
-            return (((float)level - AAAAAAAAAAAAAAAp) / 100);
+            return (((float)level - percent_max) / 100);
         }
         else if (level >= 200 && level < 300)
         {
@@ -116,13 +116,13 @@ public partial class Controller : MonoBehaviour
         {
             return (((float)level - 400) / 100);
         }
-        else if (level >= 500 && level < AAAAAAAAAAAAAAAAAr)
+        else if (level >= 500 && level < manager_skill_cooldown)
         {
             return (((float)level - 500) / 100);
         }
         else
         {
-            return (((float)level - AAAAAAAAAAAAAAAAAr) / 100);
+            return (((float)level - manager_skill_cooldown) / 100);
         }
     }
     public string shortCurrencyFormat(double amount)
@@ -150,68 +150,68 @@ public partial class Controller : MonoBehaviour
         }
         else
         {
-            if (amountString.Length < AAAAAAAAAAAAAAAAAAt.Length)
+            if (amountString.Length < income_suffixes.Length)
             {
                 if (amountString.Length % 3 == 0)
                 {
                     amountString = amountString.Remove(3);
-                    amountString += AAAAAAAAAAAAAAAAAAt[c];
+                    amountString += income_suffixes[c];
                     return amountString;
                 }
                 else if (amountString.Length % 3 == 1)
                 {
                     amountString = amountString.Remove(4);
                     amountString = amountString.Insert(1, ".");
-                    amountString += AAAAAAAAAAAAAAAAAAt[c];
+                    amountString += income_suffixes[c];
                     return amountString;
                 }
                 else
                 {
                     amountString = amountString.Remove(5);
                     amountString = amountString.Insert(2, ".");
-                    amountString += AAAAAAAAAAAAAAAAAAt[c];
+                    amountString += income_suffixes[c];
                     return amountString;
                 }
             }
             else
             {
-                this.AAAAAAAAAAAAAAAAAAAAl = amount;
-                return AAAAAAAAAAAAAAAAAAAAl.ToString("E04");
+                this.temp_double_a = amount;
+                return temp_double_a.ToString("E04");
             }
         }
     }
     public string normalizeTime(int n)
     {
-        AAAAAAAAAAAAAAAl = TimeSpan.FromSeconds(n);
-        AAAAAAAAAAAAAAAAAn = AAAAAAAAAAAAAAAl.Seconds;
-        AAAAAAAAAAAAAAAAAAAAAAl = AAAAAAAAAAAAAAAl.Minutes;
-        AAAAAAAAAAAAAAAAAAq = AAAAAAAAAAAAAAAl.Hours;
-        AAAAAAAAAAAAAAAAAo = AAAAAAAAAAAAAAAl.Days;
+        time_span_a = TimeSpan.FromSeconds(n);
+        time_seconds = time_span_a.Seconds;
+        time_minutes = time_span_a.Minutes;
+        time_hours = time_span_a.Hours;
+        time_days = time_span_a.Days;
         if (n < 86400)
         {
             if (n < 3600)
             {
-                return string.Format("{0:00}:{1:00}", AAAAAAAAAAAAAAAAAAAAAAl, AAAAAAAAAAAAAAAAAn);
+                return string.Format("{0:00}:{1:00}", time_minutes, time_seconds);
             }
             else
             {
-                return String.Format("{0:0}:{1:00}:{2:00}", AAAAAAAAAAAAAAAAAAq, AAAAAAAAAAAAAAAAAAAAAAl, AAAAAAAAAAAAAAAAAn);
+                return String.Format("{0:0}:{1:00}:{2:00}", time_hours, time_minutes, time_seconds);
             }
         }
         else
         {
-            return String.Format("{0:0}:{1:00}:{2:00}:{3:0}", AAAAAAAAAAAAAAAAAo, AAAAAAAAAAAAAAAAAAq, AAAAAAAAAAAAAAAAAAAAAAl, AAAAAAAAAAAAAAAAAn);
+            return String.Format("{0:0}:{1:00}:{2:00}:{3:0}", time_days, time_hours, time_minutes, time_seconds);
         }
     }
     public string normalizeTimeJewels(int n)
     {
-        AAAAAAAAAAAAAAAl = TimeSpan.FromSeconds(n);
-        AAAAAAAAAAAAAAAAAn = AAAAAAAAAAAAAAAl.Seconds;
-        AAAAAAAAAAAAAAAAAAAAAAl = AAAAAAAAAAAAAAAl.Minutes;
-        AAAAAAAAAAAAAAAAAAq = AAAAAAAAAAAAAAAl.Hours;
+        time_span_a = TimeSpan.FromSeconds(n);
+        time_seconds = time_span_a.Seconds;
+        time_minutes = time_span_a.Minutes;
+        time_hours = time_span_a.Hours;
         if (n < 3600)
         {
-            return string.Format("{0:0}:{1:00}", AAAAAAAAAAAAAAAAAAAAAAl, AAAAAAAAAAAAAAAAAn);
+            return string.Format("{0:0}:{1:00}", time_minutes, time_seconds);
         }
         else
         {
@@ -220,28 +220,28 @@ public partial class Controller : MonoBehaviour
     }
     public string normalizeTimeNotation(int n)
     {
-        AAAAAAAAAAAAAAAAAAp = TimeSpan.FromSeconds(n);
-        AAAAAAAAAAAAAAAAAn = AAAAAAAAAAAAAAAAAAp.Seconds;
-        AAAAAAAAAAAAAAAAAAAAAAl = AAAAAAAAAAAAAAAAAAp.Minutes;
-        AAAAAAAAAAAAAAAAAAq = AAAAAAAAAAAAAAAAAAp.Hours;
-        AAAAAAAAAAAAAAAAAo = AAAAAAAAAAAAAAAAAAp.Days;
+        time_span_b = TimeSpan.FromSeconds(n);
+        time_seconds = time_span_b.Seconds;
+        time_minutes = time_span_b.Minutes;
+        time_hours = time_span_b.Hours;
+        time_days = time_span_b.Days;
 
         string normalized = string.Empty;
-        if (AAAAAAAAAAAAAAAAAo != 0)
+        if (time_days != 0)
         {
-            normalized += (AAAAAAAAAAAAAAAAAo + Model.model.tr_data[9] + " ");
+            normalized += (time_days + Model.model.tr_data[9] + " ");
         }
-        if (AAAAAAAAAAAAAAAAAAq != 0)
+        if (time_hours != 0)
         {
-            normalized += (AAAAAAAAAAAAAAAAAAq + Model.model.tr_data[11] + " ");
+            normalized += (time_hours + Model.model.tr_data[11] + " ");
         }
-        if (AAAAAAAAAAAAAAAAAAAAAAl != 0)
+        if (time_minutes != 0)
         {
-            normalized += (AAAAAAAAAAAAAAAAAAAAAAl + Model.model.tr_data[tiles_count] + " ");
+            normalized += (time_minutes + Model.model.tr_data[tiles_count] + " ");
         }
-        if (AAAAAAAAAAAAAAAAAn != 0)
+        if (time_seconds != 0)
         {
-            normalized += (AAAAAAAAAAAAAAAAAn + Model.model.tr_data[8]);
+            normalized += (time_seconds + Model.model.tr_data[8]);
         }
 
         return normalized;
@@ -323,47 +323,47 @@ public partial class Controller : MonoBehaviour
 
     private void fillBuffBar()
     {
-        AAAAAAAAAAAAAAAAAAAAAAm = 0;
-        AAAAAAAAAAAAAAAAAAAAo = 0;
-        AAAAAAAAAAAAAAAAAp = 0;
+        buffbar_sun_modifier = 0;
+        buffbar_timer = 0;
+        buffbar_boost_modifier = 0;
         if (Model.model.buff_sun_isActive[current_farm])
         {
-            AAAAAAAAAAAAAAAAAAAAAAm = 2;
-            AAAAAAAAAAAAAAAAAAAAo = Model.model.buff_sun_timer[current_farm];
+            buffbar_sun_modifier = 2;
+            buffbar_timer = Model.model.buff_sun_timer[current_farm];
         }
         else
         {
-            AAAAAAAAAAAAAAAAAAAAAAm = 1;
+            buffbar_sun_modifier = 1;
         }
-        for (AAAAAAAAAAAAAAAAAAAAAk = 0; AAAAAAAAAAAAAAAAAAAAAk < 5; AAAAAAAAAAAAAAAAAAAAAk++)
+        for (buffbar_i = 0; buffbar_i < 5; buffbar_i++)
         {
-            if (Model.model.boost_isActive[AAAAAAAAAAAAAAAAAAAAAk])
+            if (Model.model.boost_isActive[buffbar_i])
             {
-                if (AAAAAAAAAAAAAAAAAAAAo == 0)
+                if (buffbar_timer == 0)
                 {
-                    AAAAAAAAAAAAAAAAAAAAo = Model.model.boost_timers[AAAAAAAAAAAAAAAAAAAAAk];
+                    buffbar_timer = Model.model.boost_timers[buffbar_i];
                 }
 
-                AAAAAAAAAAAAAAAAAp += Model.model.boost_modifiers[AAAAAAAAAAAAAAAAAAAAAk];
+                buffbar_boost_modifier += Model.model.boost_modifiers[buffbar_i];
 
-                if (AAAAAAAAAAAAAAAAAAAAo > Model.model.boost_timers[AAAAAAAAAAAAAAAAAAAAAk])
+                if (buffbar_timer > Model.model.boost_timers[buffbar_i])
                 {
-                    AAAAAAAAAAAAAAAAAAAAo = Model.model.boost_timers[AAAAAAAAAAAAAAAAAAAAAk];
+                    buffbar_timer = Model.model.boost_timers[buffbar_i];
                 }
             }
         }
-        if (AAAAAAAAAAAAAAAAAAAAAAm == 1 && AAAAAAAAAAAAAAAAAp == 0)
+        if (buffbar_sun_modifier == 1 && buffbar_boost_modifier == 0)
         {
             Model.model.buffbar_go.SetActive(false);
         }
         else
         {
-            if (AAAAAAAAAAAAAAAAAp == 0)
+            if (buffbar_boost_modifier == 0)
             {
-                AAAAAAAAAAAAAAAAAp = 1;
+                buffbar_boost_modifier = 1;
             }
-            Model.model.buffbar_description_text.text = (Model.model.tr_data[139] + ": x") + (AAAAAAAAAAAAAAAAAAAAAAm * AAAAAAAAAAAAAAAAAp * AAAAAAAAAAAAAAAAAAm);
-            Model.model.buffbar_timer_text.text = normalizeTime(AAAAAAAAAAAAAAAAAAAAo);
+            Model.model.buffbar_description_text.text = (Model.model.tr_data[139] + ": x") + (buffbar_sun_modifier * buffbar_boost_modifier * IncomeModifier);
+            Model.model.buffbar_timer_text.text = normalizeTime(buffbar_timer);
             Model.model.buffbar_go.SetActive(true);
         }
     }
@@ -514,7 +514,7 @@ public partial class Controller : MonoBehaviour
     {
         if (StateMachine.state_machine.jewels_currency_state)
         {
-            AAAAAAAAAAAAAAAAAAo = n;
+            selected_item_id = n;
             #region I M A G E S
             if (n < 9)
             {
@@ -603,14 +603,14 @@ public partial class Controller : MonoBehaviour
     {
         if (StateMachine.state_machine.jewels_currency_state)
         {
-            if (Model.model.boosters_count[AAAAAAAAAAAAAAAAAAo] == 0 && Model.model.jewels >= Model.model.boosters_costs[AAAAAAAAAAAAAAAAAAo])
+            if (Model.model.boosters_count[selected_item_id] == 0 && Model.model.jewels >= Model.model.boosters_costs[selected_item_id])
             {
-                Model.model.jewels -= Model.model.boosters_costs[AAAAAAAAAAAAAAAAAAo];
-                Model.model.boosters_count[AAAAAAAAAAAAAAAAAAo]++;
+                Model.model.jewels -= Model.model.boosters_costs[selected_item_id];
+                Model.model.boosters_count[selected_item_id]++;
             }
-            else if (Model.model.boosters_count[AAAAAAAAAAAAAAAAAAo] > 0)
+            else if (Model.model.boosters_count[selected_item_id] > 0)
             {
-                BoosterUsage(AAAAAAAAAAAAAAAAAAo);
+                BoosterUsage(selected_item_id);
 
             }
             fillJewelsTabs();

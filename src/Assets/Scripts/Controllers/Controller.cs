@@ -119,28 +119,28 @@ public partial class Controller : MonoBehaviour
                 for (int i = 0; i < tiles_count; i++)
                     for (int i2 = 0; i2 < 4; i2++)
                         boostIncome += Model.model.united_income[i, i2] / 5d;
-                return boostIncome *= AAAAAAAAAAAAAAAAAr * 3;
+                return boostIncome *= manager_skill_cooldown * 3;
             case (int) ListOfBoosters.WateringBoosterType_1:
                 for (int i = 0; i < tiles_count; i++)
                     for (int i2 = 0; i2 < 4; i2++)
                         boostIncome += Model.model.united_income[i, i2] / 5d;
-                return boostIncome *= AAAAAAAAAAAAAAAAAr * 12;
+                return boostIncome *= manager_skill_cooldown * 12;
             case (int) ListOfBoosters.IncomeBoosterType_1:
                 for (int i = 0; i < tiles_count; i++)
                     for (int i2 = 0; i2 < 4; i2++)
                         boostIncome += Model.model.united_income[i, i2] / 5d;
-                return boostIncome *= AAAAAAAAAAAAAAAAAr * 48;
+                return boostIncome *= manager_skill_cooldown * 48;
             case (int) ListOfBoosters.CooldownBoosterType_1:
                 for (int i = 0; i < tiles_count; i++)
                     for (int i2 = 0; i2 < 4; i2++)
                         boostIncome += Model.model.united_income[i, i2] / 5d;
-                return boostIncome *= AAAAAAAAAAAAAAAAAr * 144;
+                return boostIncome *= manager_skill_cooldown * 144;
             case (int) ListOfBoosters.fertilizerType_1:
-                return AAAAAAAAAAAAAAAAAr * 3;
+                return manager_skill_cooldown * 3;
             case (int) ListOfBoosters.MagnitType_1:
-                return AAAAAAAAAAAAAAAAAr * 12;
+                return manager_skill_cooldown * 12;
             default:
-                return AAAAAAAAAAAAAAAAAr * 3;
+                return manager_skill_cooldown * 3;
         }
     }
 
@@ -201,7 +201,7 @@ public partial class Controller : MonoBehaviour
             Model.model.buff_sun_timer[current_farm] += 10800;
             fillBuffBar();
             AddChests(0, 1);
-            AAAAAAAAAAAAAAAAAAAk = true;
+            ad_allowed = true;
         }
         else if (showResult == ShowResult.Skipped)
         {
@@ -209,7 +209,7 @@ public partial class Controller : MonoBehaviour
         else if (showResult == ShowResult.Failed)
         {
         }
-        AAAAAAAAAAAAAAAAAAAAm = 0;
+        ad_attempts = 0;
     }
 
     private void PMCardGiftCard_Callback(ShowResult showResult)
@@ -219,7 +219,7 @@ public partial class Controller : MonoBehaviour
             Model.model.water += 1800;
 
             AddChests(0, 1);
-            AAAAAAAAAAAAAAAAAAAk = true;
+            ad_allowed = true;
         }
         else if (showResult == ShowResult.Skipped)
         {
@@ -227,7 +227,7 @@ public partial class Controller : MonoBehaviour
         else if (showResult == ShowResult.Failed)
         {
         }
-        AAAAAAAAAAAAAAAAAAAAm = 0;
+        ad_attempts = 0;
     }
 
 
@@ -235,23 +235,23 @@ public partial class Controller : MonoBehaviour
     {
         if (showResult == ShowResult.Finished)
         {
-            Model.model.gold += AAAAAAAAAAAAAAAAAAAAq * 2;
-            Model.model.water += AAAAAAAAAAAAAAAAAAAAr * 2;
+            Model.model.gold += offline_gold * 2;
+            Model.model.water += offline_water * 2;
             AddChests(0, 1);
-            AAAAAAAAAAAAAAAAAAAk = true;
+            ad_allowed = true;
         }
         else if (showResult == ShowResult.Skipped)
         {
-            Model.model.gold += AAAAAAAAAAAAAAAAAAAAq;
-            Model.model.water += AAAAAAAAAAAAAAAAAAAAr;
+            Model.model.gold += offline_gold;
+            Model.model.water += offline_water;
         }
         else if (showResult == ShowResult.Failed)
         {
-            Model.model.gold += AAAAAAAAAAAAAAAAAAAAq;
-            Model.model.water += AAAAAAAAAAAAAAAAAAAAr;
+            Model.model.gold += offline_gold;
+            Model.model.water += offline_water;
         }
-        AAAAAAAAAAAAAAAAAAAAr = 0;
-        AAAAAAAAAAAAAAAAAAAAq = 0;
+        offline_water = 0;
+        offline_gold = 0;
         Model.model.ModelSaveSave();
     }
 
@@ -299,7 +299,7 @@ public partial class Controller : MonoBehaviour
 
     public void SettingLanguageSubmenuOn()
     {
-        AAAAAAAAAAAAAAAAAAAAAf = true;
+        language_submenu_open = true;
         Model.model.settings_label_text.text = Model.model.tr_data[92];
         Model.model.settings_version_go.SetActive(false);
         //
@@ -319,7 +319,7 @@ public partial class Controller : MonoBehaviour
     {
         Model.model.LANGUAGE_ID = id;
         Model.model.TranslatingSupporting(id);
-        AAAAAAAAAAAAAAAAAAAAAf = false;
+        language_submenu_open = false;
         StateMachine.state_machine.StateSwitch("settings");
         Button_Click();
     }
@@ -340,9 +340,9 @@ public partial class Controller : MonoBehaviour
 
     public void SettingsMenuOff()
     {
-        if (AAAAAAAAAAAAAAAAAAAAAf)
+        if (language_submenu_open)
         {
-            AAAAAAAAAAAAAAAAAAAAAf = false;
+            language_submenu_open = false;
             StateMachine.state_machine.StateSwitch("settings");
         }
         else
@@ -389,7 +389,7 @@ public partial class Controller : MonoBehaviour
 
     public void TransmogOpenWindowMO(int selected_object)
     {
-        AAAAAAAAAAAAAAAAAAAAn = selected_object;
+        transmog_selected_object = selected_object;
         StateMachine.state_machine.StateSwitch("transmogmenumo");
     }
     /// <summary>
@@ -400,9 +400,9 @@ public partial class Controller : MonoBehaviour
     {
         if (Model.model.transmog_mo_isOpen[id] == true)
         {
-            Model.model.transmog_mo_isActive[AAAAAAAAAAAAAAAAAAAAn, current_farm] = true;
-            Model.model.transmog_mo_id[AAAAAAAAAAAAAAAAAAAAn, current_farm] = id;
-            SpawnObjectTarget(AAAAAAAAAAAAAAAAAAAAn);
+            Model.model.transmog_mo_isActive[transmog_selected_object, current_farm] = true;
+            Model.model.transmog_mo_id[transmog_selected_object, current_farm] = id;
+            SpawnObjectTarget(transmog_selected_object);
             StateMachine.state_machine.StateSwitch("game");
         }
     }
@@ -428,19 +428,19 @@ public partial class Controller : MonoBehaviour
 
     public void OfflineRewardAcceptNoVideo()
     {
-        Model.model.gold += AAAAAAAAAAAAAAAAAAAAq;
-        Model.model.water += AAAAAAAAAAAAAAAAAAAAr;
-        AAAAAAAAAAAAAAAAAAAAr = 0;
-        AAAAAAAAAAAAAAAAAAAAq = 0;
+        Model.model.gold += offline_gold;
+        Model.model.water += offline_water;
+        offline_water = 0;
+        offline_gold = 0;
         Model.model.ModelSaveSave();
         StateMachine.state_machine.StateSwitch("game");
     }
 
     public void OfflineRewardsAcceptWithVideo()
     {
-        if (AdvertIsLoaded() && AAAAAAAAAAAAAAAAAAAk)
+        if (AdvertIsLoaded() && ad_allowed)
         {
-            AAAAAAAAAAAAAAAAAAAk = false;
+            ad_allowed = false;
             AdvertShowVideoAds("Offline");
         }
         else
@@ -471,27 +471,27 @@ public partial class Controller : MonoBehaviour
     {
         if (Model.model.mo_count[current_farm] >= 2)
         {
-            AAAAAAAAAAAAAAAn = long.Parse(PlayerPrefsUtility.GetStringPlayerPrefFromKey("offlinefarm" + current_farm, string.Empty));
-            AAAAAAAAAAAAAAAAAq = UnbiasedTime.Instance.Now() - System.DateTime.FromBinary(AAAAAAAAAAAAAAAn);
-            double secondsToCount = AAAAAAAAAAAAAAAAAq.TotalSeconds;
+            offline_date_binary = long.Parse(PlayerPrefsUtility.GetStringPlayerPrefFromKey("offlinefarm" + current_farm, string.Empty));
+            time_span_c = UnbiasedTime.Instance.Now() - System.DateTime.FromBinary(offline_date_binary);
+            double secondsToCount = time_span_c.TotalSeconds;
             if (secondsToCount < 0) secondsToCount = 0;
             fillBuffBar();
             if (secondsToCount > 30)
             {
-                AAAAAAAAAAAAAAAAAAAAq = 0;
-                AAAAAAAAAAAAAAAAAAAAr = 0;
-                AAAAAAAAAAAAAAAAAAAAr = AAAAAAAAAAAAAAAAAAAAAl * secondsToCount / 30 / AAAAAAAAAAAAAAAAAAAAAl / 2;
+                offline_gold = 0;
+                offline_water = 0;
+                offline_water = standart_income_time * secondsToCount / 30 / standart_income_time / 2;
                 for (int i = 0; i < tiles_count; i++)
                 {
-                    AAAAAAAAAAAAAAAAAAAAq += (Model.model.united_income[i, current_farm] / 5d) * secondsToCount / AAAAAAAAAAAAAAAAAAAAAl;
+                    offline_gold += (Model.model.united_income[i, current_farm] / 5d) * secondsToCount / standart_income_time;
                 }
-                if (AAAAAAAAAAAAAAAAAAAAq < 100 || Double.IsNaN(AAAAAAAAAAAAAAAAAAAAq))
+                if (offline_gold < 100 || Double.IsNaN(offline_gold))
                 {
                     StateMachine.state_machine.StateSwitch("game");
                 }
                 else
                 {
-                    Model.model.offline_farm_rewards_text.text = "<sprite=0> " + shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAq) + "\n<sprite=1> " + shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAr);
+                    Model.model.offline_farm_rewards_text.text = "<sprite=0> " + shortCurrencyFormat(offline_gold) + "\n<sprite=1> " + shortCurrencyFormat(offline_water);
                     StateMachine.state_machine.StateSwitch("offline");
                 }
             }
@@ -521,13 +521,13 @@ public partial class Controller : MonoBehaviour
                             Model.model.managers_skill_cd_timers[i2, i] -= (int)secondsToCount;
                         }
                     if (Model.model.managers_skill_cd_timers[i2, i] < 1 ||
-                        Model.model.managers_skill_cd_timers[i2, i] > AAAAAAAAAAAAAAAAAr)
+                        Model.model.managers_skill_cd_timers[i2, i] > manager_skill_cooldown)
                     {
                         Model.model.managers_skill_cd_timers[i2, i] = 0;
                     }
                     if (Model.model.managers_skill_timers[i2, i] <= secondsToCount)
                     {
-                        if (Model.model.managers_skill_timers[i2, i] + AAAAAAAAAAAAAAAAAr <= (int)secondsToCount)
+                        if (Model.model.managers_skill_timers[i2, i] + manager_skill_cooldown <= (int)secondsToCount)
                         {
                             Model.model.managers_skill_timers[i2, i] = 0;
                             Model.model.managers_skill_isReady[i2, i] = true;
@@ -567,15 +567,15 @@ public partial class Controller : MonoBehaviour
     private double CheckDateForIncome(int ix)
     {
 
-        AAAAAAAAAAAAAAAn = long.Parse(PlayerPrefsUtility.GetStringPlayerPrefFromKey("offlinefarm" + ix, string.Empty));
-        TimeSpan timeToCheckOD = UnbiasedTime.Instance.Now() - System.DateTime.FromBinary(AAAAAAAAAAAAAAAn);
+        offline_date_binary = long.Parse(PlayerPrefsUtility.GetStringPlayerPrefFromKey("offlinefarm" + ix, string.Empty));
+        TimeSpan timeToCheckOD = UnbiasedTime.Instance.Now() - System.DateTime.FromBinary(offline_date_binary);
         double tempAllIncomeForOffline = 0;
         double potencial = timeToCheckOD.TotalSeconds;
         if (potencial < 0) potencial = 0;
         for (int i = 0; i < tiles_count; i++)
         {
             tempAllIncomeForOffline += (Model.model.united_income[i, ix] / 5d) * potencial /
-                                       AAAAAAAAAAAAAAAAAAAAAl;
+                                       standart_income_time;
         }
 
         return tempAllIncomeForOffline;

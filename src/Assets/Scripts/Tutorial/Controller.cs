@@ -131,8 +131,8 @@ public partial class Controller : MonoBehaviour
         if (_value >= 20 && _value < 40) return 2;
         if (_value >= 40 && _value < 60) return 3;
         if (_value >= 60 && _value < 80) return 4;
-        if (_value >= 80 && _value < AAAAAAAAAAAAAAAp) return 5;
-        if (_value >= AAAAAAAAAAAAAAAp && _value < 110) return 6;
+        if (_value >= 80 && _value < percent_max) return 5;
+        if (_value >= percent_max && _value < 110) return 6;
         if (_value >= 110 && _value < 120) return 7;
         if (_value >= 120 && _value < 130) return 8;
         if (_value >= 130 && _value < 135) return 9;
@@ -146,43 +146,43 @@ public partial class Controller : MonoBehaviour
     public void PostDeliveryMenuInit()
     {
         // now for the menu generation of the symptoms, we use a separate range system for chances to appear particular task
-        AAAAAAAAAAAAAAAAAAAAAi = UnityEngine.Random.Range(0, AAAAAAAAAAAAAAAp);
-        Model.model.pm_delivery_saves[0] = RandomGenerTile(AAAAAAAAAAAAAAAAAAAAAi);
+        post_roll = UnityEngine.Random.Range(0, percent_max);
+        Model.model.pm_delivery_saves[0] = RandomGenerTile(post_roll);
         // rolling the next ones
-        for (int i = 0; i < AAAAAAAAAAAAAAAp; i++)
+        for (int i = 0; i < percent_max; i++)
         {
-            AAAAAAAAAAAAAAAAAAAAAi = UnityEngine.Random.Range(0, AAAAAAAAAAAAAAAp);
-            int _rand = RandomGenerTile(AAAAAAAAAAAAAAAAAAAAAi);
+            post_roll = UnityEngine.Random.Range(0, percent_max);
+            int _rand = RandomGenerTile(post_roll);
             if (_rand != Model.model.pm_delivery_saves[0])
             {
                 Model.model.pm_delivery_saves[1] = _rand;
                 break;
             }
         }
-        for (int i = 0; i < AAAAAAAAAAAAAAAp; i++)
+        for (int i = 0; i < percent_max; i++)
         {
-            AAAAAAAAAAAAAAAAAAAAAi = UnityEngine.Random.Range(0, 144);
-            int _rand = RandomGenerTile(AAAAAAAAAAAAAAAAAAAAAi);
+            post_roll = UnityEngine.Random.Range(0, 144);
+            int _rand = RandomGenerTile(post_roll);
             if (_rand != Model.model.pm_delivery_saves[0] & _rand != Model.model.pm_delivery_saves[1])
             {
                 Model.model.pm_delivery_saves[2] = _rand;
                 break;
             }
         }
-        for (int i = 0; i < AAAAAAAAAAAAAAAp; i++)
+        for (int i = 0; i < percent_max; i++)
         {
-            AAAAAAAAAAAAAAAAAAAAAi = UnityEngine.Random.Range(20, 150);
-            int _rand = RandomGenerTile(AAAAAAAAAAAAAAAAAAAAAi);
+            post_roll = UnityEngine.Random.Range(20, 150);
+            int _rand = RandomGenerTile(post_roll);
             if (_rand != Model.model.pm_delivery_saves[0] & _rand != Model.model.pm_delivery_saves[1] & _rand != Model.model.pm_delivery_saves[2])
             {
                 Model.model.pm_delivery_saves[3] = _rand;
                 break;
             }
         }
-        for (int i = 0; i < AAAAAAAAAAAAAAAp; i++)
+        for (int i = 0; i < percent_max; i++)
         {
-            AAAAAAAAAAAAAAAAAAAAAi = UnityEngine.Random.Range(40, 150);
-            int _rand = RandomGenerTile(AAAAAAAAAAAAAAAAAAAAAi);
+            post_roll = UnityEngine.Random.Range(40, 150);
+            int _rand = RandomGenerTile(post_roll);
             if (_rand != Model.model.pm_delivery_saves[0] & _rand != Model.model.pm_delivery_saves[1] & _rand != Model.model.pm_delivery_saves[2] & _rand != Model.model.pm_delivery_saves[3])
             {
                 Model.model.pm_delivery_saves[4] = _rand;
@@ -307,25 +307,25 @@ public partial class Controller : MonoBehaviour
     IEnumerator rewards_type_01()
     {
         rewarding = true;
-        AAAAAAAAAAAAAAAAi = 0;
-        while (AAAAAAAAAAAAAAAAi < 2)
+        reward_i = 0;
+        while (reward_i < 2)
         {
-            if (AAAAAAAAAAAAAAAAi == 0)
+            if (reward_i == 0)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.upg_jewels_boosters_sprites[0];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=1> 1";
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.upg_jewels_boosters_sprites[0];
+                Model.model.pr_rewards_tabs_text[reward_i].text = "<sprite=\"rewicons\" index=1> 1";
                 Model.model.boosters_count[0]++;
             }
-            if (AAAAAAAAAAAAAAAAi == 1)
+            if (reward_i == 1)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.sprites[0];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = Model.model.tr_data[13];
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.sprites[0];
+                Model.model.pr_rewards_tabs_text[reward_i].text = Model.model.tr_data[13];
                 Model.model.boosters_count[9]++;
             }
-            Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
+            Model.model.pr_rewards_tabs_go[reward_i].SetActive(true);
+            Model.model.pr_cr_view[reward_i].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
-            AAAAAAAAAAAAAAAAi++;
+            reward_i++;
         }
         yield return new WaitForSeconds(2f);
         Model.model.pr_main_go.SetActive(false);
@@ -335,25 +335,25 @@ public partial class Controller : MonoBehaviour
     IEnumerator rewards_type_02()
     {
         rewarding = true;
-        AAAAAAAAAAAAAAAAi = 0;
-        while (AAAAAAAAAAAAAAAAi < 2)
+        reward_i = 0;
+        while (reward_i < 2)
         {
-            if (AAAAAAAAAAAAAAAAi == 0)
+            if (reward_i == 0)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.chests_sprites[2];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=2> 1";
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.chests_sprites[2];
+                Model.model.pr_rewards_tabs_text[reward_i].text = "<sprite=\"rewicons\" index=2> 1";
                 AddChests(2, 1);
             }
-            if (AAAAAAAAAAAAAAAAi == 1)
+            if (reward_i == 1)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.sprites[0];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = Model.model.tr_data[13];
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.sprites[0];
+                Model.model.pr_rewards_tabs_text[reward_i].text = Model.model.tr_data[13];
                 Model.model.boosters_count[9]++;
             }
-            Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
+            Model.model.pr_rewards_tabs_go[reward_i].SetActive(true);
+            Model.model.pr_cr_view[reward_i].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
-            AAAAAAAAAAAAAAAAi++;
+            reward_i++;
         }
         yield return new WaitForSeconds(2f);
         Model.model.pr_main_go.SetActive(false);
@@ -363,25 +363,25 @@ public partial class Controller : MonoBehaviour
     IEnumerator rewards_type_03()
     {
         rewarding = true;
-        AAAAAAAAAAAAAAAAi = 0;
-        while (AAAAAAAAAAAAAAAAi < 2)
+        reward_i = 0;
+        while (reward_i < 2)
         {
-            if (AAAAAAAAAAAAAAAAi == 0)
+            if (reward_i == 0)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.chests_sprites[2];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=2> 1";
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.chests_sprites[2];
+                Model.model.pr_rewards_tabs_text[reward_i].text = "<sprite=\"rewicons\" index=2> 1";
                 AddChests(2, 1);
             }
-            if (AAAAAAAAAAAAAAAAi == 1)
+            if (reward_i == 1)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.sprites[1];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = Model.model.tr_data[13];
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.sprites[1];
+                Model.model.pr_rewards_tabs_text[reward_i].text = Model.model.tr_data[13];
                 Model.model.boosters_count[13]++;
             }
-            Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
+            Model.model.pr_rewards_tabs_go[reward_i].SetActive(true);
+            Model.model.pr_cr_view[reward_i].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
-            AAAAAAAAAAAAAAAAi++;
+            reward_i++;
         }
         yield return new WaitForSeconds(2f);
         Model.model.pr_main_go.SetActive(false);
@@ -391,25 +391,25 @@ public partial class Controller : MonoBehaviour
     IEnumerator rewards_type_04()
     {
         rewarding = true;
-        AAAAAAAAAAAAAAAAi = 0;
-        while (AAAAAAAAAAAAAAAAi < 2)
+        reward_i = 0;
+        while (reward_i < 2)
         {
-            if (AAAAAAAAAAAAAAAAi == 0)
+            if (reward_i == 0)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.upg_jewels_boosters_sprites[3];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=1> 1";
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.upg_jewels_boosters_sprites[3];
+                Model.model.pr_rewards_tabs_text[reward_i].text = "<sprite=\"rewicons\" index=1> 1";
                 Model.model.boosters_count[3]++;
             }
-            if (AAAAAAAAAAAAAAAAi == 1)
+            if (reward_i == 1)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.sprites[0];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = Model.model.tr_data[13];
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.sprites[0];
+                Model.model.pr_rewards_tabs_text[reward_i].text = Model.model.tr_data[13];
                 Model.model.boosters_count[9]++;
             }
-            Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
+            Model.model.pr_rewards_tabs_go[reward_i].SetActive(true);
+            Model.model.pr_cr_view[reward_i].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
-            AAAAAAAAAAAAAAAAi++;
+            reward_i++;
         }
         yield return new WaitForSeconds(2f);
         Model.model.pr_main_go.SetActive(false);
@@ -419,25 +419,25 @@ public partial class Controller : MonoBehaviour
     IEnumerator rewards_type_05()
     {
         rewarding = true;
-        AAAAAAAAAAAAAAAAi = 0;
-        while (AAAAAAAAAAAAAAAAi < 2)
+        reward_i = 0;
+        while (reward_i < 2)
         {
-            if (AAAAAAAAAAAAAAAAi == 0)
+            if (reward_i == 0)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.upg_jewels_boosters_sprites[1];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=1> 1";
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.upg_jewels_boosters_sprites[1];
+                Model.model.pr_rewards_tabs_text[reward_i].text = "<sprite=\"rewicons\" index=1> 1";
                 Model.model.boosters_count[1]++;
             }
-            if (AAAAAAAAAAAAAAAAi == 1)
+            if (reward_i == 1)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.chests_sprites[2];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=2> 1";
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.chests_sprites[2];
+                Model.model.pr_rewards_tabs_text[reward_i].text = "<sprite=\"rewicons\" index=2> 1";
                 AddChests(2, 1);
             }
-            Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
+            Model.model.pr_rewards_tabs_go[reward_i].SetActive(true);
+            Model.model.pr_cr_view[reward_i].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
-            AAAAAAAAAAAAAAAAi++;
+            reward_i++;
         }
         yield return new WaitForSeconds(2f);
         Model.model.pr_main_go.SetActive(false);
@@ -447,31 +447,31 @@ public partial class Controller : MonoBehaviour
     IEnumerator rewards_type_06()
     {
         rewarding = true;
-        AAAAAAAAAAAAAAAAi = 0;
-        while (AAAAAAAAAAAAAAAAi < 3)
+        reward_i = 0;
+        while (reward_i < 3)
         {
-            if (AAAAAAAAAAAAAAAAi == 0)
+            if (reward_i == 0)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.upg_jewels_boosters_sprites[0];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=1> 1";
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.upg_jewels_boosters_sprites[0];
+                Model.model.pr_rewards_tabs_text[reward_i].text = "<sprite=\"rewicons\" index=1> 1";
                 Model.model.boosters_count[0]++;
             }
-            if (AAAAAAAAAAAAAAAAi == 1)
+            if (reward_i == 1)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.chests_sprites[2];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=2> 1";
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.chests_sprites[2];
+                Model.model.pr_rewards_tabs_text[reward_i].text = "<sprite=\"rewicons\" index=2> 1";
                 AddChests(2, 1);
             }
-            if (AAAAAAAAAAAAAAAAi == 2)
+            if (reward_i == 2)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.sprites[0];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = Model.model.tr_data[13];
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.sprites[0];
+                Model.model.pr_rewards_tabs_text[reward_i].text = Model.model.tr_data[13];
                 Model.model.boosters_count[9]++;
             }
-            Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
+            Model.model.pr_rewards_tabs_go[reward_i].SetActive(true);
+            Model.model.pr_cr_view[reward_i].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
-            AAAAAAAAAAAAAAAAi++;
+            reward_i++;
         }
         yield return new WaitForSeconds(2f);
         Model.model.pr_main_go.SetActive(false);
@@ -481,31 +481,31 @@ public partial class Controller : MonoBehaviour
     IEnumerator rewards_type_07()
     {
         rewarding = true;
-        AAAAAAAAAAAAAAAAi = 0;
-        while (AAAAAAAAAAAAAAAAi < 3)
+        reward_i = 0;
+        while (reward_i < 3)
         {
-            if (AAAAAAAAAAAAAAAAi == 0)
+            if (reward_i == 0)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.upg_jewels_boosters_sprites[1];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=1> 1";
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.upg_jewels_boosters_sprites[1];
+                Model.model.pr_rewards_tabs_text[reward_i].text = "<sprite=\"rewicons\" index=1> 1";
                 Model.model.boosters_count[1]++;
             }
-            if (AAAAAAAAAAAAAAAAi == 1)
+            if (reward_i == 1)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.chests_sprites[2];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=2> 1";
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.chests_sprites[2];
+                Model.model.pr_rewards_tabs_text[reward_i].text = "<sprite=\"rewicons\" index=2> 1";
                 AddChests(2, 1);
             }
-            if (AAAAAAAAAAAAAAAAi == 2)
+            if (reward_i == 2)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.sprites[0];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = Model.model.tr_data[13];
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.sprites[0];
+                Model.model.pr_rewards_tabs_text[reward_i].text = Model.model.tr_data[13];
                 Model.model.boosters_count[9]++;
             }
-            Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
+            Model.model.pr_rewards_tabs_go[reward_i].SetActive(true);
+            Model.model.pr_cr_view[reward_i].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
-            AAAAAAAAAAAAAAAAi++;
+            reward_i++;
         }
         yield return new WaitForSeconds(2f);
         Model.model.pr_main_go.SetActive(false);
@@ -515,31 +515,31 @@ public partial class Controller : MonoBehaviour
     IEnumerator rewards_type_08()
     {
         rewarding = true;
-        AAAAAAAAAAAAAAAAi = 0;
-        while (AAAAAAAAAAAAAAAAi < 3)
+        reward_i = 0;
+        while (reward_i < 3)
         {
-            if (AAAAAAAAAAAAAAAAi == 0)
+            if (reward_i == 0)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.upg_jewels_boosters_sprites[5];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=1> 1";
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.upg_jewels_boosters_sprites[5];
+                Model.model.pr_rewards_tabs_text[reward_i].text = "<sprite=\"rewicons\" index=1> 1";
                 Model.model.boosters_count[5]++;
             }
-            if (AAAAAAAAAAAAAAAAi == 1)
+            if (reward_i == 1)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.upg_jewels_boosters_sprites[0];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=1> 1";
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.upg_jewels_boosters_sprites[0];
+                Model.model.pr_rewards_tabs_text[reward_i].text = "<sprite=\"rewicons\" index=1> 1";
                 Model.model.boosters_count[0]++;
             }
-            if (AAAAAAAAAAAAAAAAi == 2)
+            if (reward_i == 2)
             {
-                Model.model.pr_rewards_tabs_image[AAAAAAAAAAAAAAAAi].sprite = Model.model.chests_sprites[1];
-                Model.model.pr_rewards_tabs_text[AAAAAAAAAAAAAAAAi].text = "<sprite=\"rewicons\" index=2> 1";
+                Model.model.pr_rewards_tabs_image[reward_i].sprite = Model.model.chests_sprites[1];
+                Model.model.pr_rewards_tabs_text[reward_i].text = "<sprite=\"rewicons\" index=2> 1";
                 AddChests(1, 1);
             }
-            Model.model.pr_rewards_tabs_go[AAAAAAAAAAAAAAAAi].SetActive(true);
-            Model.model.pr_cr_view[AAAAAAAAAAAAAAAAi].PlayOpenAnim();
+            Model.model.pr_rewards_tabs_go[reward_i].SetActive(true);
+            Model.model.pr_cr_view[reward_i].PlayOpenAnim();
             yield return new WaitForSeconds(0.2f);
-            AAAAAAAAAAAAAAAAi++;
+            reward_i++;
         }
         yield return new WaitForSeconds(2f);
         Model.model.pr_main_go.SetActive(false);

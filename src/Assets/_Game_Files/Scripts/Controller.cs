@@ -8,14 +8,14 @@ public partial class Controller : MonoBehaviour
 {
     public void OpenOrBuySelectedChest()
     {
-        if (Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] == 0)
+        if (Model.model.chests_count[selected_item_id] == 0)
         {
-            if (AAAAAAAAAAAAAAAAAAo == 0)
+            if (selected_item_id == 0)
             {
                 if (Model.model.gold >= CommonChestPrice())
                 {
                     Model.model.gold -= CommonChestPrice();
-                    AddChests(AAAAAAAAAAAAAAAAAAo, 1);
+                    AddChests(selected_item_id, 1);
                     Model.model.first_chest_buyed += 1;
                     FillChestTabs();
                     UpdateChestOpenButton();
@@ -26,12 +26,12 @@ public partial class Controller : MonoBehaviour
                 }
             }
 
-            if (AAAAAAAAAAAAAAAAAAo == 1)
+            if (selected_item_id == 1)
             {
-                if (Model.model.jewels >= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo])
+                if (Model.model.jewels >= Model.model.chests_chest_cost[selected_item_id])
                 {
-                    Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
-                    AddChests(AAAAAAAAAAAAAAAAAAo, 1);
+                    Model.model.jewels -= Model.model.chests_chest_cost[selected_item_id];
+                    AddChests(selected_item_id, 1);
                     FillChestTabs();
                     UpdateChestOpenButton();
                 }
@@ -41,12 +41,12 @@ public partial class Controller : MonoBehaviour
                 }
             }
 
-            if (AAAAAAAAAAAAAAAAAAo == 2)
+            if (selected_item_id == 2)
             {
-                if (Model.model.jewels >= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo])
+                if (Model.model.jewels >= Model.model.chests_chest_cost[selected_item_id])
                 {
-                    Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
-                    AddChests(AAAAAAAAAAAAAAAAAAo, 1);
+                    Model.model.jewels -= Model.model.chests_chest_cost[selected_item_id];
+                    AddChests(selected_item_id, 1);
                     FillChestTabs();
                     UpdateChestOpenButton();
                 }
@@ -56,12 +56,12 @@ public partial class Controller : MonoBehaviour
                 }
             }
 
-            if (AAAAAAAAAAAAAAAAAAo == 3)
+            if (selected_item_id == 3)
             {
-                if (Model.model.jewels >= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo])
+                if (Model.model.jewels >= Model.model.chests_chest_cost[selected_item_id])
                 {
-                    Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
-                    AddChests(AAAAAAAAAAAAAAAAAAo, 1);
+                    Model.model.jewels -= Model.model.chests_chest_cost[selected_item_id];
+                    AddChests(selected_item_id, 1);
                     FillChestTabs();
                     UpdateChestOpenButton();
                 }
@@ -71,15 +71,15 @@ public partial class Controller : MonoBehaviour
                 }
             }
 
-            if (AAAAAAAAAAAAAAAAAAo == 4)
+            if (selected_item_id == 4)
             {
-                if (Model.model.jewels >= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo])
+                if (Model.model.jewels >= Model.model.chests_chest_cost[selected_item_id])
                 {
                     int count = ClosedTransmogsCount();
                     if (count > 0)
                     {
-                        Model.model.jewels -= Model.model.chests_chest_cost[AAAAAAAAAAAAAAAAAAo];
-                        AddChests(AAAAAAAAAAAAAAAAAAo, 1);
+                        Model.model.jewels -= Model.model.chests_chest_cost[selected_item_id];
+                        AddChests(selected_item_id, 1);
                         FillChestTabs();
                         UpdateChestOpenButton();
                     }
@@ -98,23 +98,23 @@ public partial class Controller : MonoBehaviour
         else
         {
             HideSelectedChest();
-            AAAAAAAAAAAAAAAAAl = false;
-            switch (AAAAAAAAAAAAAAAAAAo)
+            chest_selected = false;
+            switch (selected_item_id)
             {
                 case 0:
-                    Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] -= 1;
+                    Model.model.chests_count[selected_item_id] -= 1;
                     StartCoroutine(OpenCommonChest());
 
                     break;
 
                 case 1:
-                    Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] -= 1;
+                    Model.model.chests_count[selected_item_id] -= 1;
                     StartCoroutine(OpenRareChest());
 
                     break;
 
                 case 2:
-                    Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] -= 1;
+                    Model.model.chests_count[selected_item_id] -= 1;
                     StartCoroutine(OpenEpicChest());
 
                     break;
@@ -122,7 +122,7 @@ public partial class Controller : MonoBehaviour
                 case 3:
                     if (Model.model.managers_count < 48)
                     {
-                        Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] -= 1;
+                        Model.model.chests_count[selected_item_id] -= 1;
                         StartCoroutine(OpenManagerChest());
                     }
                     else
@@ -136,7 +136,7 @@ public partial class Controller : MonoBehaviour
                     int count = ClosedTransmogsCount();
                     if (count > 0)
                     {
-                        Model.model.chests_count[AAAAAAAAAAAAAAAAAAo] -= 1;
+                        Model.model.chests_count[selected_item_id] -= 1;
                         StartCoroutine(OpenTransmogChest());
                     }
 
@@ -168,29 +168,29 @@ public partial class Controller : MonoBehaviour
         for (int i = 0; i < 2; i++)
         {
 
-            AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(0, AAAAAAAAAAAAAAAp);
-            if (AAAAAAAAAAAAAAAAAAAAAj < 45)
+            chest_roll = UnityEngine.Random.Range(0, percent_max);
+            if (chest_roll < 45)
             {
-                AAAAAAAAAAAAAAAAAm = CollectBoosterForTime(300);
-                Model.model.gold += AAAAAAAAAAAAAAAAAm;
+                chest_gold_reward = CollectBoosterForTime(300);
+                Model.model.gold += chest_gold_reward;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[0];
-                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAm);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(chest_gold_reward);
             }
-            else if (AAAAAAAAAAAAAAAAAAAAAj >= 45 && AAAAAAAAAAAAAAAAAAAAAj < 75)
+            else if (chest_roll >= 45 && chest_roll < 75)
             {
-                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(30, 300);
-                Model.model.water += AAAAAAAAAAAAAAAAAAAAAj;
+                chest_roll = UnityEngine.Random.Range(30, 300);
+                Model.model.water += chest_roll;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[1];
-                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAj);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(chest_roll);
             }
-            else if (AAAAAAAAAAAAAAAAAAAAAj >= 75 && AAAAAAAAAAAAAAAAAAAAAj < 85)
+            else if (chest_roll >= 75 && chest_roll < 85)
             {
-                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(250, 500);
-                Model.model.expirience += AAAAAAAAAAAAAAAAAAAAAj;
+                chest_roll = UnityEngine.Random.Range(250, 500);
+                Model.model.expirience += chest_roll;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[3];
-                Model.model.chests_rewards_count_text[i].text = "" + AAAAAAAAAAAAAAAAAAAAAj;
+                Model.model.chests_rewards_count_text[i].text = "" + chest_roll;
             }
-            else if (AAAAAAAAAAAAAAAAAAAAAj >= 85 && AAAAAAAAAAAAAAAAAAAAAj < 95)
+            else if (chest_roll >= 85 && chest_roll < 95)
             {
                 AddChests(1, 1);
                 Model.model.chests_rewards_images[i].sprite = Model.model.chests_sprites[1];
@@ -198,10 +198,10 @@ public partial class Controller : MonoBehaviour
             }
             else
             {
-                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(10, 50);
-                Model.model.jewels += AAAAAAAAAAAAAAAAAAAAAj;
+                chest_roll = UnityEngine.Random.Range(10, 50);
+                Model.model.jewels += chest_roll;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[2];
-                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAj);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(chest_roll);
             }
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
@@ -218,29 +218,29 @@ public partial class Controller : MonoBehaviour
         rewarding = true;
         for (int i = 0; i < 3; i++)
         {
-            AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(0, AAAAAAAAAAAAAAAp);
-            if (AAAAAAAAAAAAAAAAAAAAAj < 42)
+            chest_roll = UnityEngine.Random.Range(0, percent_max);
+            if (chest_roll < 42)
             {
-                AAAAAAAAAAAAAAAAAm = CollectBoosterForTime(300);
-                Model.model.gold += AAAAAAAAAAAAAAAAAm;
+                chest_gold_reward = CollectBoosterForTime(300);
+                Model.model.gold += chest_gold_reward;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[0];
-                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAm);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(chest_gold_reward);
             }
-            else if (AAAAAAAAAAAAAAAAAAAAAj >= 42 && AAAAAAAAAAAAAAAAAAAAAj < 72)
+            else if (chest_roll >= 42 && chest_roll < 72)
             {
-                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(30, 300);
-                Model.model.water += AAAAAAAAAAAAAAAAAAAAAj;
+                chest_roll = UnityEngine.Random.Range(30, 300);
+                Model.model.water += chest_roll;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[1];
-                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAj);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(chest_roll);
             }
-            else if (AAAAAAAAAAAAAAAAAAAAAj >= 72 && AAAAAAAAAAAAAAAAAAAAAj < 82)
+            else if (chest_roll >= 72 && chest_roll < 82)
             {
-                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(250, 500);
-                Model.model.expirience += AAAAAAAAAAAAAAAAAAAAAj;
+                chest_roll = UnityEngine.Random.Range(250, 500);
+                Model.model.expirience += chest_roll;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[3];
-                Model.model.chests_rewards_count_text[i].text = "" + AAAAAAAAAAAAAAAAAAAAAj;
+                Model.model.chests_rewards_count_text[i].text = "" + chest_roll;
             }
-            else if (AAAAAAAAAAAAAAAAAAAAAj >= 82 && AAAAAAAAAAAAAAAAAAAAAj < 85)
+            else if (chest_roll >= 82 && chest_roll < 85)
             {
                 AddChests(2, 1);
                 Model.model.chests_rewards_images[i].sprite = Model.model.chests_sprites[2];
@@ -248,10 +248,10 @@ public partial class Controller : MonoBehaviour
             }
             else
             {
-                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(10, 50);
-                Model.model.jewels += AAAAAAAAAAAAAAAAAAAAAj;
+                chest_roll = UnityEngine.Random.Range(10, 50);
+                Model.model.jewels += chest_roll;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[2];
-                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAj);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(chest_roll);
             }
 
             Model.model.chests_rewards_tab_go[i].SetActive(true);
@@ -268,57 +268,57 @@ public partial class Controller : MonoBehaviour
         rewarding = true;
         for (int i = 0; i < 4; i++)
         {
-            AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(0, AAAAAAAAAAAAAAAp);
-            if (AAAAAAAAAAAAAAAAAAAAAj < 25)
+            chest_roll = UnityEngine.Random.Range(0, percent_max);
+            if (chest_roll < 25)
             {
-                AAAAAAAAAAAAAAAAAm = CollectBoosterForTime(300);
-                Model.model.gold += AAAAAAAAAAAAAAAAAm;
+                chest_gold_reward = CollectBoosterForTime(300);
+                Model.model.gold += chest_gold_reward;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[0];
-                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAm);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(chest_gold_reward);
             }
-            else if (AAAAAAAAAAAAAAAAAAAAAj >= 25 && AAAAAAAAAAAAAAAAAAAAAj < 60)
+            else if (chest_roll >= 25 && chest_roll < 60)
             {
-                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(30, 300);
-                Model.model.water += AAAAAAAAAAAAAAAAAAAAAj;
+                chest_roll = UnityEngine.Random.Range(30, 300);
+                Model.model.water += chest_roll;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[1];
-                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAj);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(chest_roll);
             }
-            else if (AAAAAAAAAAAAAAAAAAAAAj >= 60 && AAAAAAAAAAAAAAAAAAAAAj < 70)
+            else if (chest_roll >= 60 && chest_roll < 70)
             {
-                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(250, 500);
-                Model.model.expirience += AAAAAAAAAAAAAAAAAAAAAj;
+                chest_roll = UnityEngine.Random.Range(250, 500);
+                Model.model.expirience += chest_roll;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[3];
-                Model.model.chests_rewards_count_text[i].text = "" + AAAAAAAAAAAAAAAAAAAAAj;
+                Model.model.chests_rewards_count_text[i].text = "" + chest_roll;
             }
-            else if (AAAAAAAAAAAAAAAAAAAAAj >= 70 && AAAAAAAAAAAAAAAAAAAAAj < 90)
+            else if (chest_roll >= 70 && chest_roll < 90)
             {
-                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(10, 50);
-                Model.model.jewels += AAAAAAAAAAAAAAAAAAAAAj;
+                chest_roll = UnityEngine.Random.Range(10, 50);
+                Model.model.jewels += chest_roll;
                 Model.model.chests_rewards_images[i].sprite = Model.model.sprites[2];
-                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(AAAAAAAAAAAAAAAAAAAAAj);
+                Model.model.chests_rewards_count_text[i].text = shortCurrencyFormat(chest_roll);
             }
             else
             {
-                AAAAAAAAAAAAAAAAAAAAAj = UnityEngine.Random.Range(0, 50);
-                if (AAAAAAAAAAAAAAAAAAAAAj < 20)
+                chest_roll = UnityEngine.Random.Range(0, 50);
+                if (chest_roll < 20)
                 {
                     Model.model.boosters_count[0] += 1;
                     Model.model.chests_rewards_images[i].sprite = Model.model.upg_jewels_boosters_sprites[0];
                     Model.model.chests_rewards_count_text[i].text = "1";
                 }
-                else if (AAAAAAAAAAAAAAAAAAAAAj >= 20 && AAAAAAAAAAAAAAAAAAAAAj < 30)
+                else if (chest_roll >= 20 && chest_roll < 30)
                 {
                     Model.model.boosters_count[3] += 1;
                     Model.model.chests_rewards_images[i].sprite = Model.model.upg_jewels_boosters_sprites[3];
                     Model.model.chests_rewards_count_text[i].text = "1";
                 }
-                else if (AAAAAAAAAAAAAAAAAAAAAj >= 30 && AAAAAAAAAAAAAAAAAAAAAj < 40)
+                else if (chest_roll >= 30 && chest_roll < 40)
                 {
                     Model.model.boosters_count[5] += 1;
                     Model.model.chests_rewards_images[i].sprite = Model.model.upg_jewels_boosters_sprites[5];
                     Model.model.chests_rewards_count_text[i].text = "1";
                 }
-                else if (AAAAAAAAAAAAAAAAAAAAAj >= 40 && AAAAAAAAAAAAAAAAAAAAAj < 45)
+                else if (chest_roll >= 40 && chest_roll < 45)
                 {
                     Model.model.boosters_count[1] += 1;
                     Model.model.chests_rewards_images[i].sprite = Model.model.upg_jewels_boosters_sprites[1];
@@ -516,7 +516,7 @@ public partial class Controller : MonoBehaviour
 
     public void BuffActivate()
     {
-        if(AAAAAAAAAAAAAAAAAAAk)
+        if(ad_allowed)
         {
             if (StateMachine.state_machine.sun_window_state == true)
             {
@@ -527,7 +527,7 @@ public partial class Controller : MonoBehaviour
                 AdvertShowVideoAds("Pump");
             }
 
-            AAAAAAAAAAAAAAAAAAAk = false;
+            ad_allowed = false;
         }
     }
 
@@ -554,7 +554,7 @@ public partial class Controller : MonoBehaviour
 
         if (Model.model.boost_isActive[0])
         {
-            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[0] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[0] + " "
+            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[0] * IncomeModifier + "] x" + Model.model.boost_modifiers[0] + " "
                 + Model.model.tr_data[292];
             Model.model.bufflist_timers_text[text_iterator].text = normalizeTime(Model.model.boost_timers[0]);
 
@@ -566,7 +566,7 @@ public partial class Controller : MonoBehaviour
 
         if (Model.model.boost_isActive[1])
         {
-            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[1] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[1] + " "
+            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[1] * IncomeModifier + "] x" + Model.model.boost_modifiers[1] + " "
                 + Model.model.tr_data[292];
             Model.model.bufflist_timers_text[text_iterator].text = normalizeTime(Model.model.boost_timers[1]);
 
@@ -578,7 +578,7 @@ public partial class Controller : MonoBehaviour
 
         if (Model.model.boost_isActive[2])
         {
-            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[2] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[2] + " "
+            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[2] * IncomeModifier + "] x" + Model.model.boost_modifiers[2] + " "
                 + Model.model.tr_data[292];
             Model.model.bufflist_timers_text[text_iterator].text = normalizeTime(Model.model.boost_timers[2]);
 
@@ -590,7 +590,7 @@ public partial class Controller : MonoBehaviour
 
         if (Model.model.boost_isActive[3])
         {
-            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[3] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[3] + " "
+            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[3] * IncomeModifier + "] x" + Model.model.boost_modifiers[3] + " "
                 + Model.model.tr_data[292];
             Model.model.bufflist_timers_text[text_iterator].text = normalizeTime(Model.model.boost_timers[3]);
 
@@ -602,7 +602,7 @@ public partial class Controller : MonoBehaviour
 
         if (Model.model.boost_isActive[4])
         {
-            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[4] * AAAAAAAAAAAAAAAAAAm + "] x" + Model.model.boost_modifiers[4] + " "
+            Model.model.bufflist_buffs_text[text_iterator].text = "[+" + Model.model.boost_modifiers[4] * IncomeModifier + "] x" + Model.model.boost_modifiers[4] + " "
                 + Model.model.tr_data[292];
             Model.model.bufflist_timers_text[text_iterator].text = normalizeTime(Model.model.boost_timers[4]);
 
