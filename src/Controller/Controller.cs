@@ -415,11 +415,11 @@ public partial class Controller : MonoBehaviour
         {
             return 4;
         }
-        else if( id >= 50 && id < percent_max )
+        else if( id >= 50 && id < 100 )
         {
             return 6;
         }
-        else if( id >= percent_max && id < 200 )
+        else if( id >= 100 && id < 200 )
         {
             return 8;
         }
@@ -435,7 +435,7 @@ public partial class Controller : MonoBehaviour
         {
             return 16;
         }
-        else if( id >= 500 && id < manager_skill_cooldown )
+        else if( id >= 500 && id < 600 )
         {
             return 20;
         }

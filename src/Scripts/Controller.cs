@@ -22,8 +22,6 @@ public partial class Controller : MonoBehaviour
 
     public Camera cam;
 
-    private double temp_double_a;
-
     public double IncomeModifier;
     public int booster_modifier;
 

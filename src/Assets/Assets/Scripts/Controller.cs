@@ -8,7 +8,7 @@ public partial class Controller : MonoBehaviour
 {
     public void Upgrade(int id)
     {
-        if (Model.model.gold >= getUpgradeCost(id) && Model.model.mo_speed_level[id, current_farm] < manager_skill_cooldown)
+        if (Model.model.gold >= getUpgradeCost(id) && Model.model.mo_speed_level[id, current_farm] < 600)
         {
             Model.model.gold -= getUpgradeCost(id);
             Model.model.mo_speed_upgrade_accumulated_funds[id, current_farm] += getUpgradeCost(id);
@@ -32,7 +32,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.spui_tabs_percent_text[i].text = "" + Model.model.mo_speed_level[i, current_farm];
                 Model.model.spui_tabs_progressbar_images[i].fillAmount = getProgressBarFill(Model.model.mo_speed_level[i, current_farm]);
 
-                if(Model.model.mo_speed_level[i, current_farm] < manager_skill_cooldown)
+                if(Model.model.mo_speed_level[i, current_farm] < 600)
                 {
                     Model.model.spui_tabs_cost_text[i].text = shortCurrencyFormat(getUpgradeCost(i));
                 }
@@ -96,13 +96,13 @@ public partial class Controller : MonoBehaviour
         {
             return (((float)level - 25) / 25);
         }
-        else if (level >= 50 && level < percent_max)
+        else if (level >= 50 && level < 100)
         {
             return (((float)level - 50) / 50);
         }
-        else if (level >= percent_max && level < 200)
+        else if (level >= 100 && level < 200)
         {
-            return (((float)level - percent_max) / 100);
+            return (((float)level - 100) / 100);
         }
         else if (level >= 200 && level < 300)
         {
@@ -116,13 +116,13 @@ public partial class Controller : MonoBehaviour
         {
             return (((float)level - 400) / 100);
         }
-        else if (level >= 500 && level < manager_skill_cooldown)
+        else if (level >= 500 && level < 600)
         {
             return (((float)level - 500) / 100);
         }
         else
         {
-            return (((float)level - manager_skill_cooldown) / 100);
+            return (((float)level - 600) / 100);
         }
     }
     public string shortCurrencyFormat(double amount)
@@ -175,8 +175,7 @@ public partial class Controller : MonoBehaviour
             }
             else
             {
-                this.temp_double_a = amount;
-                return temp_double_a.ToString("E04");
+                return amount.ToString("E04");
             }
         }
     }
@@ -237,7 +236,7 @@ public partial class Controller : MonoBehaviour
         }
         if (time_minutes != 0)
         {
-            normalized += (time_minutes + Model.model.tr_data[tiles_count] + " ");
+            normalized += (time_minutes + Model.model.tr_data[12] + " ");
         }
         if (time_seconds != 0)
         {
@@ -463,7 +462,7 @@ public partial class Controller : MonoBehaviour
 
             if (i == 0 || i == 3 || i == 5 || i == 6 || i == 8)
             {
-                Model.model.upg_jewels_duration_texts[i].text = Model.model.boosters_times_mormalize[i] + Model.model.tr_data[tiles_count];
+                Model.model.upg_jewels_duration_texts[i].text = Model.model.boosters_times_mormalize[i] + Model.model.tr_data[12];
             }
             else
             {

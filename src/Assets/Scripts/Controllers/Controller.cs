@@ -119,28 +119,28 @@ public partial class Controller : MonoBehaviour
                 for (int i = 0; i < tiles_count; i++)
                     for (int i2 = 0; i2 < 4; i2++)
                         boostIncome += Model.model.united_income[i, i2] / 5d;
-                return boostIncome *= manager_skill_cooldown * 3;
+                return boostIncome *= 600 * 3;
             case (int) ListOfBoosters.WateringBoosterType_1:
                 for (int i = 0; i < tiles_count; i++)
                     for (int i2 = 0; i2 < 4; i2++)
                         boostIncome += Model.model.united_income[i, i2] / 5d;
-                return boostIncome *= manager_skill_cooldown * 12;
+                return boostIncome *= 600 * 12;
             case (int) ListOfBoosters.IncomeBoosterType_1:
                 for (int i = 0; i < tiles_count; i++)
                     for (int i2 = 0; i2 < 4; i2++)
                         boostIncome += Model.model.united_income[i, i2] / 5d;
-                return boostIncome *= manager_skill_cooldown * 48;
+                return boostIncome *= 600 * 48;
             case (int) ListOfBoosters.CooldownBoosterType_1:
                 for (int i = 0; i < tiles_count; i++)
                     for (int i2 = 0; i2 < 4; i2++)
                         boostIncome += Model.model.united_income[i, i2] / 5d;
-                return boostIncome *= manager_skill_cooldown * 144;
+                return boostIncome *= 600 * 144;
             case (int) ListOfBoosters.fertilizerType_1:
-                return manager_skill_cooldown * 3;
+                return 600 * 3;
             case (int) ListOfBoosters.MagnitType_1:
-                return manager_skill_cooldown * 12;
+                return 600 * 12;
             default:
-                return manager_skill_cooldown * 3;
+                return 600 * 3;
         }
     }
 

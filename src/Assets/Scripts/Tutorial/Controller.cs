@@ -131,14 +131,14 @@ public partial class Controller : MonoBehaviour
         if (_value >= 20 && _value < 40) return 2;
         if (_value >= 40 && _value < 60) return 3;
         if (_value >= 60 && _value < 80) return 4;
-        if (_value >= 80 && _value < percent_max) return 5;
-        if (_value >= percent_max && _value < 110) return 6;
+        if (_value >= 80 && _value < 100) return 5;
+        if (_value >= 100 && _value < 110) return 6;
         if (_value >= 110 && _value < 120) return 7;
         if (_value >= 120 && _value < 130) return 8;
         if (_value >= 130 && _value < 135) return 9;
         if (_value >= 135 && _value < 140) return 10;
         if (_value >= 140 && _value < 145) return 11;
-        if (_value >= 145 && _value < 148) return tiles_count;
+        if (_value >= 145 && _value < 148) return 12;
         if (_value >= 148 && _value <= 150) return 13;
         return 1;
     }
