@@ -32,13 +32,13 @@ private const int INTERNAL_DIVISION_COEFFICIENT = 2; //Число на како�
 public double gold {get { return goldr * UNIVERSAL_COIN_VALUE; } set { goldr = value / UNIVERSAL_COIN_VALUE; } } //Геттер игровой валюты(всегда должен использоваться при считывании значения)
 public double water {get { return waterr * UNIVERSAL_COIN_VALUE; } set { waterr = value / UNIVERSAL_COIN_VALUE; } } //Геттер добывающей валюты(всегда должен использоваться при считывании значения)
 public int jewels {get { return jewelsr; } set { jewelsr = value; } } //Геттер платной валюты(всегда должен использоваться при считывании значения)
-public int Tiles_All_Count {get { return 12; }} //Геттер константы плиток на поле
-public int Farms_Count {get { return 4; }} //Геттер константы кол-ва полей с урожаем для фарма
+public int Tiles_All_Count {get { return tiles_all_count; }} //Геттер константы плиток на поле
+public int Farms_Count {get { return farms_count; }} //Геттер константы кол-ва полей с урожаем для фарма
 public int Objects_Count {get { return objects_count; }} //Геттер кол-ва видов обьектов на поле
 public int Managers_All_Count {get { return managers_all_count; }} //Геттер кол-ва всех менеджеров
-public int Boxes_Max_Count {get { return 15; }} //Геттер максимального кол-ва коробок на почте
-public int Number_Of_Chest_Types {get { return 5; }} //Геттер кол-ва видов сундуков
-public int Max_Chest_Rewards {get { return 4; }} //Геттер максимального кол-ва наград в сундуке
+public int Boxes_Max_Count {get { return boxes_max_count; }} //Геттер максимального кол-ва коробок на почте
+public int Number_Of_Chest_Types {get { return number_of_chest_types; }} //Геттер кол-ва видов сундуков
+public int Max_Chest_Rewards {get { return max_chest_rewards; }} //Геттер максимального кол-ва наград в сундуке
 public const int upgrade_max_level = 600; //Константа максимального уровня улучшений(левел ап, скили)
 
 public int pump_modifier; //Множитель кнопки помпы

@@ -8,7 +8,7 @@ public partial class Controller : MonoBehaviour
 {
     public void Upgrade(int id)
     {
-        if (Model.model.gold >= getUpgradeCost(id) && Model.model.mo_speed_level[id, current_farm] < 600)
+        if (Model.model.gold >= getUpgradeCost(id) && Model.model.mo_speed_level[id, current_farm] < Model.upgrade_max_level)
         {
             Model.model.gold -= getUpgradeCost(id);
             Model.model.mo_speed_upgrade_accumulated_funds[id, current_farm] += getUpgradeCost(id);
@@ -32,7 +32,7 @@ public partial class Controller : MonoBehaviour
                 Model.model.spui_tabs_percent_text[i].text = "" + Model.model.mo_speed_level[i, current_farm];
                 Model.model.spui_tabs_progressbar_images[i].fillAmount = getProgressBarFill(Model.model.mo_speed_level[i, current_farm]);
 
-                if(Model.model.mo_speed_level[i, current_farm] < 600)
+                if(Model.model.mo_speed_level[i, current_farm] < Model.upgrade_max_level)
                 {
                     Model.model.spui_tabs_cost_text[i].text = shortCurrencyFormat(getUpgradeCost(i));
                 }

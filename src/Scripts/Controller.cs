@@ -93,8 +93,8 @@ public partial class Controller : MonoBehaviour
     private const int manager_skill_cooldown = 600;
     private const int min_value = 1;
 
-    private float[] mo_timers = new float[12];
-    private float[] mo_spawn_seconds = new float[12];
+    private float[] mo_timers = new float[tiles_count];
+    private float[] mo_spawn_seconds = new float[tiles_count];
 
     private string[] income_suffixes = new string[]
     {
@@ -325,12 +325,12 @@ public partial class Controller : MonoBehaviour
             {
                 if (Model.model.wm_farm_isBuyed[farm])
                 {
-                    if (Model.model.well_income_time[farm] <= 30f)
+                    if (Model.model.well_income_time[farm] <= well_income_period)
                     {
                         Model.model.well_income_time[farm] += 1;
                         if (farm == current_farm)
                         {
-                            Model.model.wellgui_bar_image.fillAmount = Model.model.well_income_time[farm] / 30f;
+                            Model.model.wellgui_bar_image.fillAmount = Model.model.well_income_time[farm] / well_income_period;
                         }
                     }
                     else
