@@ -55,12 +55,12 @@ public class LayoutGroupController : MonoBehaviour {
             }
         }
         else {
-            VerticalLayoutGroup hlg = gameObject.GetComponent<VerticalLayoutGroup>();
+            VerticalLayoutGroup vlg = gameObject.GetComponent<VerticalLayoutGroup>();
             RectTransform t = gameObject.GetComponent<RectTransform>();
 
             spacing = (int)(t.rect.height * padding_percent / 100 / (layouts.Length + 1));
-            hlg.padding = new RectOffset(spacing, spacing, spacing, spacing);
-            hlg.spacing = spacing;
+            vlg.padding = new RectOffset(spacing, spacing, spacing, spacing);
+            vlg.spacing = spacing;
 
             for (int i = 0; i < layouts.Length; i++) {
                 layouts[i].minHeight = t.rect.height * elements_percentage[i] / 100 - spacing * 2;
