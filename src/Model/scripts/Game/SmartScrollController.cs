@@ -66,14 +66,14 @@ public class SmartScrollController : MonoBehaviour {
         }
 
         pos = rt.anchoredPosition.y - start_height;
-        resScoreList = Mathf.FloorToInt(pos / (item_height + vSpace));
+        new_first = Mathf.FloorToInt(pos / (item_height + vSpace));
 
-        if (cur_first == resScoreList) {
+        if (cur_first == new_first) {
             return;
         }
 
-        if (resScoreList > cur_first && resScoreList > -1) {
-            while (cur_first < resScoreList && count > cur_first + 1 + items_showed_vertical) {
+        if (new_first > cur_first && new_first > -1) {
+            while (cur_first < new_first && count > cur_first + 1 + items_showed_vertical) {
 
                 for (id = 0; id < Model.model.manmenu_tabs_ids.Length; id++) {
 
@@ -91,7 +91,7 @@ public class SmartScrollController : MonoBehaviour {
             }
         }
         else {
-            while (cur_first > resScoreList && cur_first > 0) {
+            while (cur_first > new_first && cur_first > 0) {
                 prev_cell = 0;
                 cell = 0;
 
@@ -111,7 +111,7 @@ public class SmartScrollController : MonoBehaviour {
         }
     }
 
-    int resScoreList;
+    int new_first;
 
     int cur_first;
 
