@@ -249,16 +249,16 @@ public partial class Controller : MonoBehaviour
         switch (complexity_id)
         {
             case 0:
-                return 1f;
+                return managers_common_modifier;
 
             case 1:
                 return managers_rare_modifier;
 
             case 2:
-                return managers_legendary_modifier;
+                return managers_epic_modifier;
 
             case 3:
-                return 2f;
+                return managers_legendary_modifier;
 
             default:
                 return 1f;

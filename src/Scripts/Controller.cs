@@ -79,8 +79,8 @@ public partial class Controller : MonoBehaviour
     public const int speedup_per_level = 10;
     public const float managers_common_modifier = 1f;
     public const float managers_rare_modifier = 1.3f;
-    public const float managers_legendary_modifier = 1.75f;
-    public const float managers_epic_modifier = 2f;
+    public const float managers_legendary_modifier = 2f;
+    public const float managers_epic_modifier = 1.75f;
     public const float upgrade_percent = 0.15f;
 
     private const float modifier_level_a = 1f;
