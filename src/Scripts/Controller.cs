@@ -58,12 +58,8 @@ public partial class Controller : MonoBehaviour
     private int transmog_selected_object;
     private int post_roll;
     private int chest_roll;
-    private int temp_int_o;
-    private int temp_int_p;
-    private int temp_int_q;
     private int boost_i;
     private TimeSpan time_span_c;
-    private TimeSpan time_span_d;
 
     private const int timer_period_a = 10;
     private const int timer_period_b = 30;
