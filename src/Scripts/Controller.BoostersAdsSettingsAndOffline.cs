@@ -209,7 +209,6 @@ public partial class Controller : MonoBehaviour
         else if (showResult == ShowResult.Failed)
         {
         }
-        ad_attempts = 0;
     }
 
     private void PMCardGiftCard_Callback(ShowResult showResult)
@@ -227,7 +226,6 @@ public partial class Controller : MonoBehaviour
         else if (showResult == ShowResult.Failed)
         {
         }
-        ad_attempts = 0;
     }
 
 

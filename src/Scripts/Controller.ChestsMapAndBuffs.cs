@@ -98,7 +98,6 @@ public partial class Controller : MonoBehaviour
         else
         {
             HideSelectedChest();
-            chest_selected = false;
             switch (selected_item_id)
             {
                 case 0:

@@ -223,7 +223,6 @@ public partial class Controller : MonoBehaviour
         if (!rewarding)
         {
             selected_item_id = id;
-            chest_selected = true;
             HideChestRewards();
             UpdateChestOpenButton();
             Model.model.chests_open_button_go.SetActive(true);
@@ -304,7 +303,6 @@ public partial class Controller : MonoBehaviour
         {
             Model.model.chests_rewards_tab_go[j6].SetActive(false);
         }
-        chest_rewards_shown = false;
     }
     public double CommonChestPrice()
     {

@@ -28,7 +28,6 @@ public partial class Controller : MonoBehaviour
     private bool ui_info_window_isActive;
     private int ui_info_window_releaser_iter;
     private int selected_manager_place;
-    private bool chest_selected;
     private int selected_item_id;
     private int second_time;
     private bool data_loaded;
@@ -40,7 +39,6 @@ public partial class Controller : MonoBehaviour
 
     public bool rewarding;
 
-    private bool chest_rewards_shown;
     private bool language_submenu_open;
     private int time_hours;
     private int time_days;
@@ -54,7 +52,6 @@ public partial class Controller : MonoBehaviour
     private TimeSpan time_span_a;
     private TimeSpan time_span_b;
     private int buffbar_i;
-    private int ad_attempts;
     private int transmog_selected_object;
     private int post_roll;
     private int chest_roll;
