@@ -470,8 +470,8 @@ public partial class Controller : MonoBehaviour
         if (Model.model.mo_count[current_farm] >= 2)
         {
             offline_date_binary = long.Parse(PlayerPrefsUtility.GetStringPlayerPrefFromKey("offlinefarm" + current_farm, string.Empty));
-            time_span_c = UnbiasedTime.Instance.Now() - System.DateTime.FromBinary(offline_date_binary);
-            double secondsToCount = time_span_c.TotalSeconds;
+            offline_time_span = UnbiasedTime.Instance.Now() - System.DateTime.FromBinary(offline_date_binary);
+            double secondsToCount = offline_time_span.TotalSeconds;
             if (secondsToCount < 0) secondsToCount = 0;
             fillBuffBar();
             if (secondsToCount > 30)

@@ -56,7 +56,7 @@ public partial class Controller : MonoBehaviour
     private int post_roll;
     private int chest_roll;
     private int boost_i;
-    private TimeSpan time_span_c;
+    private TimeSpan offline_time_span;
 
     private const int timer_period_a = 10;
     private const int timer_period_b = 30;
