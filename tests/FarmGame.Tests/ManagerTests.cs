@@ -52,6 +52,12 @@ public class ManagerTests
         game.Run("call Controller.BuyManager");
         Assert.Equal(2, game.Model.managers_count);
         Assert.Equal("Not enough gold", game.Model.ui_info_window_text.text);
+
+        for (int n = 1; n < 48; n++)
+        {
+            game.Model.managers_buyed_count = n;
+            Assert.True(game.Controller.Manager_Price() > game.Model.managers_cost[n - 1]);
+        }
     }
 
     [Fact]
