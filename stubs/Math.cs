@@ -41,7 +41,7 @@ namespace UnityEngine
         public float x, y, z, w;
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 
-        internal static Quaternion identity => new Quaternion(0, 0, 0, 1);
+        public static Quaternion identity => new Quaternion(0, 0, 0, 1);
 
         /// <summary>Rotation by z, then x, then y degrees, as Unity's.</summary>
         public static Quaternion Euler(float x, float y, float z)
@@ -60,7 +60,7 @@ namespace UnityEngine
         {
             get
             {
-                var q = w == 0 && x == 0 && y == 0 && z == 0 ? identity : this;
+                var q = this;
                 float sinX = 2f * (q.w * q.x - q.y * q.z);
                 float ex = MathF.Abs(sinX) >= 1f ? MathF.CopySign(MathF.PI / 2f, sinX) : MathF.Asin(sinX);
                 float ey = MathF.Atan2(2f * (q.w * q.y + q.x * q.z), 1f - 2f * (q.x * q.x + q.y * q.y));
@@ -83,7 +83,6 @@ namespace UnityEngine
 
         public static Vector3 operator *(Quaternion q, Vector3 v)
         {
-            if (q.w == 0 && q.x == 0 && q.y == 0 && q.z == 0) q = identity;
             var r = q * new Quaternion(v.x, v.y, v.z, 0) * new Quaternion(-q.x, -q.y, -q.z, q.w);
             return new Vector3(r.x, r.y, r.z);
         }

@@ -515,12 +515,12 @@ public partial class Controller : MonoBehaviour
             {
                 if (Model.model.transmog_mo_isActive[i, current_farm])
                 {
-                    gameobject = Instantiate(Model.model.mobjects_prefabs[Model.model.transmog_mo_id[i, current_farm]], Model.model.tiles_objects_positions[i], new Quaternion(0,0,0,0));
+                    gameobject = Instantiate(Model.model.mobjects_prefabs[Model.model.transmog_mo_id[i, current_farm]], Model.model.tiles_objects_positions[i], Quaternion.identity);
                     Model.model.moview_particles_renders[i].material = Model.model.moview_particles_materials[Model.model.transmog_mo_id[i, current_farm]];
                 }
                 else
                 {
-                    gameobject = Instantiate(Model.model.mobjects_prefabs[Model.model.mo_objects_level[i, current_farm]], Model.model.tiles_objects_positions[i], new Quaternion(0, 0, 0, 0));
+                    gameobject = Instantiate(Model.model.mobjects_prefabs[Model.model.mo_objects_level[i, current_farm]], Model.model.tiles_objects_positions[i], Quaternion.identity);
                     Model.model.moview_particles_renders[i].material = Model.model.moview_particles_materials[Model.model.mo_objects_level[i, current_farm]];
                 }
                 gameobject.GetComponent<SpriteRenderer>().sortingOrder = Model.model.tiles_order_levels[i];
@@ -535,7 +535,7 @@ public partial class Controller : MonoBehaviour
         {
                 if (!Model.model.mo_spawn_positions[i, current_farm])
                 {
-                    gameobject = Instantiate(Model.model.tiles_prefabs[i], Model.model.tiles_objects_positions[i], new Quaternion(0, 0, 0, 0));
+                    gameobject = Instantiate(Model.model.tiles_prefabs[i], Model.model.tiles_objects_positions[i], Quaternion.identity);
                     Model.model.tiles_spr_renders[i] = gameobject.GetComponent<SpriteRenderer>();
                     Model.model.tiles_spr_renders[i].sortingOrder = Model.model.tiles_order_levels[i];
                     gameobject.GetComponent<TileView>().id = i;

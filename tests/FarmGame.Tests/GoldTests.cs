@@ -62,6 +62,7 @@ public class GoldTests
         Assert.Equal(3, game.Model.mo_count[0]);
         Assert.True(game.Model.mo_spawn_positions[2, 0]);
         Assert.Equal(2, game.Model.mo_main_go[2].GetComponent<MOView>().id);
+        Assert.Equal(Quaternion.identity, game.Model.mo_main_go[2].transform.rotation);
         Assert.True(game.Model.mailbox_main_go.activeSelf);
         Assert.True(game.Model.ui_button_map.activeSelf);
         Assert.True(game.Model.ui_transmog_button.activeSelf);
@@ -101,6 +102,7 @@ public class GoldTests
         Assert.Equal(3, game.Model.mo_objects_level[1, 0]);
         Assert.True(game.Model.mo_spawn_positions[1, 0]);
         Assert.Equal(1, game.Model.mo_main_go[1].GetComponent<MOView>().id);
+        Assert.Equal(Quaternion.identity, game.Model.mo_main_go[1].transform.rotation);
     }
 
     [Fact]

@@ -26,6 +26,7 @@ public class TransmogTests
         Assert.True(game.Model.transmog_mo_isActive[0, 0]);
         Assert.Equal(1, game.Model.transmog_mo_id[0, 0]);
         Assert.NotSame(before, game.Model.mo_main_go[0]);
+        Assert.Equal(Quaternion.identity, game.Model.mo_main_go[0].transform.rotation);
         Assert.True(before == null);
         Assert.Same(game.Model.moview_particles_materials[1], game.Model.moview_particles_renders[0].material);
         Assert.True(game.States.game_state);
