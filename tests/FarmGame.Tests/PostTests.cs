@@ -44,6 +44,22 @@ public class PostTests
     }
 
     [Fact]
+    public void PostCarWaitsItsOwnPauseOnEveryTrip()
+    {
+        using var game = new Game();
+        UnityEngine.Transform At(float x) { var t = new UnityEngine.GameObject("point").transform; t.position = new UnityEngine.Vector3(x, 0, 0); return t; }
+        var car = new UnityEngine.GameObject("post_car").AddComponent<PostCarView>();
+        car.start_point = At(0);
+        car.target_point = At(10);
+        car.finish_point = At(20);
+        car.pause = 2;
+        car.speed = 100;
+        game.Run("wait 3");
+        // a trip takes 0.1 s to the target and 0.1 s on to the finish, so the second pause has begun
+        Assert.InRange(car.pause, 1.5f, 2f);
+    }
+
+    [Fact]
     public void DeliveryCountsDownArrivesAndPaysItsRewardsOneByOne()
     {
         using var game = WithMailbox();

@@ -11,9 +11,11 @@ public class PostCarView : MonoBehaviour{
 	public float speed;
 
 	private bool reached_target;
+	private float cycle_pause;
 
 	private void Start(){
 		car_transform = gameObject.transform;
+		cycle_pause = pause;
 	}
 
 	private void OnEnable(){
@@ -35,7 +37,7 @@ public class PostCarView : MonoBehaviour{
 					car_transform.position = Vector3.MoveTowards(car_transform.position, finish_point.position, speed * Time.deltaTime);
 				}else{
 					car_transform.position = start_point.position;
-					pause = 1f;
+					pause = cycle_pause;
 					reached_target = false;
 				}
 			}
