@@ -116,7 +116,7 @@ public partial class Controller : MonoBehaviour
         {
             return (((float)level - 400) / 100);
         }
-        else if (level >= 500 && level < 600)
+        else if (level >= 500 && level <= 600)
         {
             return (((float)level - 500) / 100);
         }
@@ -199,7 +199,7 @@ public partial class Controller : MonoBehaviour
         }
         else
         {
-            return String.Format("{0:0}:{1:00}:{2:00}:{3:0}", time_days, time_hours, time_minutes, time_seconds);
+            return String.Format("{0:0}:{1:00}:{2:00}:{3:00}", time_days, time_hours, time_minutes, time_seconds);
         }
     }
     public string normalizeTimeJewels(int n)

@@ -67,7 +67,7 @@ public class PostTests
         game.Model.pm_delivery_saves[2] = 9;
         game.Run("call Controller.PostDeliveryStart 2");
         Assert.Equal(86400, game.Model.pm_time_remaining);
-        Assert.Equal("1:00:00:0", game.Model.post_main_timer_text.text);
+        Assert.Equal("1:00:00:00", game.Model.post_main_timer_text.text);
         Assert.False(game.Model.post_main_tabs_field_go.activeSelf);
 
         game.Model.pm_time_remaining = 4;

@@ -34,6 +34,7 @@ public class UpgradeTests
         game.Run("call StateMachine.StateSwitch speed\ncall Controller.Upgrade 0");
         Assert.Equal(600, game.Model.mo_speed_level[0, 0]);
         Assert.Equal("MAX", game.Model.spui_tabs_cost_text[0].text);
+        Assert.Equal(1f, game.Model.spui_tabs_progressbar_images[0].fillAmount);
     }
 
     [Fact]
