@@ -44,12 +44,13 @@ public class UpgradeTests
         game.Model.gold = 1e6;
         game.Run("call StateMachine.StateSwitch speed\ncall spui_tabs_view[0].OnPointerEnter\nwait 1");
         int first = game.Model.mo_speed_level[0, 0];
-        game.Run("wait 1");
-        int second = game.Model.mo_speed_level[0, 0] - first;
+        game.Run("wait 2");
+        int next = game.Model.mo_speed_level[0, 0] - first;
         game.Run("call spui_tabs_view[0].OnPointerExit\nwait 1");
-        Assert.True(first >= 1);
-        Assert.True(second > first);
-        Assert.Equal(first + second, game.Model.mo_speed_level[0, 0]);
+        // one upgrade on entering, the next after the 0.7 s delay, then each 0.1 s sooner
+        Assert.Equal(2, first);
+        Assert.True(next > 2 * first);
+        Assert.Equal(first + next, game.Model.mo_speed_level[0, 0]);
     }
 
     [Fact]

@@ -49,8 +49,6 @@ public class SpeedTabAcsView : MonoBehaviour, IPointerEnterHandler, IPointerExit
 				if(repeat_delay > 0.1f){
 					repeat_delay -= 0.1f;
 				}
-			}else{
-				repeat_timer -= Time.deltaTime;
 			}
 		}
 	}
