@@ -72,6 +72,7 @@ public class UpgradeTests
         Assert.Equal(180 - 1, game.Model.waui_building_cooldown[0, 0]);
         Assert.StartsWith("3min", game.Model.waui_tabs_description_text[0].text);
         Assert.True(game.Model.waui_tabs_buttons_go[0].activeSelf);
+        Assert.Equal(1f, game.Model.waui_tabs_view[0].transform.rotation.w, 4);
 
         game.Model.water = 200;
         game.Run("call Controller.WaterUpgradeCDReduce 0\nwait 1.1");

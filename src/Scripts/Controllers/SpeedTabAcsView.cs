@@ -106,7 +106,7 @@ public class SpeedTabAcsView : MonoBehaviour, IPointerEnterHandler, IPointerExit
 				transform.rotation = Quaternion.Euler(0f, 90f, 0f);
 				transform.localScale = new Vector3(1f,1f,1f);
 			}else if(anim_step < 6){
-				transform.rotation = Quaternion.Euler(0f, transform.rotation.eulerAngles.y - 15f, 0f);
+				transform.rotation = Quaternion.Euler(0f, transform.rotation.eulerAngles.y - 18f, 0f);
 			}else if(anim_step < 8){
 				transform.localScale = new Vector3(transform.localScale.x + 0.1f,transform.localScale.y + 0.1f,1f);
 			}else{
