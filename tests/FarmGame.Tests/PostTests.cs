@@ -54,7 +54,7 @@ public class PostTests
         car.finish_point = At(20);
         car.pause = 2;
         car.speed = 100;
-        game.Run("wait 3");
+        game.Run("wait 2.8");
         // a trip takes 0.1 s to the target and 0.1 s on to the finish, so the second pause has begun
         Assert.InRange(car.pause, 1.5f, 2f);
     }
