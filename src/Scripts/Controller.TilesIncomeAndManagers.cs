@@ -20,14 +20,14 @@ public partial class Controller : MonoBehaviour
             {
                 gameobject = Instantiate( Model.model.mobjects_prefabs[ Model.model.mo_objects_level[ id_pos, current_farm ] ],  //prefab
                                                 Model.model.tiles_objects_positions[ id_pos ],                           //vector pos
-                                                Quaternion.identity );                              //rotation
+                                                Quaternion.identity );                                                   //rotation
                 Model.model.moview_particles_renders[id_pos].material = Model.model.moview_particles_materials[ Model.model.mo_objects_level[ id_pos, current_farm ] ];
             }
             else
             {
                 gameobject = Instantiate( Model.model.mobjects_prefabs[ Model.model.transmog_mo_id[ id_pos, current_farm ] ],  //prefab
                                                 Model.model.tiles_objects_positions[ id_pos ],                           //vector pos
-                                                Quaternion.identity );                              //rotation
+                                                Quaternion.identity );                                                   //rotation
                 Model.model.moview_particles_renders[id_pos].material = Model.model.moview_particles_materials[ Model.model.transmog_mo_id[ id_pos, current_farm ] ];
             }
 
@@ -455,7 +455,7 @@ public partial class Controller : MonoBehaviour
 
             gameobject = Instantiate( Model.model.mobjects_prefabs[ id ],    //prefab
                                                          Model.model.tiles_objects_positions[ id ],      //vector pos
-                                                         Quaternion.identity );              //rotation
+                                                         Quaternion.identity );                          //rotation
 
             gameobject.GetComponent<SpriteRenderer>().sortingOrder = Model.model.tiles_order_levels[ id ];
             gameobject.GetComponent<MOView>().id = id;
